@@ -1,0 +1,30 @@
+using System.Text;
+using TorroVo.Portal.Shared.Entities;
+
+namespace TorroVo.Portal.Shared.DataFormField
+{
+	/// <summary>
+	/// Control that displays a Decimal.
+	/// </summary>
+	public static class DecimalControl
+	{
+		/// <summary>
+		/// Method that generate the html of Decimal from a PortalDataFormField.
+		/// </summary>
+		/// <param name="field">The <see cref="PortalDataFormField"/> .</param>
+		/// <param name="formSetting">The <see cref="PortalDataFormSetting"/>.</param>
+		/// <returns>A string of HTML.</returns>
+		public static string GetHtml(PortalDataFormField field, PortalDataFormSetting formSetting)
+		{
+			StringBuilder htmlbuilder = new StringBuilder();
+
+			// A missing bound falls back to the full decimal range, and a missing precision falls
+			// back to 2. These values are formatted with the current culture, so the decimal
+			// separator can vary.
+			htmlbuilder.AppendLine($"<mosaic-number-input class=\"decimal-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} min=\"{field.DecimalMinValue ?? decimal.MinValue}\" max=\"{field.DecimalMaxValue ?? decimal.MaxValue}\" value=\"{field.DecimalValue}\" name=\"{field.Name}\" block label=\"{field.Label}\" precision=\"{field.Precision ?? 2}\">");
+			htmlbuilder.AppendLine("</mosaic-number-input>");
+
+			return htmlbuilder.ToString();
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using System.Net;
+using System.Text;
+using TorroVo.Portal.Shared.Entities;
+
+namespace TorroVo.Portal.Shared.DataFormField
+{
+	/// <summary>
+	/// Control that displays a Phone.
+	/// </summary>
+	public static class PhoneControl
+	{
+		/// <summary>
+		/// Method that generate the html of Phone from a PortalDataFormField.
+		/// </summary>
+		/// <param name="field">The <see cref="PortalDataFormField"/> .</param>
+		/// <param name="formSetting">The <see cref="PortalDataFormSetting"/>.</param>
+		/// <returns>A string of HTML.</returns>
+		public static string GetHtml(PortalDataFormField field, PortalDataFormSetting formSetting)
+		{
+			// The value is HTML-encoded. A missing MaxLength is rendered as maxlength="0".
+			var value = string.IsNullOrEmpty(field.StringValue) ? string.Empty : WebUtility.HtmlEncode(field.StringValue);
+			StringBuilder htmlbuilder = new StringBuilder();
+
+			htmlbuilder.AppendLine($"<mosaic-tel-input class=\"singleline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} prepend icon=\"phone\" maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{field.Label}\">");
+			htmlbuilder.AppendLine("</mosaic-tel-input>");
+
+			return htmlbuilder.ToString();
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Runtime.Serialization;
+
+namespace TorroVo.Portal.Shared.FormsEngine
+{
+    [DataContract]
+    public class SubmitPortalAssessmentRequest
+    {
+        [DataMember] public Guid RecordId { get; set; }
+        [DataMember] public string BusinessObjectName { get; set; }
+        [DataMember] public Guid WebsiteId { get; set; }
+    }
+}

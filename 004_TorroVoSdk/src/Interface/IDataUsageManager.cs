@@ -1,0 +1,11 @@
+namespace TorroVo.Sdk.Interface
+{
+    /// <summary>
+    /// Recalculates stored usage figures separately for database and attachments.
+    /// </summary>
+    public interface IDataUsageManager
+    {
+        void UpdateDatabaseUsage();
+        void UpdateAttachmentsUsage();
+    }
+}

@@ -1,0 +1,26 @@
+namespace LorvoVia.Foundation.Enums
+{
+    using System;
+    using System.Runtime.Serialization;
+
+    /// <summary>Date: 15 Nov 2019 The Exception Type.</summary>
+    [DataContract]
+    public enum ExceptionCategory
+    {
+        /// <summary>No Category.</summary>
+        [EnumMember]
+        None = 0,
+
+        /// <summary>Warning.</summary>
+        [EnumMember]
+        Warning = 1,
+
+        /// <summary>Error.</summary>
+        [EnumMember]
+        Error = 2,
+
+        /// <summary>Just Information.</summary>
+        [EnumMember]
+        Information = 3
+    }
+}

@@ -1,0 +1,21 @@
+namespace LorvoVia.Foundation.Extensions
+{
+	/// <summary>
+	/// Nullable int extension class.
+	/// </summary>
+	public static class IntExtension
+	{
+		/// <summary>
+		/// Returns the number if value is greater than 0.
+		/// </summary>
+		/// <param name="val"></param>
+		/// <returns></returns>
+		public static int? GetValueIfGreaterThanZero(this int? val)
+		{
+			// Only null and zero map to null. Negative values are returned as they are, so -3
+			// stays -3.
+			if (!val.HasValue || val.Value == 0) return null;
+			return val;
+		}
+	}
+}
