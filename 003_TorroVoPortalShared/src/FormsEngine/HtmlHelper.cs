@@ -31,7 +31,7 @@ namespace TorroVo.Portal.Shared.FormsEngine
             }
             return questionHtml.ToString();
         }
-        public static string AppendInstructions(string id, bool showIntructions, string instructions, bool displayExpandedInstructions, Entities.PublishedLocalizedString localizedStrings)
+        public static string AppendInstructions(string id, bool showIntructions, string instructions, bool displayExpandedInstructions, Entities.PublishedLocalizedString localizedStrings = null)
         {
             var instructionsHtml = new StringBuilder();
             if (showIntructions && !string.IsNullOrEmpty(instructions))
@@ -46,7 +46,7 @@ namespace TorroVo.Portal.Shared.FormsEngine
                 instructionsHtml.AppendLine("<mosaic-alert color=\"info\" icon=\"info\" compact >" +
                     "<mosaic-alert-text id=\"" + truncateId + "\" style =\"display:" + truncateInstructions + ";\"> <p> " + instructionsTest.TruncateText(truncateIsTo) + " </p>");
 
-                if (instructions.Length > truncateIsTo)
+                if (instructionsTest.Length > truncateIsTo)
                 {
                     instructionsHtml.AppendLine(
                         "<mosaic-alert-actions icon=\"info\" > <mosaic-link color =\"info\" onclick =\"CW.Assessment.ExpandInstructions('" +
@@ -56,7 +56,7 @@ namespace TorroVo.Portal.Shared.FormsEngine
                 instructionsHtml.AppendLine("</mosaic-alert-text>" +
                     "<mosaic-alert-text id=\"" + completeIds + "\" style =\"display:" + completeInstructions + ";\"><p> " + instructionsTest + " </p>");
 
-                if (instructions.Length > truncateIsTo)
+                if (instructionsTest.Length > truncateIsTo)
                 {
                     instructionsHtml.AppendLine(
                         "<mosaic-alert-actions icon =\"info\" > <mosaic-link color =\"info\" onclick =\"CW.Assessment.CollapseInstructions('" +

@@ -21,6 +21,18 @@ namespace LorvoVia.Foundation.Enums
 
         /// <summary>Just Information.</summary>
         [EnumMember]
-        Information = 3
+        Information = 3,
+
+        /// <summary>Input validation failed.</summary>
+        [EnumMember]
+        Validation = 4,
+
+        /// <summary>Stored data failed validation.</summary>
+        [EnumMember]
+        DataValidation = 5,
+
+        /// <summary>A business rule was broken.</summary>
+        [EnumMember]
+        BusinessRule = 6
     }
 }

@@ -16,6 +16,12 @@ namespace LorvoVia.Foundation.Enums
         High = 2,
 
         /// <summary>Very critical - execution must be stopped.</summary>
-        Critical = 3
+        Critical = 3,
+
+        /// <summary>Warning - the user can correct it and carry on.</summary>
+        Warning = 4,
+
+        /// <summary>Incident - it needs to be looked into.</summary>
+        Incident = 5
     }
 }

@@ -37,5 +37,17 @@ namespace LorvoVia.Foundation.Enums
         /// </summary>
         [EnumMember]
         Video = 4,
+
+        /// <summary>
+        /// Held as a file in file storage.
+        /// </summary>
+        [EnumMember]
+        File = 5,
+
+        /// <summary>
+        /// Held in the database.
+        /// </summary>
+        [EnumMember]
+        Database = 6,
     }
 }

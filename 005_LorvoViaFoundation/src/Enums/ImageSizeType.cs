@@ -31,5 +31,11 @@ namespace LorvoVia.Foundation.Enums
         /// </summary>
         [EnumMember]
         Profile = 3,
+
+        /// <summary>
+        /// Large version of image.
+        /// </summary>
+        [EnumMember]
+        Large = 4,
     }
 }

@@ -9,6 +9,12 @@ namespace LorvoVia.Foundation.Enums
     public enum TraceLevel
     {
         /// <summary>
+        /// Trace everything; the lowest level, so it sits below Information
+        /// </summary>
+        [EnumMember]
+        Verbose = -1,
+
+        /// <summary>
         /// Not defined
         /// </summary>
         [EnumMember]
@@ -30,6 +36,12 @@ namespace LorvoVia.Foundation.Enums
         /// Trace for error messages
         /// </summary>
         [EnumMember]
-        Error = 3
+        Error = 3,
+
+        /// <summary>
+        /// Tracing switched off
+        /// </summary>
+        [EnumMember]
+        Off = 4
     }
 }

@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
+using SystemError = LorvoVia.Foundation.Enums.ErrorCode;
 
 namespace LorvoVia.Foundation.Exceptions
 {
@@ -43,7 +44,7 @@ namespace LorvoVia.Foundation.Exceptions
         /// <param name="value">The value.</param>
         /// <param name="parameterName">Name of the parameter.</param>
         /// <param name="source">The source.</param>
-        public static void ThrowIfEmpty(string value, string parameterName, string source)
+        public static void ThrowIfEmpty(string value, string parameterName, string source = null)
         {
             // IsEmpty is an extension method called on the value, so it runs even when value is
             // null and treats null as empty here.
@@ -157,7 +158,7 @@ namespace LorvoVia.Foundation.Exceptions
         /// <param name="value">The value.</param>
         /// <param name="parameterName">Name of the parameter.</param>
         /// <param name="source">The source.</param>
-        public static void ThrowIfNull(object value, string parameterName, string source)
+        public static void ThrowIfNull(object value, string parameterName, string source = null)
         {
             if (value == null)
             {

@@ -46,6 +46,7 @@ namespace LorvoVia.Foundation.Exceptions
                 case "ProvideValueGreaterOrEqualZero": return "Please provide value greater than or equal to zero for {0}.";
                 case "ProvideValueGreaterThanZero": return "Please provide value greater than zero for {0}.";
                 case "ProvideNonNullValue": return "Please provide a non null value for {0}.";
+                case "ProvideNullValue": return "Please provide null value for {0}.";
                 case "UserDoesNotExist": return "Unable to find the user record.";
                 case "InValidSecurityToken": return "Invalid security token provided. {0}";
                 // The raw submitted value is echoed as {2}, so whatever the caller supplied ends

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Linq;
 using System.Security.Cryptography;
+using LorvoVia.Foundation.SystemEntities;
 
 namespace LorvoVia.Foundation.Extensions {
 	/// <summary>
@@ -86,6 +87,39 @@ namespace LorvoVia.Foundation.Extensions {
 			}
 			//Otherwise, return the hash code
 			return item.GetHashCode();
+		}
+	}
+
+	/// <summary>
+	/// Enumerable extension class.
+	/// </summary>
+	public static class EnumerableExtension {
+		/// <summary>
+		/// Runs the action on each item, in order.
+		/// </summary>
+		public static void ForEach<T>(this IEnumerable<T> source, Action<T> action) {
+			foreach(var item in source)
+				action(item);
+		}
+
+		/// <summary>
+		/// Builds a name keyed dictionary (keys ignore case); a repeated name keeps the last value.
+		/// </summary>
+		public static NameValueDictionary<V> ToNameDictionary<TS, V>(this IEnumerable<TS> source, Func<TS, string> keySelector, Func<TS, V> valueSelector) {
+			var result = new NameValueDictionary<V>();
+			foreach(var item in source)
+				result[keySelector(item)] = valueSelector(item);
+			return result;
+		}
+
+		/// <summary>
+		/// Builds a GUID keyed dictionary; a repeated GUID keeps the last value.
+		/// </summary>
+		public static GuidValueDictionary<V> ToGuidDictionary<TS, V>(this IEnumerable<TS> source, Func<TS, Guid> keySelector, Func<TS, V> valueSelector) {
+			var result = new GuidValueDictionary<V>();
+			foreach(var item in source)
+				result[keySelector(item)] = valueSelector(item);
+			return result;
 		}
 	}
 

@@ -28,5 +28,15 @@ namespace LorvoVia.Foundation.Extensions
 		{
 			return val == Guid.Empty;
 		}
+
+		/// <summary>
+		/// Gets the GUID as a string, or an empty string when there is no value.
+		/// </summary>
+		/// <param name="val"></param>
+		/// <returns></returns>
+		public static string GetStringValueOrEmpty(this Guid? val)
+		{
+			return val.HasValue ? val.Value.ToString() : string.Empty;
+		}
 	}
 }

@@ -330,7 +330,7 @@ namespace LorvoVia.Foundation.Logging
             }
         }
 
-        public static void TraceError(Exception exception,
+        public static void TraceError(this Exception exception,
             [CallerMemberName] string memberName = "",
             [CallerLineNumber] int sourceLineNumber = 0,
             [CallerFilePath] string filePath = "")

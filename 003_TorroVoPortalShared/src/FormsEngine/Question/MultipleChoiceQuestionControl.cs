@@ -36,7 +36,7 @@ namespace TorroVo.Portal.Shared.FormsEngine.Question
                 stringBuilder.Append(" " + integerValue + " " + decimalValue + " ");
                 stringBuilder.Append("/>");
                 // Option text is HTML-encoded because it is written as label content.
-                stringBuilder.Append("<label for=\"" + option.Id + "\">" + System.Net.WebUtility.HtmlEncode(option.Text) + "</label><br>");
+                stringBuilder.Append("<label for=\"" + question.Identifier + "_" + option.Id + "\">" + System.Net.WebUtility.HtmlEncode(option.Text) + "</label><br>");
             }
             stringBuilder.Append("</div>");
             return stringBuilder.ToString();

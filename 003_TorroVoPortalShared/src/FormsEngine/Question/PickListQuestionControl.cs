@@ -22,8 +22,8 @@ namespace TorroVo.Portal.Shared.FormsEngine.Question
             
             stringBuilder.AppendLine(string.Format("<mosaic-select-input direction=\"down\" class=\"picklist-control\" label=\"{0}\" id=\"{1}\" {2} {3}{4}{5} name=\"{6}\" block placeholder=\"--- Please Select ---\" cwtype=\"picklist\" {7}  defaultValue=\"{8}\" {9}{10}{11}>", questionText, question.Identifier, question.ReadOnly ? " disabled " : "", question.AppendRequired, question.AppendReadonly, question.AppendHidden, question.Identifier,
                                                                                     question.AppendQuestionType,question.IdAnswer, question.AppendQuestionIdentifier, question.AppendRowId, question.AppendBaseIdentifier));
-            // This flag is set on every pass of the loop, so after the loop it is true whenever at
-            // least one option exists.
+            // Set once an option matches the answer id, so a stored answer missing from the list
+            // is added after the loop.
             var foundSelected = false;
             foreach (var option in question.OptionSetValues)
             {
@@ -32,14 +32,13 @@ namespace TorroVo.Portal.Shared.FormsEngine.Question
                 // An option is selected when its id matches the answer id in string form; a null
                 // IdAnswer leaves every option unselected.
                 stringBuilder.AppendLine("<option value=\"" + option.Id + "\"" + (question.IdAnswer != null && question.IdAnswer.ToString() == option.Id ? " selected" : string.Empty) + integerValue + decimalValue + ">" + System.Net.WebUtility.HtmlEncode(option.Text) + "</option>");
-                foundSelected = true;
+                foundSelected |= question.IdAnswer != null && question.IdAnswer.ToString() == option.Id;
             }
             // Ensure existing answer is included in list (even if removed from active)
             if (!foundSelected && question.OptionSetValues.Count > 0 && question.TextAnswer.IsNotEmpty())
             {
-                // First throws if no option id matches the answer, and .Value throws if IdAnswer
-                // is null.
-                stringBuilder.AppendLine(string.Format("<option value=\"{0}\" selected>{1}</option>", question.IdAnswer, System.Net.WebUtility.HtmlEncode(question.OptionSetValues.First(x => x.Id == question.IdAnswer.Value.ToString()).Text)));
+                // No option carries the answer id, so the stored answer text is shown instead.
+                stringBuilder.AppendLine(string.Format("<option value=\"{0}\" selected>{1}</option>", question.IdAnswer, System.Net.WebUtility.HtmlEncode(question.TextAnswer)));
             }
 
             stringBuilder.AppendLine("</mosaic-select-input>");

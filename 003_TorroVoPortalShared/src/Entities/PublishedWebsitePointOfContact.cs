@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace TorroVo.Portal.Shared.Entities
+{
+    [DataContract]
+    public class PublishedWebsitePointOfContact
+    {
+    }
+}

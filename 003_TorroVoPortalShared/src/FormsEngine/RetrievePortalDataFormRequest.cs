@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace TorroVo.Portal.Shared.FormsEngine
+{
+    [DataContract]
+    public class RetrievePortalDataFormRequest
+    {
+    }
+}
