@@ -2,6 +2,7 @@ namespace TorroVo.Sdk
 {
     using System.Collections.Generic;
 	using TorroVo.Sdk.Enums;
+	using TorroVo.Sdk.SystemEntities;
 	using System;
 
 	/// <summary>

@@ -2,6 +2,7 @@ namespace TorroVo.Sdk
 {
 	using System;
 	using TorroVo.Sdk.Enums;
+	using TorroVo.Sdk.SystemEntities;
 
     /// <summary>
     /// SdeMapContext class.

@@ -1,6 +1,5 @@
 using TorroVo.Portal.Shared;
 using TorroVo.Portal.Shared.Entities;
-using TorroVo.Sdk.Caching;
 using TorroVo.Sdk.Configuration;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Expressions;

@@ -8,6 +8,7 @@ namespace TorroVo.Sdk.Database
 	{
 		Unknown = 0,
 		SqlServer = 1,
-		AuroraMySql = 2
+		AuroraMySql = 2,
+		AzureSql = 3
 	}
 }

@@ -48,6 +48,7 @@ namespace TorroVo.Sdk.Interface
         void SetValue(string fieldAlias, object value, BusinessObjectFieldType fieldType);
         //SECURITY
         Guid? Owner { get; set; }
+        string OwnerName { get; }
         Guid? OwningBusinessUnit { get; set; }
         /// <summary>
         /// Read-only through this interface; only the record itself sets it.

@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Interface.Analytics;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.ServiceResponse;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using LorvoVia.Foundation.DataEntities;
 
 using TorroVo.Sdk.SystemEntities;
 

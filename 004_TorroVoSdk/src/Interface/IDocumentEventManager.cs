@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Plugins;
 using TorroVo.Sdk.ServiceResponse;
 using TorroVo.Sdk.SystemEntities;
 using System;

@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Plugins;
 using TorroVo.Sdk.SystemEntities;
 
 namespace TorroVo.Sdk.Interface

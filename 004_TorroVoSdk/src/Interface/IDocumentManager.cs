@@ -13,7 +13,7 @@ namespace TorroVo.Sdk.Interface
         /// <summary>
         /// The printing flag changes what is loaded for print output.
         /// </summary>
-        Document Get(Guid documentId, bool printing);
+        Document Get(Guid documentId, bool printing = false, bool ignoreMissingData = false);
         string GetLocalizedName(Guid id);
         /// <summary>
         /// Publishes pending changes, whereas Publish publishes everything.

@@ -1,5 +1,4 @@
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Plugins;
 using TorroVo.Sdk.ServiceResponse.FormsEngine;
 using TorroVo.Sdk.SystemEntities;
 using System;

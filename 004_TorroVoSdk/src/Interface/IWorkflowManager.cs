@@ -66,7 +66,7 @@ namespace TorroVo.Sdk.Interface
         void ExecuteOnAssign(BusinessData data, WorkflowType type, Guid businessObjectId);
 
         /// <summary>Get any on-demand workflows that have enabled option for this record type</summary>
-        List<Workflow> GetOnDemandWorkflowsForRecordType(Guid businessObjectId);
+        List<SystemEntities.Workflow> GetOnDemandWorkflowsForRecordType(Guid businessObjectId);
 
         /// <summary>Creates workflow jobs for the given on-demand workflows</summary>
         void CreateWorkflowJobsForOnDemandWorkflows(List<Guid> workflowIds, Guid recordId, string businessObjectName);

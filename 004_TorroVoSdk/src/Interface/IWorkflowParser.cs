@@ -8,6 +8,6 @@ namespace TorroVo.Sdk.Interface
     public interface IWorkflowParser
     {
         WorkflowRule ParseWorkflow(WorkflowRecord workflow);
-        WorkflowRule ParseWorkflow(Workflow workflow);
+        WorkflowRule ParseWorkflow(SystemEntities.Workflow workflow);
     }
 }

@@ -13,7 +13,6 @@ namespace TorroVo.Sdk.Interface
     using System.Collections.Generic;
     using System.ServiceModel;
     using System.Net.Mail;
-    using TorroVo.Sdk.Common;
     using System.Net.Http;
 
 	/// <summary>

@@ -565,9 +565,10 @@ namespace TorroVo.Sdk.Query
         /// <summary>
         /// A join is identified only by its right-hand alias, ignoring case. If the alias is
         /// already used, the existing relationship is returned unchanged, even if its table, fields
-        /// or join type differ.
+        /// or join type differ. closeAfterJoin changes nothing: the returned relationship stays
+        /// open to further joins either way.
         /// </summary>
-        public DataRelationship AddThisTableRelationship(string relatedTableName, string relatedTableFieldName, string thisTableFieldName, JoinOperator joinType, string relatedTableAlias, bool oneToMany = false)
+        public DataRelationship AddThisTableRelationship(string relatedTableName, string relatedTableFieldName, string thisTableFieldName, JoinOperator joinType, string relatedTableAlias, bool oneToMany = false, bool closeAfterJoin = false)
         {
             var r = this.Relationships.FirstOrDefault(x => x.RightTableAlias.Equals(relatedTableAlias, StringComparison.OrdinalIgnoreCase));
             if (r != null) return r;
@@ -699,7 +700,7 @@ namespace TorroVo.Sdk.Query
             this.Orders.Add(new OrderBy(fieldName, sortOrder, this.TableAlias, fieldAlias));
         }
 
-        public void AddThisTableOrder(string fieldName, SortOrder sortOrder)
+        public void AddThisTableOrder(string fieldName, SortOrder sortOrder = SortOrder.Ascending)
         {
             // An empty fieldAlias means no separate alias. ValidateOrderBySqlInjection then checks
             // that empty alias, because it differs from the field name.
@@ -808,9 +809,10 @@ namespace TorroVo.Sdk.Query
 
         /// <summary>
         /// Unlike the other relationship helpers, this one does not check for duplicates. Calling
-        /// it twice with the same alias adds two joins under one name.
+        /// it twice with the same alias adds two joins under one name. closeAfterJoin changes
+        /// nothing, as in AddThisTableRelationship.
         /// </summary>
-        public DataRelationship AddFilteredRelationship(string rightTableName, string rightTableAlias, string rightTableFieldName, JoinOperator joinType, object value, bool oneToMany)
+        public DataRelationship AddFilteredRelationship(string rightTableName, string rightTableAlias, string rightTableFieldName, JoinOperator joinType, object value, bool oneToMany = false, bool closeAfterJoin = false)
         {
             var r = new DataRelationship(rightTableName, rightTableAlias, rightTableFieldName, joinType, value, oneToMany);
             this.Relationships.Add(r);

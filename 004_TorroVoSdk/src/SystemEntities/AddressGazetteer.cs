@@ -1,5 +1,4 @@
 using TorroVo.Sdk.Interface;
-using LorvoVia.Foundation.Business;
 using System;
 
 namespace TorroVo.Sdk.SystemEntities

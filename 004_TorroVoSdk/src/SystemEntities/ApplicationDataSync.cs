@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Enums;
 using TorroVo.Sdk.Enums;
-using LorvoVia.Foundation.ValueType;
 using TorroVo.Sdk.Interface;
 
 namespace TorroVo.Sdk.SystemEntities

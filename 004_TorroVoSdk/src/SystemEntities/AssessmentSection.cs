@@ -7,10 +7,6 @@ namespace TorroVo.Sdk.SystemEntities
 	using LorvoVia.Foundation.Enums;
 	using Enums;
 	using Query;
-	using Result;
-	using Request;
-	using Response;
-	using Query.OptionsSets;
 	using System.Runtime.Serialization;
 	using Newtonsoft.Json.Converters;
 	using Interface;

@@ -17,7 +17,6 @@ using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
-using TorroVo.Sdk.Faults;
 
 using System.Runtime.Serialization;
 

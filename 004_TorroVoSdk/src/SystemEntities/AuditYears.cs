@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 
-using TorroVo.Sdk.FlowChart;
 using TorroVo.Sdk.Extensions;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;

@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using static TorroVo.Sdk.Enums.DataProjectionEnum;
 
 namespace TorroVo.Sdk.SystemEntities
 {

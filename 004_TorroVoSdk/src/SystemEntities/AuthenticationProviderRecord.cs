@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 
-using TorroVo.Sdk.FlowChart;
 using TorroVo.Sdk.Extensions;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;

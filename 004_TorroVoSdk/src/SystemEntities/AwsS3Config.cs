@@ -1,8 +1,6 @@
 using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.Resources;
 using System;
-using static TorroVo.Sdk.Enums.DataProjectionEnum;
 
 namespace TorroVo.Sdk.SystemEntities
 {

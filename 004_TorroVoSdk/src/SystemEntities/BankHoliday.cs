@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Helper;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Interface;
@@ -102,7 +101,7 @@ namespace TorroVo.Sdk.SystemEntities
                     break;
                 // The key fills both DataId and Id so the cache and base agree.
                 case "bankholidayid":
-                    DataId = value.ToGuid().Value;
+                    DataId = ToGuid(value).Value;
                     Id = DataId;
                     break;
 

@@ -5,7 +5,6 @@ using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using TorroVo.Sdk.Configuration;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Enums.Json;
 using TorroVo.Sdk.Helpers;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
@@ -3211,6 +3210,18 @@ namespace TorroVo.Sdk.SystemEntities
 				default:
 					return true;
 			}
+		}
+
+		/// <summary>
+		/// Names of the standard columns that every record table holds.
+		/// </summary>
+		public static class Fields
+		{
+			public static readonly string CreatedBy = "createdby";
+			public static readonly string CreatedOn = "createdon";
+			public static readonly string ModifiedBy = "modifiedby";
+			public static readonly string ModifiedOn = "modifiedon";
+			public static readonly string ValidForExport = "validforexport";
 		}
 
 	}

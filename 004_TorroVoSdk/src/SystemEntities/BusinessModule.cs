@@ -1,7 +1,5 @@
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
-using TorroVo.Sdk.Utilities;
-using LorvoVia.Foundation.Helper;
 using LorvoVia.Foundation.Interface;
 using System;
 using System.Linq;

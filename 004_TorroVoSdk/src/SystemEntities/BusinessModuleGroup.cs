@@ -3,7 +3,6 @@ using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.Helper;
 using System;
 using System.Collections.Generic;
 using System.Linq;

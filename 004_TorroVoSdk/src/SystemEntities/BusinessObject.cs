@@ -3,7 +3,6 @@ using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.SystemEntities.Json;
-using TorroVo.Sdk.SystemEntities.Tables;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
 using LorvoVia.Foundation.Helpers;

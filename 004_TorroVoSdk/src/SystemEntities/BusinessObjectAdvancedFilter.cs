@@ -1,5 +1,4 @@
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Metadata;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Enums;

@@ -3,7 +3,6 @@ namespace TorroVo.Sdk.SystemEntities
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;
-    using TorroVo.Sdk.ObjectExtensionMethod;
     using LorvoVia.Foundation.Exceptions;
     using LorvoVia.Foundation.Extensions;
     using TorroVo.Sdk.Query;

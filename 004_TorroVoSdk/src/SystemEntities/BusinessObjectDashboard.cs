@@ -4,7 +4,6 @@ using System;
 using System.Runtime.Serialization;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk;
-using TorroVo.Sdk.Utilities;
 
 namespace TorroVo.Sdk.SystemEntities {
     /// <summary>

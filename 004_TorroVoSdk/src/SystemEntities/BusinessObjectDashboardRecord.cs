@@ -1,5 +1,4 @@
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Utilities;
 using LorvoVia.Foundation.Enums;
 using System;
 using System.Runtime.Serialization;

@@ -5,11 +5,8 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-using TorroVo.Portal.Shared.Models;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Extensions.PortalHelpers;
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.Metadata;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 
@@ -1214,13 +1211,13 @@ namespace TorroVo.Sdk.SystemEntities
             get
             {
                 if (PasswordFormatTypeId.HasValue) return (PasswordFormat)PasswordFormatTypeId.Value;
-                return PasswordFormat.None;
+                return PasswordFormat.Unknown;
             }
             set
             {
                 // Assigning None is ignored, so the password format cannot be reset to none
                 // through this property once it is set.
-                if (value != PasswordFormat.None) PasswordFormatTypeId = (int)value;
+                if (value != PasswordFormat.Unknown) PasswordFormatTypeId = (int)value;
             }
         }
 

@@ -1,6 +1,5 @@
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.Logging;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Enums;
@@ -3363,7 +3362,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 if (existingField.FieldType != this.FieldType)
                 {
-                    throw new TorroVoException("FieldTypeChangeNotAllowed", "IsValidField", ExceptionCategory.DataValidation, ExceptionSeverity.Warn);
+                    throw new TorroVoException("FieldTypeChangeNotAllowed", "IsValidField", ExceptionCategory.DataValidation, ExceptionSeverity.Warning);
                 }
             }
             return true;

@@ -3,9 +3,6 @@ namespace TorroVo.Sdk.SystemEntities
     using TorroVo.Sdk;
     using TorroVo.Sdk.Enums;
     using TorroVo.Sdk.Interface;
-    using TorroVo.Sdk.DeveloperService;
-    using TorroVo.Sdk.DeveloperService.Interface;
-    using TorroVo.Sdk.FoundationAddon;
 
     using LorvoVia.Foundation;
     using LorvoVia.Foundation.Interface;
@@ -155,7 +152,7 @@ namespace TorroVo.Sdk.SystemEntities
         /// </summary>
         public override T ToBusinessData<T>()
         {
-            var result = new Data.BusinessObjectFunctionRecord();
+            var result = new BusinessObjectFunctionRecord();
 
             result["businessobjectid"] = this.BusinessObjectId;
             result["functionname"] = this.FunctionName;

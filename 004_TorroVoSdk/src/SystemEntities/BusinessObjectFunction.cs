@@ -1,12 +1,8 @@
 namespace TorroVo.Sdk.SystemEntities
 {
     using TorroVo.Sdk;
-    using TorroVo.Sdk.Data;
     using TorroVo.Sdk.Enums;
     using TorroVo.Sdk.Interface;
-    using TorroVo.Sdk.DeveloperService;
-    using TorroVo.Sdk.DeveloperService.Interface;
-    using TorroVo.Sdk.FoundationAddon;
 
     using LorvoVia.Foundation;
     using LorvoVia.Foundation.Interface;

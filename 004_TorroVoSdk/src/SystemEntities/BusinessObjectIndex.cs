@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Runtime.Serialization;
 using System.Linq;
-using LorvoVia.Foundation.Data;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;

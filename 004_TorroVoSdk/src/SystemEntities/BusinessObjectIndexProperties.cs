@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using LorvoVia.Foundation.Data;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;

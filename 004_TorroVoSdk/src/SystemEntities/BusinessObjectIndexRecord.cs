@@ -15,7 +15,6 @@ using TorroVo.Sdk.ServiceRequest;
 using Newtonsoft.Json;
 using LorvoVia.Foundation.Enums;
 using System.Linq.Expressions;
-using TorroVo.Sdk.Utility;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -14,7 +14,6 @@ using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using Newtonsoft.Json;
 using LorvoVia.Foundation.Enums;
-using TorroVo.Sdk.Utility;
 
 namespace TorroVo.Sdk.SystemEntities
 {

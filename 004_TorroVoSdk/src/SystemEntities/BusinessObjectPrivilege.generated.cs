@@ -576,11 +576,11 @@ namespace TorroVo.Sdk.SystemEntities
 
 		#region DataView
 
-		public static TorroVo.Sdk.PublishedDataView DataView
+		public static PublishedDataView DataView
 		{
 			get
 			{
-				TorroVo.Sdk.PublishedDataView dv = new TorroVo.Sdk.PublishedDataView();
+				PublishedDataView dv = new PublishedDataView();
 				dv.DefaultView = true;
 				// Width 300 shows the profile name; the profile id column has width 0, so it stays
 				// available in the view but is not displayed.

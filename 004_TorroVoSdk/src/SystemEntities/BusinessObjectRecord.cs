@@ -1,7 +1,6 @@
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Exceptions;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using System;

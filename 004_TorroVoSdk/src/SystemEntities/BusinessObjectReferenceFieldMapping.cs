@@ -1,7 +1,4 @@
-using TorroVo.Sdk.ExecuteSP;
-using TorroVo.Sdk.Services.Implementations;
 using LorvoVia.Foundation.Interface;
-using LorvoVia.Foundation.Security;
 
 using System.Collections.Generic;
 using System.Runtime.Serialization;

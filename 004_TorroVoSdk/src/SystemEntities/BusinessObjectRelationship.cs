@@ -1,10 +1,6 @@
-using TorroVo.Sdk.DuplicateRule;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.Localization;
-using TorroVo.Sdk.Logging;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Report;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using TorroVo.Sdk.Constants;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;

@@ -20,6 +20,9 @@ namespace TorroVo.Sdk.SystemEntities
 		public bool StoreByGroupId1 { get { return false; } }
 		public Guid CacheGroupId1 { get { return Guid.Empty; } }
 		public string GroupId1Field { get { return ""; } }
+		public bool StoreByGroupId2 { get { return false; } }
+		public Guid CacheGroupId2 { get { return Guid.Empty; } }
+		public string GroupId2Field { get { return ""; } }
 		public string CacheNameField { get { return ""; } }
 		
 		public const string DatabaseTableName = "businessobjectworkflowcache";

@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Attributes;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
-using LorvoVia.Foundation.Scripting.Attributes;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -1,6 +1,6 @@
 using TorroVo.Sdk.Helpers;
 using TorroVo.Sdk.Query;
-using LorvoVia.Foundation.Json;
+using LorvoVia.Foundation.Extensions;
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;

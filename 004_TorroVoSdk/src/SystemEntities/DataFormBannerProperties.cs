@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Metadata;
 
 namespace TorroVo.Sdk.SystemEntities {
 	/// <summary>

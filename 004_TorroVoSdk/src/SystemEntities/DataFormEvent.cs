@@ -2,9 +2,7 @@ namespace TorroVo.Sdk.SystemEntities
 {
     using TorroVo.Sdk.Enums;
     using TorroVo.Sdk.Interface;
-    using TorroVo.Sdk.Metadata;
     using TorroVo.Sdk.Query;
-    using TorroVo.Sdk.Security;
     using TorroVo.Sdk.ServiceRequest;
     using LorvoVia.Foundation.Exceptions;
     using LorvoVia.Foundation.Extensions;

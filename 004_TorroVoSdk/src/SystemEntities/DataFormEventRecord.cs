@@ -618,7 +618,7 @@ namespace TorroVo.Sdk.SystemEntities
 				{
 				    // The caller's field name goes into the query as a column name, so it is
 				    // checked as a valid database object name before use.
-				    ParameterHandler.ThrowIfInvalidDatabaseObjectName(checkedObjectName: request.ParentIdFieldName,
+				    ParameterHandler.ThrowIfInvalidDatabaseObjectName(value: request.ParentIdFieldName,
 				        "Invalid Parent Field", "Data Query");
 					query.AddThisTableCondition(request.ParentIdFieldName, ConditionOperatorType.Equal, (Guid)request.ParentId);
 				}

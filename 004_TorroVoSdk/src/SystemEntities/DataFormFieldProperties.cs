@@ -2,10 +2,6 @@ using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using LorvoVia.Foundation;
-using LorvoVia.Foundation.Interfaces;
-using LorvoVia.Foundation.Data;
-using LorvoVia.Foundation.Transactions;
-using LorvoVia.Foundation.Queries;
 
 namespace TorroVo.Sdk.SystemEntities
 {

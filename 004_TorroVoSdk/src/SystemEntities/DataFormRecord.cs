@@ -1,6 +1,4 @@
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.ManagementModel;
-using TorroVo.Sdk.Provider;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Exceptions;
@@ -1133,7 +1131,7 @@ namespace TorroVo.Sdk.SystemEntities
 					.AddFieldJoin("numericcode", DatabaseTableName, "formtype");
 			}
                 
-			query.AddThisTableOrder("name", SortOrder.ASC);
+			query.AddThisTableOrder("name", SortOrder.Ascending);
 
 			if (request.UsePaging)
 			{
@@ -1156,7 +1154,7 @@ namespace TorroVo.Sdk.SystemEntities
 			// The primary key is always appended as the last sort key, after either the default
 			// name order or the caller's sort options. Rows with equal sort values then keep a
 			// stable order, so pages do not overlap or skip records.
-			query.AddThisTableOrder(query.PrimaryKeyName, SortOrder.ASC);
+			query.AddThisTableOrder(query.PrimaryKeyName, SortOrder.Ascending);
 
 			// SearchBy matches only names that begin with the search text. It sits in its own OR
 			// group, so more search conditions can be added to that group without widening the

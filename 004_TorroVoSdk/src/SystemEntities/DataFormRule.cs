@@ -2,7 +2,6 @@ using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Business;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Extensions;

@@ -1,9 +1,7 @@
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Metadata;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.RequestHandler;
 using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;

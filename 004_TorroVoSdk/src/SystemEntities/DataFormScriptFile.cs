@@ -1,8 +1,6 @@
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Metadata;
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.RequestHandler;
 using System;
 using System.Runtime.Serialization;
 using System.Collections.Generic;

@@ -11,9 +11,7 @@ using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.ServiceResponse;
-using TorroVo.Sdk.Databases;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Metadata;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -2,7 +2,6 @@ using System;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Configuration;
 using TorroVo.Sdk.SystemEntities;
-using TorroVo.Sdk.Exceptions;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Enums;

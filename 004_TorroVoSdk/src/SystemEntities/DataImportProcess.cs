@@ -3,7 +3,6 @@ using System.Linq;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Configuration;
 using TorroVo.Sdk.SystemEntities;
-using TorroVo.Sdk.Exceptions;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Enums;

@@ -2,7 +2,6 @@ namespace TorroVo.Sdk.SystemEntities
 {
     using System.Runtime.Serialization;
     using System;
-    using LorvoVia.Foundation.Utils;
 
     /// <summary>
     /// Transport shape for a data import job, converting to and from DataImportProcess.

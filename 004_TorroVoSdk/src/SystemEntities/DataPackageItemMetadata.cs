@@ -2,7 +2,6 @@ namespace TorroVo.Sdk.SystemEntities
 {
     using TorroVo.Sdk.Enums;
     using TorroVo.Sdk.Query;
-    using TorroVo.Sdk.Sdk.Application;
     using LorvoVia.Foundation.Enums;
     using System;
     using System.ComponentModel;

@@ -11,7 +11,7 @@ namespace TorroVo.Sdk.SystemEntities
     /// </summary>
     [DataContract()]
     [Serializable()]
-    public class DataPackageMetadata : TorroVo.Sdk.BusinessData
+    public class DataPackageMetadata : BusinessData
     {
         public const String DatabaseTableName = "datapackage";
         public const String DatabasePrimaryKeyName = "datapackageid";

@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Helper;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Enums;
@@ -116,7 +115,7 @@ namespace TorroVo.Sdk.SystemEntities
                     Inactive = (bool?)value;
                     break;
                 case "reasonid":
-                    ReasonId = value.ToGuid();
+                    ReasonId = ToGuid(value);
                     break;
                 case "restrcitionname":
                     RestrcitionName = (string)value;
@@ -124,7 +123,7 @@ namespace TorroVo.Sdk.SystemEntities
                 // The primary key sets both DataId and Id so cache lookups and the base share one
                 // key.
                 case "datarestrictionid":
-                    DataId = value.ToGuid().Value;
+                    DataId = ToGuid(value).Value;
                     Id = DataId;
                     break;
             }

@@ -7,13 +7,9 @@ using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Interface;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Extensions;
-using TorroVo.Sdk.ServiceContract;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Exceptions;
-using TorroVo.Sdk.RequestHandlers;
-using TorroVo.Sdk.Serialization;
 using LorvoVia.Foundation.Enums;
-using TorroVo.Sdk.Utilities;
 
 namespace TorroVo.Sdk.SystemEntities{
     /// <summary>

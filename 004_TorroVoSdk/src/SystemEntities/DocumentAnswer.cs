@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Common;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
 using LorvoVia.Foundation.Extensions;

@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using System.Data;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
-using LorvoVia.Foundation.Data;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Collections;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;

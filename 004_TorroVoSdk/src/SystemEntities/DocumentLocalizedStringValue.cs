@@ -1,6 +1,5 @@
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
-using LorvoVia.Foundation.Data;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Interface;
 using System;

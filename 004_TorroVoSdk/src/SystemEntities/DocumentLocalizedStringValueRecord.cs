@@ -1,4 +1,3 @@
-using LorvoVia.Foundation.Data;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Interface;
 using System;

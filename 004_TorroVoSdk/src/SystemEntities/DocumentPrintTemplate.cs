@@ -1,15 +1,8 @@
 using System;
 using System.Runtime.Serialization;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Messages;
-using TorroVo.Sdk.Metadata;
-using TorroVo.Sdk.Requests;
-using TorroVo.Sdk.Responses;
 using TorroVo.Sdk;
-using TorroVo.Sdk.Auditing;
 
-using Messages=TorroVo.Sdk.Messages;
-using Entities=TorroVo.Sdk.Entities;
 using LorvoVia.Foundation.Enums;
 using System.Net.Http;
 

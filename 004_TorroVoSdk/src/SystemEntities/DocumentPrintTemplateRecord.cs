@@ -1,10 +1,6 @@
-using TorroVo.Sdk.Messages;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Requests;
-using TorroVo.Sdk.Responses;
 using System;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Metadata;
 using LorvoVia.Foundation.Enums;
 
 namespace TorroVo.Sdk.SystemEntities

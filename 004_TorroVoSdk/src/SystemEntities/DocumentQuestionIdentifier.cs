@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using LorvoVia.Foundation.Interface;
 using LorvoVia.Foundation.Enums;
-using LorvoVia.Foundation.Foundation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;
@@ -184,6 +183,13 @@ namespace TorroVo.Sdk.SystemEntities
 		/// </summary>
 		[DataMember]
 		public Guid? TableQuestionCellId { get; set; }
+
+		/// <summary>
+		/// 'ExcludeFromAI'.<br />
+		/// Set on questions whose answers are left out of the JSON built for AI use.
+		/// </summary>
+		[DataMember]
+		public bool? ExcludeFromAI { get; set; }
 
 
 

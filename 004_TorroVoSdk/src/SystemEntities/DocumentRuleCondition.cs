@@ -5,6 +5,7 @@ using LorvoVia.Foundation.Logging;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.SystemEntities.FormsEngine;
+using ConditionValue = TorroVo.Sdk.SystemEntities.FormsEngine.ConditionValue;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

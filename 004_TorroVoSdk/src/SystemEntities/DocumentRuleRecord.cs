@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using LorvoVia.Foundation.Interface;
 using LorvoVia.Foundation.Enums;
-using LorvoVia.Foundation.Foundation;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Serialization;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using LorvoVia.Foundation.DataAccess;
 using System.Data.SqlClient;
 
 using Newtonsoft.Json;

@@ -7,7 +7,7 @@ namespace TorroVo.Sdk.SystemEntities
     /// <summary>
     /// Extend the Immutable Document SDE Map to have ComplexData, DataView Column helpers, Mode
     /// </summary>
-    public class DocumentSDEMapExtendedData
+    public partial class DocumentSDEMapExtendedData
     {
         /// <summary>
         /// Constructs new instance.

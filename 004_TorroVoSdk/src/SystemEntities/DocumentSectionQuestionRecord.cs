@@ -1,12 +1,7 @@
-using TorroVo.Sdk.Attributes;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.JsonContract;
 using TorroVo.Sdk.Query;
-using LorvoVia.DataAccess;
 using LorvoVia.Foundation;
-using LorvoVia.Foundation.DataQuery;
 using LorvoVia.Foundation.Enums;
-using LorvoVia.Foundation.Preferences;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,3 @@
-using TorroVo.Sdk.Data;
-using LorvoVia.Core.GlobalApplicationContext.Timing;
 using Newtonsoft.Json;
 using System;
 using System.Runtime.Serialization;

@@ -1,5 +1,4 @@
 using LorvoVia.Foundation.Enums;
-using LorvoVia.Foundation.Utils;
 using System.Runtime.Serialization;
 using System;
 

@@ -4,8 +4,6 @@ using LorvoVia.Foundation.Enums;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.SystemEntities.Parameters;
-using TorroVo.Sdk.SystemEntities.Results;
 namespace TorroVo.Sdk.SystemEntities
 {
     /// <summary>

@@ -1,6 +1,5 @@
 namespace TorroVo.Sdk.SystemEntities
 {
-    using LorvoVia.Foundation.Utils;
     using LorvoVia.Foundation.Exceptions;
     using System;
     using System.Runtime.Serialization;
@@ -8,10 +7,7 @@ namespace TorroVo.Sdk.SystemEntities
     using System.Linq;
     using Query;
     using LorvoVia.Foundation.Enums;
-    using LorvoVia.Foundation.DataAccess;
     using Interface;
-    using Service;
-    using LorvoVia.Foundation.Utils.Logging;
 
     /// <summary>
     /// Email activity stored in the "email" table. Every field lives in the base record under its

@@ -1,16 +1,12 @@
 namespace TorroVo.Sdk.SystemEntities
 {
-    using LorvoVia.Foundation.Utils;
     using LorvoVia.Foundation.Exceptions;
     using System;
     using System.Runtime.Serialization;
     using Enums;
     using Query;
     using LorvoVia.Foundation.Enums;
-    using LorvoVia.Foundation.DataAccess;
     using Interface;
-    using Service;
-    using LorvoVia.Foundation.Utils.Logging;
 
     /// <summary>
     /// File attached to an email, stored in the "emailattachment" table and linked to its email

@@ -1,16 +1,12 @@
 namespace TorroVo.Sdk.SystemEntities
 {
-    using LorvoVia.Foundation.Utils;
     using LorvoVia.Foundation.Exceptions;
     using System;
     using System.Runtime.Serialization;
     using Enums;
     using Query;
     using LorvoVia.Foundation.Enums;
-    using LorvoVia.Foundation.DataAccess;
     using Interface;
-    using Service;
-    using LorvoVia.Foundation.Utils.Logging;
 
     /// <summary>
     /// Copy recipient of an email. It has the same shape and checks as EmailTo, with an empty

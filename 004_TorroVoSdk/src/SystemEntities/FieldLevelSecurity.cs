@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Collections;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using LorvoVia.Foundation.Exceptions;

@@ -1,6 +1,5 @@
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Utilities;
 using System;
 using System.Runtime.Serialization;
 
@@ -12,7 +11,7 @@ namespace TorroVo.Sdk.SystemEntities
     /// </summary>
     [DataContract()]
     [Serializable()]
-    public class HomeScreen : TorroVo.Sdk.BusinessData
+    public class HomeScreen : BusinessData
     {
         public const String DatabaseTableName = "homescreen";
         public const String DatabasePrimaryKeyName = "homescreenid";

@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Exceptions;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;

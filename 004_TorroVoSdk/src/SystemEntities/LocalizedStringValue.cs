@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.CustomAttributes;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;

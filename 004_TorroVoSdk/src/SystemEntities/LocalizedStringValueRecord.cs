@@ -9,7 +9,6 @@ using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Enums;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Extensions;
-using TorroVo.Sdk.Metadata;
 
 namespace TorroVo.Sdk.SystemEntities
 {

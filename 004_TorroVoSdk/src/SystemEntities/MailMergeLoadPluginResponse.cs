@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 
-using LorvoVia.Foundation.DataAccess;
 using Newtonsoft.Json.Linq;
 
 namespace TorroVo.Sdk.SystemEntities

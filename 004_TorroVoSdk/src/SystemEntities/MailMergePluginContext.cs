@@ -4,7 +4,6 @@ using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.ServiceRequest;
 
 using LorvoVia.Foundation.Logging;
-using LorvoVia.Foundation.MessagingService;
 
 using TorroVo.Sdk.SystemEntities;
 

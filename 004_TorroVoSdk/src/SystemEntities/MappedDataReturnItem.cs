@@ -1,4 +1,3 @@
-using TorroVo.Sdk.DataMappings;
 using System;
 
 namespace TorroVo.Sdk.SystemEntities

@@ -8,7 +8,6 @@ using LorvoVia.Foundation.Extensions;
 using System;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using TorroVo.Sdk.Metadata;
 
 namespace TorroVo.Sdk.SystemEntities
 {

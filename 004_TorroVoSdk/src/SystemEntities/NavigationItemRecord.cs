@@ -2,34 +2,15 @@ using System;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
 using System.Collections.Generic;
-using LorvoVia.Foundation.Attributes;
-using LorvoVia.Foundation.BusinessData;
-using LorvoVia.Foundation.DataEntity;
-using LorvoVia.Foundation.Database;
-using LorvoVia.Foundation.DataLibrary;
-using LorvoVia.Foundation.Persistence;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.Session;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Cache;
 using TorroVo.Sdk.Configuration;
-using TorroVo.Sdk.Constants;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.I18n;
-using TorroVo.Sdk.Metadata;
-using TorroVo.Sdk.Privileges;
-using TorroVo.Sdk.Session;
-using TorroVo.Sdk.Utilities;
-using TorroVo.Sdk.Validation;
-using TorroVo.Sdk.ServiceArguments;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.ServiceResponse;
-using TorroVo.Sdk.Services;
-using TorroVo.Sdk.Writer;
-using TorroVo.Sdk.PreviousValues;
 
 namespace TorroVo.Sdk.SystemEntities
 {

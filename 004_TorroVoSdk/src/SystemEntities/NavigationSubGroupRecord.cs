@@ -10,7 +10,6 @@ using Newtonsoft.Json;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Utilities;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Extensions;
 using Ch = LorvoVia.Foundation;

@@ -1,4 +1,3 @@
-using TorroVo.Sdk.BusinessEntities;
 using TorroVo.Sdk.Query;
 using System;
 using System.Runtime.Serialization;

@@ -2,7 +2,6 @@ using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Extensions;
 using System;
 using System.Runtime.Serialization;
-using static TorroVo.Sdk.Enums.DataProjectionEnum;
 
 namespace TorroVo.Sdk.SystemEntities
 {

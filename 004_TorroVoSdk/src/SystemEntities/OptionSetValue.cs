@@ -4,7 +4,6 @@ using Fw = LorvoVia.Foundation;
 using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.SharedObjects;
 using TorroVo.Sdk.Interface;
 using System.Collections.Generic;
 using TorroVo.Sdk.ServiceRequest;

@@ -749,7 +749,7 @@ namespace TorroVo.Sdk.SystemEntities
 
 			// Default order by text. It is discarded when the caller supplies its own sort
 			// options.
-			query.AddThisTableOrder("text", SortOrder.ASC);
+			query.AddThisTableOrder("text", SortOrder.Ascending);
 
 			if (request.UsePaging)
 			{
@@ -767,7 +767,7 @@ namespace TorroVo.Sdk.SystemEntities
 			
 			// Added after any caller sort as a final tie-breaker, so pages stay stable when sort
 			// values repeat.
-			query.AddThisTableOrder(query.PrimaryKeyName, SortOrder.ASC);
+			query.AddThisTableOrder(query.PrimaryKeyName, SortOrder.Ascending);
 
 #endregion
 	

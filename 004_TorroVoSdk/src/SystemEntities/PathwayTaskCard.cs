@@ -12,7 +12,7 @@ namespace TorroVo.Sdk.SystemEntities
     /// </summary>
     [DataContract()]
     [Serializable()]
-    public class PathwayTaskCard : TorroVo.Sdk.BusinessData
+    public class PathwayTaskCard : BusinessData
     {
         public const String DatabaseTableName = "pathwaytaskcard";
         public const String DatabasePrimaryKeyName = "pathwaytaskcardid";

@@ -1,6 +1,5 @@
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Utilities;
 using System;
 using System.Runtime.Serialization;
 
@@ -12,7 +11,7 @@ namespace TorroVo.Sdk.SystemEntities
     /// </summary>
     [DataContract()]
     [Serializable()]
-    public class PathwayTaskCardSetup : TorroVo.Sdk.BusinessData
+    public class PathwayTaskCardSetup : BusinessData
     {
         public const String DatabaseTableName = "pathwaytaskcardsetup";
         public const String DatabasePrimaryKeyName = "pathwaytaskcardsetupid";

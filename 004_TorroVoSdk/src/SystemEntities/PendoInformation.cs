@@ -1,4 +1,3 @@
-using LorvoVia.Foundation.BusinessLogic;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Helpers;
 using TorroVo.Sdk.Query;

@@ -7,12 +7,8 @@ using LorvoVia.Foundation.Enums;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Attributes;
-using TorroVo.Sdk.BusinessEntities;
-using TorroVo.Sdk.BusinessLogic;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Extensions;
-using TorroVo.Sdk.Utils;
 
 namespace TorroVo.Sdk.SystemEntities
 {

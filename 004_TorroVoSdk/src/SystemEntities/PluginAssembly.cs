@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using TorroVo.Sdk.Interface;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.Static;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
@@ -107,7 +106,7 @@ namespace TorroVo.Sdk.SystemEntities
 					this.Version = (string)value;
 					break;
 				case "originatingproductid":
-					this.OriginatingProductId = value.ToGuid();
+					this.OriginatingProductId = ToGuid(value);
 					break;
 				case "inactive":
 					this.Inactive = (bool?)value;
@@ -115,7 +114,7 @@ namespace TorroVo.Sdk.SystemEntities
 				case DatabasePrimaryKeyName:
 					// The primary key sets both DataId and Id. The value is assumed non-null and
 					// convertible, or .Value throws.
-					this.DataId = value.ToGuid().Value;
+					this.DataId = ToGuid(value).Value;
 					this.Id = this.DataId;
 					break;
 			}
@@ -217,7 +216,7 @@ namespace TorroVo.Sdk.SystemEntities
 
 			#region Sorting and paging
 
-			query.AddThisTableOrder("displayname", SortOrder.ASC);
+			query.AddThisTableOrder("displayname", SortOrder.Ascending);
 
 			if (request.UsePaging)
 			{
@@ -231,7 +230,7 @@ namespace TorroVo.Sdk.SystemEntities
 				query.Orders.AddRange(request.SortOptions);
 			}
 
-			query.AddThisTableOrder(query.PrimaryKeyName, SortOrder.ASC);
+			query.AddThisTableOrder(query.PrimaryKeyName, SortOrder.Ascending);
 
 			#endregion
 

@@ -5,7 +5,6 @@ using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Enums;
-using LorvoVia.Foundation.Static;
 using LorvoVia.Foundation.Extensions;
 
 namespace TorroVo.Sdk.SystemEntities

@@ -11,8 +11,6 @@ using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Helpers;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Data;
-using LorvoVia.Foundation.Entities.Settings;
 using TorroVo.Sdk.Extensions;
 using System.Net.Http;
 

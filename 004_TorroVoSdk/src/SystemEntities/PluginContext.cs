@@ -1,6 +1,5 @@
 using TorroVo.Sdk.Interface;
 using System;
-using LorvoVia.Foundation.CommonLibrary;
 using LorvoVia.Foundation.SystemEntities;
 using TorroVo.Sdk.Enums;
 using System.Runtime.CompilerServices;

@@ -4,7 +4,6 @@ using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.Management;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.ServiceResponse;

@@ -2,9 +2,7 @@ using System;
 using System.Runtime.Serialization;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
-using LorvoVia.Foundation.Data;
 using LorvoVia.Foundation.Interface;
-using LorvoVia.Foundation.Utility;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -8,7 +8,6 @@ using System.Runtime.Serialization.Json;
 using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.ServiceModel.Discovery;
 using System.ServiceModel.PeerResolvers;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
@@ -27,7 +26,6 @@ using LorvoVia.Foundation;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
-using Privilege_Extensions;
 
 #pragma warning disable 1591
 

@@ -1,5 +1,4 @@
 using System;
-using TorroVo.Sdk.Exceptions;
 using System.Security;
 using System.Security.Permissions;
 using System.Net.Security;
@@ -9,7 +8,6 @@ using System.Runtime.Serialization.Json;
 using System.Runtime.InteropServices;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.ServiceModel.Discovery;
 using System.ServiceModel.PeerResolvers;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
@@ -27,11 +25,8 @@ using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.Caching;
 using LorvoVia.Foundation.Interface;
-using Product_Extensions;
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.Service;
 
 #pragma warning disable 1591
 

@@ -18,7 +18,7 @@ namespace TorroVo.Sdk.SystemEntities
     /// Product Component
     /// </summary>
     [Serializable, DataContract]
-    public class ProductComponent : TorroVo.Sdk.BusinessData
+    public class ProductComponent : BusinessData
     {
     #region "Constructors"
     

@@ -18,7 +18,7 @@ namespace TorroVo.Sdk.SystemEntities
     /// Product Import Log
     /// </summary>
     [Serializable, DataContract]
-    public class ProductImportLog : TorroVo.Sdk.BusinessData
+    public class ProductImportLog : BusinessData
     {
     #region "Constructors"
     

@@ -7,14 +7,12 @@ using TorroVo.Sdk;
 using TorroVo.Sdk.SystemEntities;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Request;
 using LorvoVia.Foundation.Interface;
 using LorvoVia.Foundation.Extensions;
 using System.Runtime.Serialization.Json;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Enums;
 using TorroVo.Sdk.ServiceRequest;
-using TorroVo.Sdk.Response;
 
 namespace TorroVo.Sdk.SystemEntities
 {

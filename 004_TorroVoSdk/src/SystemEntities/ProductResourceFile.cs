@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using TorroVo.Sdk.SystemEntities;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Request;
 using LorvoVia.Foundation.Interface;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk;

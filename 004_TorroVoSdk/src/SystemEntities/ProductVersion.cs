@@ -1,4 +1,5 @@
 using TorroVo.Sdk.Query;
+using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.ServiceRequest;
 using System;
 using System.Collections.Generic;

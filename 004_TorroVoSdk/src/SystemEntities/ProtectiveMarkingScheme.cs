@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
-using LorvoVia.Foundation.Data;
 using LorvoVia.Foundation.Interface;
-using LorvoVia.Foundation.Utility;
 
 namespace TorroVo.Sdk.SystemEntities
 {

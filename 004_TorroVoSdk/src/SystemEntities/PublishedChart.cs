@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Helper;
 using TorroVo.Sdk.Enums;
 using System;
 using System.Runtime.Serialization;

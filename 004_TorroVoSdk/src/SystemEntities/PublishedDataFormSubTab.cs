@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Helper;
 using System;
 
 namespace TorroVo.Sdk.SystemEntities

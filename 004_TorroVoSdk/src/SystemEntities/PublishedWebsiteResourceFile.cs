@@ -1,5 +1,4 @@
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Serialization;
 using System;
 using System.Runtime.Serialization;
 

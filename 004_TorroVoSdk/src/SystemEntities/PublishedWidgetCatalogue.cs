@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Helper;
 
 namespace TorroVo.Sdk.SystemEntities
 {

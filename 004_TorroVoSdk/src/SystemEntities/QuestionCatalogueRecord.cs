@@ -1,5 +1,3 @@
-using TorroVo.Sdk.Metadata.Attributes;
-using TorroVo.Sdk.Metadata.Entities;
 using TorroVo.Sdk.Query;
 using System;
 using System.Runtime.Serialization;

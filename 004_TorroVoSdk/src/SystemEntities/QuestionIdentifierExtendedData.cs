@@ -1,4 +1,3 @@
-using TorroVo.Sdk.APIs;
 using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Extensions;
 using System;

@@ -3,9 +3,6 @@ namespace TorroVo.Sdk.SystemEntities
     using TorroVo.Sdk;
     using TorroVo.Sdk.Interface;
     using TorroVo.Sdk.Query;
-    using LorvoVia.Foundation.DataObject;
-    using LorvoVia.Foundation.Deserializer;
-    using LorvoVia.Foundation.BusinessObject;
     using System.Runtime.Serialization;
     using LorvoVia.Foundation.Enums;
 

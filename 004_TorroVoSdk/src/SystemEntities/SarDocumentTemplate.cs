@@ -5,9 +5,6 @@ namespace TorroVo.Sdk.SystemEntities
     using TorroVo.Sdk.Query;
     using System;
     using System.IO;
-    using LorvoVia.Foundation.DataObject;
-    using LorvoVia.Foundation.Deserializer;
-    using LorvoVia.Foundation.BusinessObject;
     using System.Runtime.Serialization;
     using LorvoVia.Foundation.Enums;
 

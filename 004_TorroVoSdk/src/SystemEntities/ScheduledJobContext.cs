@@ -7,7 +7,6 @@ using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
 using LorvoVia.Foundation.Logging;
 using LorvoVia.Foundation.SystemEntities;
-using LorvoVia.Foundation.WCF;
 using TorroVo.Sdk.Extensions;
 
 namespace TorroVo.Sdk.SystemEntities

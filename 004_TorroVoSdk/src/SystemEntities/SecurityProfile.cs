@@ -8,10 +8,8 @@ using Newtonsoft.Json;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.ServiceRequest;
-using TorroVo.Sdk.SystemQuery;
 using System.Xml.Serialization;
 using TorroVo.Sdk.Enums;
-using LorvoVia.Foundation.ExtensionHelpers;
 using TorroVo.Sdk.Interface;
 
 namespace TorroVo.Sdk.SystemEntities

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
-using TorroVo.Sdk.CoreServices;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;

@@ -1,5 +1,4 @@
 using TorroVo.Sdk;
-using TorroVo.Sdk.ClientProperties;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;

@@ -4,15 +4,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Utility;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Extensions;
 using System.Xml.Serialization;
 using LorvoVia.Foundation.Interface;
 using LorvoVia.Foundation.Services;
-using TorroVo.Sdk.Managers;
 using TorroVo.Sdk.Enums;
-using LorvoVia.Foundation.Utility;
 using LorvoVia.Foundation.Exceptions;
 
 #endregion

@@ -10,7 +10,6 @@ namespace TorroVo.Sdk.SystemEntities
 	using Enums;
 	using System.Runtime.Serialization;
 	using System.Xml.Serialization;
-	using Utils;
 	
 	[Serializable, DataContract]
 	public class SitemapSubGroupRecord : BusinessData

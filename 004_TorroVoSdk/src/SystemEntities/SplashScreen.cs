@@ -12,10 +12,8 @@ namespace TorroVo.Sdk.SystemEntities
     using Enums;
     using Json;
     using Newtonsoft.Json;
-    using Services;
     using System.Runtime.Serialization;
     using System.Xml.Serialization;
-    using Utils;
 
     /// <summary>
     /// Cached metadata for a splash screen. Values are held in plain properties, not a field store,

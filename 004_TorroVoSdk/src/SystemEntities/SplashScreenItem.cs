@@ -4,7 +4,6 @@ using System.Linq;
 using System.Data;
 using System.Runtime.Serialization;
 using TorroVo.Sdk;
-using TorroVo.Sdk.Caching;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;

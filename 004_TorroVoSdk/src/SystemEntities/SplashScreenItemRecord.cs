@@ -4,7 +4,6 @@ using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using System.Runtime.Serialization;
 using System;
-using TorroVo.Sdk.Metadata;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -3,18 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Client;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Exceptions;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk;
 using LorvoVia.Foundation.Extensions;
-using TorroVo.Sdk.BusinessEntities;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Log;
-using LorvoVia.Foundation.Log.Logger;
-using LorvoVia.Foundation.Cache;
 
 namespace TorroVo.Sdk.SystemEntities
 {

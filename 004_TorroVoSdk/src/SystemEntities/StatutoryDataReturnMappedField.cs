@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
-using TorroVo.Sdk.QueryCapabilities;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -1,5 +1,4 @@
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.ProcessLogic;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Enums;
 using Newtonsoft.Json;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Client;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Exceptions;
@@ -12,8 +11,6 @@ using TorroVo.Sdk;
 using LorvoVia.Foundation.Extensions;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Log;
-using LorvoVia.Foundation.Log.Logger;
-using LorvoVia.Foundation.Cache;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Utility;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -5,7 +5,6 @@ using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Exceptions;
-using LorvoVia.Foundation.Utils;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.SystemEntities;
-using TorroVo.Sdk.Utility;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -4,7 +4,6 @@ namespace TorroVo.Sdk.SystemEntities
 	using System.Runtime.Serialization;
 	using TorroVo.Sdk;
 	using TorroVo.Sdk.Enums;
-	using TorroVo.Sdk.Metadata;
 	using TorroVo.Sdk.Query;
 
 	/// <summary>

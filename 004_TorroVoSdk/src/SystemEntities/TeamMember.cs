@@ -1,6 +1,5 @@
 namespace TorroVo.Sdk.SystemEntities {
     using TorroVo.Sdk.Query;
-    using TorroVo.Sdk.Records;
     using System;
     using System.ComponentModel.DataAnnotations;
     using System.Runtime.Serialization;

@@ -1,6 +1,5 @@
 using TorroVo.Sdk.Interface;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.Resources;
 using System.Collections.Generic;
 
 namespace TorroVo.Sdk.SystemEntities

@@ -6,16 +6,12 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.EntityMessages;
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.OptionSetDataContracts;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
-using TorroVo.Sdk.Utilities;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.WebServices;
 
 namespace TorroVo.Sdk.SystemEntities
 {

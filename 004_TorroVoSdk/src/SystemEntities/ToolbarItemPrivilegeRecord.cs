@@ -11,9 +11,6 @@ namespace TorroVo.Sdk.SystemEntities
 	using LorvoVia.Foundation.Extensions;
 	using TorroVo.Sdk;
 	using TorroVo.Sdk.Query;
-	using TorroVo.Sdk.Metadata;
-	using TorroVo.Sdk.Metadata.Entities;
-	using TorroVo.Sdk.Metadata.Query;
 	using TorroVo.Sdk.Enums;
 	using TorroVo.Sdk.ServiceRequest;
 	

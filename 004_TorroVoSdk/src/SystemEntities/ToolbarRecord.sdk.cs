@@ -4,12 +4,10 @@ namespace TorroVo.Sdk.SystemEntities
 	using System.Collections.Generic;
 	using System.Linq;
 	using System.Xml.Serialization;
-	using TorroVo.BusinessClasses;
 	using TorroVo.Sdk.Query;
 	using System.Runtime.Serialization;
 	using LorvoVia.Foundation.Exceptions;
 	using LorvoVia.Foundation.Extensions;
-	using TorroVo.Sdk.Entities;
 	using TorroVo.Sdk.ServiceRequest;
 	using TorroVo.Sdk.Enums;
 	

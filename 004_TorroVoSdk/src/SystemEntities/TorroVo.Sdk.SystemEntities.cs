@@ -2,7 +2,6 @@ using System;
 using System.Runtime.Serialization;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Utility;
 using LorvoVia.Foundation.Extensions;
 using LorvoVia.Foundation.Interface;
 

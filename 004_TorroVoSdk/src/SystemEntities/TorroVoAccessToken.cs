@@ -177,7 +177,7 @@ namespace TorroVo.Sdk.SystemEntities
                 // match.
                 var key = Encoding.ASCII.GetBytes(jwtSecret);
                 var tokenHandler = new JwtSecurityTokenHandler();
-                SecurityToken securityToken;
+                Microsoft.IdentityModel.Tokens.SecurityToken securityToken;
                 // Only the signature and lifetime are checked; issuer and audience are accepted
                 // whatever their values.
                 var principal = tokenHandler.ValidateToken(token, new TokenValidationParameters

@@ -1,7 +1,5 @@
 namespace TorroVo.Sdk.SystemEntities
 {
-    using LorvoVia.Utility;
-    using LorvoVia.Foundation.Utility;
     using TorroVo.Sdk.Query;
     using System;
     using System.Runtime.Serialization;

@@ -1,10 +1,7 @@
 namespace TorroVo.Sdk.SystemEntities
 {
     using System;
-    using LorvoVia.Foundation.Utility;
     using TorroVo.Sdk.Query;
-    using LorvoVia.Foundation.SchemaEntities;
-    using LorvoVia.Utility;
     using System.Data;
     using System.Runtime.Serialization;
 

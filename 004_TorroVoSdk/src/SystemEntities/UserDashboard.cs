@@ -2,7 +2,6 @@ using System;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Portal.Enums;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Exceptions;

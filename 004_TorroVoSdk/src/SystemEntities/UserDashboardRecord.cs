@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 using LorvoVia.Foundation.Enums;
-using TorroVo.Sdk.Portal.Enums;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.Query;

@@ -1,8 +1,6 @@
 using TorroVo.Sdk.Helpers;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Sql;
-using LorvoVia.Foundation.Database;
 using LorvoVia.Foundation.Enums;
 using System;
 using System.Runtime.Serialization;

@@ -6,20 +6,10 @@ using System.Web.Script.Serialization;
 using System.Xml.Serialization;
 using Newtonsoft.Json.Linq;
 
-using LorvoVia.Foundation.ClientSide.Extension;
-using LorvoVia.Foundation.ClientSide.Service;
-using LorvoVia.Foundation.Data;
-using LorvoVia.Foundation.Data.DataViews;
-using LorvoVia.Foundation.DataServices;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.Generics;
 using LorvoVia.Foundation.Helpers;
-using LorvoVia.Foundation.ServiceContracts.Exceptions;
-using LorvoVia.Foundation.ServiceContracts.Querying;
-using LorvoVia.Foundation.ServiceContracts.Requests;
-using LorvoVia.Web.Portal.Extensions;
 
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Query;

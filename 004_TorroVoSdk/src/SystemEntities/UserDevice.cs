@@ -2,9 +2,6 @@ namespace TorroVo.Sdk.SystemEntities
 {
     using TorroVo.Sdk.Interface;
     using TorroVo.Sdk.Query;
-    using LorvoVia.Foundation.SchemaEntities;
-    using LorvoVia.Foundation.Utility;
-    using LorvoVia.Utility;
     using System;
     using System.Data;
     using System.Runtime.Serialization;

@@ -4,15 +4,10 @@ using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using Newtonsoft.Json;
-using TorroVo.Sdk.Services;
-using TorroVo.Sdk.Providers;
-using TorroVo.Sdk.Context;
 using LorvoVia.Foundation.Enums;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Serialization;
 using Newtonsoft.Json.Linq;
-using TorroVo.Portal.Shared.Exceptions;
 
 namespace TorroVo.Sdk.SystemEntities
 {

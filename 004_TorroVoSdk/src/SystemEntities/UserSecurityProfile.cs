@@ -3,15 +3,11 @@ using System.IO.Compression;
 using System.Data.SqlClient;
 using System.Runtime.CompilerServices;
 
-using TorroVo.Sdk.Exceptions;
-using TorroVo.Sdk.ExecutionContext;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Serialization;
 using Ionic.Zlib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Services;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -5,7 +5,7 @@ namespace TorroVo.Sdk.SystemEntities {
     /// indexer, not through these properties.
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute()]
-    public class UserWorkSchedule : LorvoVia.Foundation.Client.BusinessData {
+    public class UserWorkSchedule : BusinessData {
         /// <summary>
         /// Gets the database table name.
         /// </summary>

@@ -1,5 +1,4 @@
 using TorroVo.Sdk.Interface;
-using TorroVo.Sdk.Json;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Enums;

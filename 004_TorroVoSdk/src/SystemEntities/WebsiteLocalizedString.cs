@@ -1,4 +1,3 @@
-using TorroVo.Sdk.Json;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;

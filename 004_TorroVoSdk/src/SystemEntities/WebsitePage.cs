@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using TorroVo.Sdk.SystemEntities.Json;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.DataRecords;
 using LorvoVia.Foundation.Interface;
 using LorvoVia.Foundation.Helpers;
 using TorroVo.Sdk.Query;

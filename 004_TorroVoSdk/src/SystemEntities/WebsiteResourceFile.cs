@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using LorvoVia.Foundation.Extensions;
-using LorvoVia.Foundation.DataRecords;
 using LorvoVia.Foundation.Interface;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;

@@ -2,8 +2,6 @@ using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Helpers;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Sql;
-using LorvoVia.Foundation.Database;
 using LorvoVia.Foundation.Enums;
 using System;
 using System.Runtime.Serialization;

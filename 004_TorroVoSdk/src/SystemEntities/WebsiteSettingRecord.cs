@@ -2,7 +2,6 @@ using System;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Enums;
-using TorroVo.Sdk.Messages;
 using System.Runtime.Serialization;
 
 namespace TorroVo.Sdk.SystemEntities {

@@ -4,7 +4,6 @@ using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Interface;
-using TorroVo.Sdk.Serialization;
 
 namespace TorroVo.Sdk.SystemEntities
 {

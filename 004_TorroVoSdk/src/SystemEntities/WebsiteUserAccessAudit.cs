@@ -6,7 +6,6 @@ using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Interface;
 using TorroVo.Sdk.Query;
 using System.Xml.Serialization;
-using TorroVo.Sdk.Serialization;
 
 namespace TorroVo.Sdk.SystemEntities
 {

@@ -1,4 +1,3 @@
-using TorroVo.Client;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;

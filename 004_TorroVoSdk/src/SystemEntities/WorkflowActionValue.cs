@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Extensions;
 using TorroVo.Sdk.Query;
-using Action = TorroVo.Sdk.Query.Action;
 
 namespace TorroVo.Sdk.SystemEntities
 {

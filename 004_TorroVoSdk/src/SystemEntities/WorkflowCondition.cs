@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using TorroVo.Sdk.Attributes;
 using TorroVo.Sdk.Enums;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
-using Action = TorroVo.Sdk.Query.Action;
 
 namespace TorroVo.Sdk.SystemEntities
 {

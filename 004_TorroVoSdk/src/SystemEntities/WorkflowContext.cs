@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.SystemEntities.Workflow;
 using TorroVo.Sdk.ServiceResponse;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;

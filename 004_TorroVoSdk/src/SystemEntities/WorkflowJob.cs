@@ -1,4 +1,3 @@
-using TorroVo.Client;
 using TorroVo.Sdk.Interface;
 using TorroVo.Sdk.Query;
 using LorvoVia.Foundation.Enums;

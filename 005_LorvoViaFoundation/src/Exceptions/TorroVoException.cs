@@ -325,12 +325,11 @@ namespace LorvoVia.Foundation.Exceptions
             return new TorroVoException("UnauthorisedAccess", message, "AccessViolation", ExceptionCategory.Warning);
         }
         /// <summary>
-        /// businessObjectName is not used in the message; the "NoViewAccess" template is used
-        /// unformatted.
+        /// The object name fills slot 0 of the "NoViewAccess" template.
         /// </summary>
         public static TorroVoException ThrowNoViewAccess(string businessObjectName)
         {
-            var message = SystemErrors.GetMessage("NoViewAccess");
+            var message = string.Format(SystemErrors.GetMessage("NoViewAccess"), businessObjectName);
             return new TorroVoException("NoViewAccess", message, "AccessViolation", ExceptionCategory.Warning);
         }
         /// <summary>

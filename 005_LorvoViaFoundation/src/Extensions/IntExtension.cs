@@ -12,9 +12,8 @@ namespace LorvoVia.Foundation.Extensions
 		/// <returns></returns>
 		public static int? GetValueIfGreaterThanZero(this int? val)
 		{
-			// Only null and zero map to null. Negative values are returned as they are, so -3
-			// stays -3.
-			if (!val.HasValue || val.Value == 0) return null;
+			// Null, zero and negative values map to null.
+			if (!val.HasValue || val.Value <= 0) return null;
 			return val;
 		}
 	}

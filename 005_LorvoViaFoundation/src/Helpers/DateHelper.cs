@@ -506,7 +506,7 @@ namespace LorvoVia.Foundation.Helpers {
 		}
 
 		public static String FormatDateTime(DateTime theDate, CultureInfo cultureInfo) {
-			return String.Format("{0} {1} {2}", theDate.ToString("ddd"), theDate.ToString(cultureInfo.DateTimeFormat.ShortDatePattern), theDate.ToString(cultureInfo.DateTimeFormat.ShortTimePattern));
+			return String.Format("{0} {1} {2}", theDate.ToString("ddd", cultureInfo), theDate.ToString(cultureInfo.DateTimeFormat.ShortDatePattern, cultureInfo), theDate.ToString(cultureInfo.DateTimeFormat.ShortTimePattern, cultureInfo));
 		}
 
 		public static DateTime RoundUp(DateTime date, TimeSpan timeSpan) {
@@ -524,7 +524,7 @@ namespace LorvoVia.Foundation.Helpers {
 		/// <returns></returns>
 		public static string FormatDatebyCulture(DateTime date, CultureInfo cultureInfo) {
 			try {
-				return date.ToString(cultureInfo.DateTimeFormat.ShortDatePattern);
+				return date.ToString(cultureInfo.DateTimeFormat.ShortDatePattern, cultureInfo);
 			} catch(Exception ex) {
 				Logger.TraceError(ex);
 				return string.Empty;
@@ -539,7 +539,7 @@ namespace LorvoVia.Foundation.Helpers {
 		/// <returns></returns>
 		public static string FormatDateTimeByCulture(DateTime date, CultureInfo cultureInfo) {
 			try {
-				return date.ToString(cultureInfo.DateTimeFormat.ShortDatePattern) + " " + date.ToString(cultureInfo.DateTimeFormat.ShortTimePattern);
+				return date.ToString(cultureInfo.DateTimeFormat.ShortDatePattern, cultureInfo) + " " + date.ToString(cultureInfo.DateTimeFormat.ShortTimePattern, cultureInfo);
 			} catch(Exception ex) {
 				Logger.TraceError(ex);
 				return string.Empty;
@@ -555,7 +555,7 @@ namespace LorvoVia.Foundation.Helpers {
 		public static string FormatDateTimeByCulture(DateTime date, string culture) {
 			try {
 				var cultureInfo = new CultureInfo(culture);
-				return date.ToString(cultureInfo.DateTimeFormat.ShortDatePattern) + " " + date.ToString(cultureInfo.DateTimeFormat.ShortTimePattern);
+				return date.ToString(cultureInfo.DateTimeFormat.ShortDatePattern, cultureInfo) + " " + date.ToString(cultureInfo.DateTimeFormat.ShortTimePattern, cultureInfo);
 			} catch(Exception ex) {
 				Logger.TraceError(ex);
 				return string.Empty;

@@ -104,7 +104,7 @@ namespace TorroVo.Sdk.ExcelOpenXml.Extensions
         public static void AppendValidations(this Worksheet worksheet, DataValidations dataValidations)
         {
             var worksheetExtensionList = new WorksheetExtensionList();
-            var worksheetExtension = new WorksheetExtension { Uri = "{CCE6A557-97BC-4b89-ADB6-D9C93CAAB3DF}" };
+            var worksheetExtension = new DocumentFormat.OpenXml.Spreadsheet.WorksheetExtension { Uri = "{CCE6A557-97BC-4b89-ADB6-D9C93CAAB3DF}" };
             worksheetExtension.AddNamespaceDeclaration("x14", "http://schemas.microsoft.com/office/spreadsheetml/2009/9/main");
             worksheetExtension.AppendChild(dataValidations);
             worksheetExtensionList.AppendChild(worksheetExtension);

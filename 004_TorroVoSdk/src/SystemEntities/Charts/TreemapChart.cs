@@ -104,7 +104,7 @@ namespace TorroVo.Sdk.SystemEntities.Charts {
                     Name = config.Series [0].GetSeriesLabel (),
                         Data = data.Select (x => new TreemapSeriesItem {
                             Name = x.GetAsStringValue (firstCategory.ConditionField, setting, fieldsInformation.GetFieldType (firstCategory.ConditionField)),
-                                Value = x.GetFieldValue (config.Series [0].ChartSeries),
+                                Value = x.GetFieldValue<object> (config.Series [0].ChartSeries),
                                 Condition = x.GetValue (firstCategory.ConditionField) == null ? "Not Supplied" : null
                         }).ToList ()
                 });
@@ -153,7 +153,7 @@ namespace TorroVo.Sdk.SystemEntities.Charts {
                         Condition = dataForCategory.First ().GetAsStringValue (firstCategory.ConditionField, setting, fieldsInformation.GetFieldType (firstCategory.ConditionField)),
                         Data = dataForCategory.Select (x => new TreemapSeriesItem {
                             Name = this.GetFormattedValue (x, secondCategory, fieldsInformation, setting),
-                                Value = x.GetFieldValue (config.Series [0].ChartSeries),
+                                Value = x.GetFieldValue<object> (config.Series [0].ChartSeries),
                                 Condition = x.GetValue (secondCategory.ConditionField) == null ? "Not Supplied" : null
                         }).ToList ()
                 });

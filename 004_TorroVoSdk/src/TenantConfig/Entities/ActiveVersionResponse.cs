@@ -1,6 +1,5 @@
 using System;
 using System.Xml.Serialization;
-using TorroVo.Sdk.Json;
 
 namespace TorroVo.Sdk.TenantConfig.Entities
 {

@@ -6,6 +6,7 @@ using System.Xml.Serialization;
 using TorroVo.Sdk.Query;
 using System.Text.RegularExpressions;
 using LorvoVia.Foundation.Exceptions;
+using LorvoVia.Foundation.Extensions;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Json;
 using TorroVo.Sdk.SystemEntities;

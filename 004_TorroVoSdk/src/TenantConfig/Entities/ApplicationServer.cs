@@ -1,5 +1,3 @@
-using TorroVo.Sdk.SdkCachedInstances;
-using TorroVo.Sdk.Settings;
 using TorroVo.Sdk.SystemEntities;
 using LorvoVia.Foundation.Interface;
 using Newtonsoft.Json;
@@ -127,7 +125,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 			{
 				PrimaryKeyName = DatabasePrimaryKeyName,
 
-				Filter = new Query.DataFilter(Enums.LogicalOperator.And)
+				Filter = new Query.DataFilter(Sdk.Enums.LogicalOperator.And)
 			};
 
 			query.AddThisTableCondition(DatabasePrimaryKeyName, LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, id);
@@ -141,7 +139,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 			{
 				PrimaryKeyName = DatabasePrimaryKeyName,
 
-				Filter = new Query.DataFilter(Enums.LogicalOperator.And)
+				Filter = new Query.DataFilter(Sdk.Enums.LogicalOperator.And)
 			};
 
 			return query;

@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
 
-using LorvoVia.Foundation.DBServices;
 using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Extensions;
 using Newtonsoft.Json;
 
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Exceptions;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Security;
 using TorroVo.Sdk.SystemEntities;
 using System.Runtime.ExceptionServices;
 using TorroVo.Sdk.ServiceRequest;

@@ -8,7 +8,6 @@ using LorvoVia.Foundation.Exceptions;
 using TorroVo.Sdk.Extensions;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
-using TorroVo.Sdk.Support;
 using TorroVo.Sdk.SystemEntities;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Enums;

@@ -1,9 +1,4 @@
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Exceptions;
-using TorroVo.Sdk.Information;
-using TorroVo.Sdk.ServiceInterface;
-using TorroVo.Sdk.Services;
-using TorroVo.Sdk.Utility;
 using TorroVo.Sdk.Query;
 
 namespace TorroVo.Sdk.TenantConfig.Entities

@@ -5,15 +5,10 @@ using System.Linq;
 using System.Runtime.Serialization;
 
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Information;
-using TorroVo.Sdk.Metadata;
 using TorroVo.Sdk.Query;
-using TorroVo.Sdk.Serialization;
 using TorroVo.Sdk.ServiceRequest;
-using TorroVo.Sdk.Services;
 using TorroVo.Sdk.SystemEntities;
 using TorroVo.Sdk.TenantConfig.Entities;
-using TorroVo.Sdk.Utility;
 
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;

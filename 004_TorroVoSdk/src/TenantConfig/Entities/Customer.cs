@@ -9,7 +9,6 @@ using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.Extensions;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
-using TorroVo.Sdk.Support;
 using TorroVo.Sdk.SystemEntities;
 using TorroVo.Sdk;
 using TorroVo.Sdk.Enums;

@@ -6,14 +6,12 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 	using System.Runtime.Serialization;
 	using System.Reflection;
 
-	using LorvoVia.Foundation.Data;
 	using LorvoVia.Foundation.Enums;
 	using LorvoVia.Foundation.Extensions;
 	using LorvoVia.Foundation.Exceptions;
 
 	using TorroVo.Sdk.Enums;
 	using TorroVo.Sdk.Query;
-	using TorroVo.Sdk.Entities;
 	using TorroVo.Sdk.SystemEntities;
 	using TorroVo.Sdk.ServiceRequest;
 

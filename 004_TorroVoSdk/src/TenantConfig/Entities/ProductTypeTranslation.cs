@@ -1,7 +1,7 @@
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.ObjectModel;
+using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.SystemEntities;

@@ -1,7 +1,5 @@
 using TorroVo.Sdk;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.Json;
-using TorroVo.Sdk.TenantConfig.Request;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.SystemEntities;
@@ -13,12 +11,9 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Linq;
-using TorroVo.Sdk.SecurityResource;
-using TorroVo.Sdk.SecurityResource.Response;
 using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.Interface;
 using System.Runtime.Serialization;
-using TorroVo.Sdk.Validation;
 
 namespace TorroVo.Sdk.TenantConfig.Entities
 {

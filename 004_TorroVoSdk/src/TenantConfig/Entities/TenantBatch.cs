@@ -9,7 +9,6 @@ using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
 using System.Xml.Serialization;
 using System.Runtime.Serialization;
-using LorvoVia.Foundation.Utility.Resources;
 using System.Linq;
 
 namespace TorroVo.Sdk.TenantConfig.Entities

@@ -6,9 +6,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 	using Newtonsoft.Json;
 	using System.Collections.Generic;
 
-	using TorroVo.Sdk.SoapExtensions;
 	using TorroVo.Sdk.SystemEntities;
-	using TorroVo.Sdk.Logging;
 	using TorroVo.Sdk.Query;
 	using TorroVo.Sdk.Extensions;
 	using TorroVo.Sdk.ServiceRequest;

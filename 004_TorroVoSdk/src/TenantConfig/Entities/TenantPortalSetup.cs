@@ -3,19 +3,15 @@ using System.Runtime.Serialization;
 using Newtonsoft.Json;
 using System.Xml.Serialization;
 using System.Collections.Generic;
-using TorroVo.Sdk.Interfaces;
 using TorroVo.Sdk.SystemEntities;
 using TorroVo.Sdk.ServiceRequest;
 using LorvoVia.Foundation.Extensions;
 using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Exceptions;
 using TorroVo.Sdk.Extensions;
-using TorroVo.Sdk.Sql;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
 using System.Linq;
-using TorroVo.Sdk.Data;
-using TorroVo.Sdk.Container;
 using TorroVo.Sdk;
 namespace TorroVo.Sdk.TenantConfig.Entities
 {

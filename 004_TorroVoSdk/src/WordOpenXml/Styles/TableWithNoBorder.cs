@@ -1,5 +1,6 @@
 using DocumentFormat.OpenXml.Wordprocessing;
 using TorroVo.Sdk.WordOpenXml.Interfaces;
+using TorroVo.Sdk.WordOpenXml.Extensions;
 
 namespace TorroVo.Sdk.WordOpenXml.Styles
 {
