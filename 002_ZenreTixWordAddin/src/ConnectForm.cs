@@ -24,7 +24,7 @@ namespace ZenreTix.WordAddin
         /// </summary>
         private Guid? PinId;
         private Guid? EnvironmentId;
-        private string Url {get;set;}
+        private string Url => Settings.Default.TorroVoUrl;
         private readonly Timer ResendCodeButtonTimer =new Timer();
         private OAuthSettings OAuthSettings { get; set; }
         public ConnectForm()

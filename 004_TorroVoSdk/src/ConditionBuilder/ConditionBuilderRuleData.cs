@@ -269,6 +269,10 @@ namespace TorroVo.Sdk.ConditionBuilder
         [EnumMember()]
         DocumentRules,
         [EnumMember()]
-        Workflow
+        Workflow,
+        [EnumMember()]
+        Dashboard,
+        [EnumMember()]
+        DataViewDefinition
     }
 }

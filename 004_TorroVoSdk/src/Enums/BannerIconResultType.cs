@@ -13,6 +13,7 @@ namespace TorroVo.Sdk.Enums
         [EnumMember]
         Count,
         [EnumMember]
-        Field
+        Field,
+        None = Unknown
     }
 }

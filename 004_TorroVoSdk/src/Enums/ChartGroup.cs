@@ -13,6 +13,7 @@ namespace TorroVo.Sdk.Enums
         [EnumMember]
         System,
         [EnumMember]
-        User
+        User,
+        Undefined = Unknown
     }
 }

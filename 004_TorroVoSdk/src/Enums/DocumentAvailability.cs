@@ -15,6 +15,7 @@ namespace TorroVo.Sdk.Enums
         [EnumMember]
         InternalUseOnly,
         [EnumMember]
-        SpecificApplications
+        SpecificApplications,
+        Global = AllApplications
     }
 }

@@ -1430,7 +1430,32 @@ namespace TorroVo.Sdk.Enums
         /// Last X Minutes
         /// </summary>
         [EnumMember]
-        LastXMinutes = 73
+        LastXMinutes = 73,
+
+        /// <summary>
+        /// Equal to the current user; the number is ConditionOperatorType's for the same operator.
+        /// GetRuleFieldType reads CurrentUser to CurrentWeek as one range.
+        /// </summary>
+        [EnumMember]
+        CurrentUser = 33,
+
+        /// <summary>
+        /// Has the role given by the rule; HasRole to HasLocation is read as one range. The numbers
+        /// follow the last ConditionOperatorType code, so the two sets do not overlap.
+        /// </summary>
+        [EnumMember]
+        HasRole = 128,
+
+        /// <summary>
+        /// Has the location given by the rule.
+        /// </summary>
+        [EnumMember]
+        HasLocation = 129,
+
+        /// <summary>
+        /// Current week, another name for ThisWeek.
+        /// </summary>
+        CurrentWeek = ThisWeek
     }
 
     /// <summary>
@@ -1565,7 +1590,11 @@ namespace TorroVo.Sdk.Enums
         /// the hyperlink assessment mode is select
         /// </summary>
         [EnumMember]
-        Select = 3
+        Select = 3,
+        /// <summary>
+        /// the global default, i.e. not set (Unknown); it stands for Active
+        /// </summary>
+        GlobalDefault = Unknown
     }
 
     /// <summary>

@@ -294,6 +294,21 @@ namespace TorroVo.Sdk.Enums
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         GroupBy = 11,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        CountDistinct = 12,
+        
+        [System.Runtime.Serialization.EnumMemberAttribute()]
+        YesCount = 13,
+        
+        /// <summary>
+        /// The default result type: the plain value, with no aggregate.
+        /// </summary>
+        Value = Unknown,
+        
+        Avg = Average,
+        
+        Count = CountAll,
     }
 
     public enum QuestionGroupType : int
@@ -444,6 +459,11 @@ namespace TorroVo.Sdk.Enums
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         DrawingCanvasQuestion = 30,
+        
+        /// <summary>
+        /// The grid question that holds the secondary questions, i.e. PrimaryGridQuestion.
+        /// </summary>
+        GridQuestion = PrimaryGridQuestion,
     }
 
     /// <summary>
@@ -557,6 +577,8 @@ namespace TorroVo.Sdk.Enums
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         Text = 13,
+        
+        Null = Unknown,
     }
 
     /// <summary>
@@ -726,7 +748,7 @@ namespace TorroVo.Sdk.Enums
     /// of it.
     /// </summary>
     [System.Runtime.Serialization.DataContractAttribute()]
-    public enum ScheduledJobSetting : int
+    public enum SchedulePattern : int
     {
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
@@ -740,6 +762,8 @@ namespace TorroVo.Sdk.Enums
         
         [System.Runtime.Serialization.EnumMemberAttribute()]
         EveryXMinute = 3,
+        
+        Minutely = EveryXMinute,
     }
 
     [System.Runtime.Serialization.DataContractAttribute()]

@@ -542,7 +542,7 @@ namespace TorroVo.Sdk.SystemEntities
                     DefaultView = true
                 };
 
-                dataView.AddColumn(DataFormTabProperties.UniqueName, "Name", 200, columnOrder: 1, visible: true, dataType: DataType.Unknown);
+                dataView.AddColumn(DataFormTabProperties.UniqueName, "Name", 200, columnOrder: 1, isPrimary: true, dataType: DataType.Unknown);
                 dataView.AddColumn(DataFormTabProperties.DisplayOrder, "Display Order", 150, columnOrder: 3);
                 dataView.AddColumn(DataFormTabProperties.Visible, "Visible", 150, columnOrder: 4);
                 dataView.AddColumn(DataFormTabProperties.LayoutName, "Layout", 200, columnOrder: 5);

@@ -114,12 +114,20 @@ namespace TorroVo.Sdk.SystemEntities
         public List<GridColumnLink> ColumnLinks { get; set; }
 
 		/// <summary>
-		/// The order argument is not stored, so columns appear in the order they were added. Every
+		/// The columnOrder argument is not stored, so columns appear in the order they were added. Every
 		/// column added here is searchable.
 		/// </summary>
-		internal void AddColumn(string fieldName, string headerText, int width, int order = 1, bool isPrimary = false, DataType dataType = DataType.Unknown)
+		internal void AddColumn(string fieldName, string headerText, int width, int columnOrder = 1, bool isPrimary = false, DataType dataType = DataType.Unknown)
 		{
 			this.Columns.Add(new PublishedDataViewColumn { Width = width, HeaderText = headerText, BusinessObjectFieldName = fieldName, IsPrimaryField = isPrimary, DataType = dataType, IsSearchable = true });
+		}
+
+		/// <summary>
+		/// Takes a ColumnType or BindingType in place of the order; like the order it is not stored.
+		/// </summary>
+		internal void AddColumn(string fieldName, string headerText, int width, Enum columnType, bool isPrimary = false, DataType dataType = DataType.Unknown)
+		{
+			AddColumn(fieldName, headerText, width, 1, isPrimary, dataType);
 		}
 
         /// <summary>

@@ -454,7 +454,7 @@ namespace LorvoVia.Foundation.Enums
         /// <summary>
         /// Compares the value with the consent person of the current website user. The numbers are
         /// not contiguous: 55 is never assigned, so existing members must keep their values and new
-        /// ones should take numbers above the current highest, 76.
+        /// ones should take numbers above the current highest, 127.
         /// </summary>
         [EnumMember]
         EqualsCurrentWebsiteUserConsentPerson = 74,
@@ -469,6 +469,200 @@ namespace LorvoVia.Foundation.Enums
         /// Checks the difference between two values greater than a set day amount
         /// </summary>
         [EnumMember]
-        DaysBetweenIsGreaterThan = 76
+        DaysBetweenIsGreaterThan = 76,
+
+        /// <summary>Checks if a DateTime value falls in the last X weeks.</summary>
+        [EnumMember]
+        LastXWeeks = 77,
+        /// <summary>Checks if a DateTime value falls in the next X weeks.</summary>
+        [EnumMember]
+        NextXWeeks = 78,
+        /// <summary>Checks if a DateTime value falls in the last X quarters.</summary>
+        [EnumMember]
+        LastXQuarters = 79,
+        /// <summary>Checks if a DateTime value falls in the next X quarters.</summary>
+        [EnumMember]
+        NextXQuarters = 80,
+        /// <summary>Checks if a DateTime value is yesterday.</summary>
+        [EnumMember]
+        Yesterday = 81,
+        /// <summary>Checks if a DateTime value is tomorrow.</summary>
+        [EnumMember]
+        Tomorrow = 82,
+        /// <summary>Checks if a DateTime value is the current date.</summary>
+        [EnumMember]
+        CurrentDate = 83,
+        /// <summary>Compares a DateTime value with the current date; the value sent is today's UTC date.</summary>
+        [EnumMember]
+        CurrentDateTime = 84,
+        /// <summary>Compares a DateTime value with the end of the current date; the value sent is today's UTC date.</summary>
+        [EnumMember]
+        CurrentEndDateTime = 85,
+        /// <summary>Compares a DateTime value with the end of the current date including its time; the value sent is the start of tomorrow (UTC).</summary>
+        [EnumMember]
+        CurrentEndDateTimeWithTime = 86,
+        /// <summary>Compares a value with the current instant (the user's local time of day for Time fields).</summary>
+        [EnumMember]
+        Date = 87,
+        /// <summary>Compares a value with the current instant, time included (the user's local time of day for Time fields).</summary>
+        [EnumMember]
+        DateWithTimeTo = 88,
+        /// <summary>Checks if a DateTime value is within the current quarter.</summary>
+        [EnumMember]
+        ThisQuarter = 89,
+        /// <summary>Checks if a DateTime value is within the current weekend.</summary>
+        [EnumMember]
+        ThisWeekend = 90,
+        /// <summary>Checks if a DateTime value is between the start of the current month and today.</summary>
+        [EnumMember]
+        CurrentMonthToDate = 91,
+        /// <summary>Checks if a DateTime value is between the start of the current week and today.</summary>
+        [EnumMember]
+        CurrentWeekdayToDate = 92,
+        /// <summary>Checks if a DateTime value is between the start of the current quarter and today.</summary>
+        [EnumMember]
+        CurrentQuarterToDate = 93,
+        /// <summary>Checks if a DateTime value is between the start of the previous month and the same day of that month.</summary>
+        [EnumMember]
+        PreviousMonthToDate = 94,
+        /// <summary>Checks if a DateTime value is between the start of the previous week and the same weekday of that week.</summary>
+        [EnumMember]
+        PreviousWeekdayToDate = 95,
+        /// <summary>Checks if a DateTime value is between the start of the previous quarter and the same day of that quarter.</summary>
+        [EnumMember]
+        PreviousQuarterToDate = 96,
+        /// <summary>Checks if a DateTime value is X hours ago.</summary>
+        [EnumMember]
+        HoursAgo = 97,
+        /// <summary>Checks if a DateTime value is X hours from now.</summary>
+        [EnumMember]
+        HoursFromNow = 98,
+        /// <summary>Checks if a due date is not reached within X days.</summary>
+        [EnumMember]
+        NotDue = 99,
+        /// <summary>Checks if a due date is passed by X days.</summary>
+        [EnumMember]
+        Overdue = 100,
+        /// <summary>Checks if a DateTime value falls between X days ago and today.</summary>
+        [EnumMember]
+        Last = 101,
+        /// <summary>Checks if a DateTime value is exactly X days from today.</summary>
+        [EnumMember]
+        EqualToNDays = 102,
+        /// <summary>Checks if a DateTime value is after today.</summary>
+        [EnumMember]
+        FutureDays = 103,
+        /// <summary>Checks if a DateTime value is before today.</summary>
+        [EnumMember]
+        PastDays = 104,
+        /// <summary>Checks if the value is not the current user's default team.</summary>
+        [EnumMember]
+        NotCurrentTeam = 105,
+        /// <summary>Checks if the business unit is the current user's business unit or one of its child business units.</summary>
+        [EnumMember]
+        AllowedBuAndChildBu = 106,
+        /// <summary>Checks if the value is in a team of the current person.</summary>
+        [EnumMember]
+        InPersonTeam = 107,
+        /// <summary>Checks if the value is the selected record or one of its descendants.</summary>
+        [EnumMember]
+        EqualToOrDescendant = 108,
+        /// <summary>Checks if the value is in the current user's contact list.</summary>
+        [EnumMember]
+        InContactList = 109,
+        /// <summary>Checks if the value is not in the current user's contact list.</summary>
+        [EnumMember]
+        NotInContactList = 110,
+        /// <summary>Checks if the record has any related record.</summary>
+        [EnumMember]
+        IsAny = 111,
+        /// <summary>Operator with no right operand, like Null and NotNull.</summary>
+        [EnumMember]
+        Any = 112,
+        /// <summary>Second form of Any, with no right operand.</summary>
+        [EnumMember]
+        Any2 = 113,
+        /// <summary>Third form of Any, with no right operand.</summary>
+        [EnumMember]
+        Any3 = 114,
+        /// <summary>Negated form of Any, with no right operand.</summary>
+        [EnumMember]
+        NotAny = 115,
+        /// <summary>Negated form of Any2, with no right operand.</summary>
+        [EnumMember]
+        NotAny2 = 116,
+        /// <summary>Checks if a value contains a sub-string (plain text search).</summary>
+        [EnumMember]
+        Containing = 117,
+        /// <summary>Checks if a value does not contain a sub-string (plain text search).</summary>
+        [EnumMember]
+        NotContaining = 118,
+        /// <summary>Checks if a value contains any of several values.</summary>
+        [EnumMember]
+        ContainsAny = 119,
+        /// <summary>Checks if a value contains none of several values.</summary>
+        [EnumMember]
+        DoesNotContainAny = 120,
+        /// <summary>Checks if a value contains any of several sub-strings (plain text search).</summary>
+        [EnumMember]
+        ContainingAny = 121,
+        /// <summary>Pattern match anchored at the start of the value.</summary>
+        [EnumMember]
+        LikeStart = 122,
+        /// <summary>Negated form of LikeStart.</summary>
+        [EnumMember]
+        NotLikeStart = 123,
+        /// <summary>Oracle-style pattern match.</summary>
+        [EnumMember]
+        OracleLike = 124,
+        /// <summary>Negated form of OracleLike.</summary>
+        [EnumMember]
+        OracleNotLike = 125,
+        /// <summary>Pattern match of advanced search against several values.</summary>
+        [EnumMember]
+        IsLikeAdvanceSearch = 126,
+        /// <summary>Checks if a value is within a range of several values.</summary>
+        [EnumMember]
+        Range = 127,
+
+        // Other names used for the operators above. Each carries the number of the member it
+        // names, so both compare equal; only that member is part of the data contract.
+        Eq = Equal, EqualTo = Equal, IsEqual = Equal, IsEqualTo = Equal, Equals = Equal, equal = Equal, Is = Equal, TextEqual = Equal,
+        IsNotEqual = NotEqual, NotEqualTo = NotEqual,
+        Greater = GreaterThan, NotEqualGreaterThan = GreaterThan,
+        GreaterOrEqual = GreaterEqual, GreaterThanEqual = GreaterEqual, GreaterThanOrEqual = GreaterEqual,
+        Less = LessThan, NotEqualLessThan = LessThan,
+        LessOrEqual = LessEqual, LessThanEqual = LessEqual, LessThanOrEqual = LessEqual,
+        IsNotNull = NotNull, IsNotBlank = NotNull, IsNotEmpty = NotNull, Not = NotNull,
+        IsNull = Null, IsBlank = Null, IsEmpty = Null,
+        IsLike = Like, ILike = Like, LikeWithWildcard = Like,
+        IsNotLike = NotLike,
+        Contain = Contains, ContainValue = Contains, ContainingText = Contains, ContainsData = Contains, Within = Contains,
+        BeginsWith = StartsWith, BeginWith = StartsWith, BeginningWith = StartsWith, StartWith = StartsWith, Begin = StartsWith,
+        NotBeginningWith = DoesNotStartWith, NotBegin = DoesNotStartWith,
+        EndingWith = EndsWith, LikeEnd = EndsWith,
+        NotEndingWith = DoesNotEndWith, NotLikeEnd = DoesNotEndWith,
+        Past = InPast,
+        Future = InFuture,
+        NextXDays = NextNDays, Next = NextNDays,
+        LastXDays = LastNDays,
+        NextXMonths = NextNMonths,
+        LastXMonths = LastNMonths,
+        NextXYears = NextNYears,
+        LastXYears = LastNYears,
+        CurrentUser = EqualUserId, EqualCurrentUser = EqualUserId,
+        NotCurrentUser = NotEqualUserId, NotEqualCurrentUser = NotEqualUserId,
+        CurrentTeams = EqualsCurrentUsersTeams, CurrentTeamAny = EqualsCurrentUsersTeams,
+        NotCurrentTeams = DoesNotEqualsCurrentUsersTeams,
+        CurrentUserAny = EqualsCurrentUsersTeamMembers,
+        NotCurrentUserAny = DoesNotEqualsCurrentUsersTeamMembers,
+        CurrentBusinessUnit = EqualsCurrentUsersBusinessUnit,
+        IsAnyFromRelatedRecord = ContainsLinkedRecords,
+        CurrentTeam = EqualsCurrentUserDefaultTeam, CurrentUserTeam = EqualsCurrentUserDefaultTeam,
+        CurrentWebsite = EqualsCurrentWebsite,
+        CurrentWebsiteUser = EqualsCurrentWebsiteUser,
+        CurrentPerson = EqualsCurrentWebsiteUserProfile,
+        CurrentWeek = ThisWeek,
+        None = Unknown
     }
 }

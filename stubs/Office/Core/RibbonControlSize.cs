@@ -1,0 +1,9 @@
+// Stand-in for the Office core types (office.dll, Microsoft.Office.Core), which are not available here.
+namespace Microsoft.Office.Core
+{
+    public enum RibbonControlSize
+    {
+        RibbonControlSizeRegular = 0,
+        RibbonControlSizeLarge = 1
+    }
+}

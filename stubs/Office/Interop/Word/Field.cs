@@ -1,0 +1,14 @@
+// Stand-in for the Word primary interop assembly (Microsoft.Office.Interop.Word), which is not
+// available here; the host implements it.
+namespace Microsoft.Office.Interop.Word
+{
+    public interface Field
+    {
+        WdFieldType Type { get; }
+
+        /// <summary>
+        /// The field's code, e.g. MERGEFIELD Name.
+        /// </summary>
+        Range Code { get; }
+    }
+}
