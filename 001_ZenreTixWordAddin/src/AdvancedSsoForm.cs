@@ -62,7 +62,7 @@ namespace ZenreTix.WordAddin
             var securityManager = new SecurityManager(Properties.Settings.Default.TorroVoUrl);
             // The token is exchanged using the same cookie name that was sent in the redirect
             // address.
-            var result = securityManager.AuthenticateExternalIdentityProvider(ssoCookieValue, AuthenticationProviderType.Advanced, AuthSettings.SSOAccessTokenCookieName, AuthSettings.AdvancedSSOTokenUrl);
+            var result = securityManager.AuthenticateExternalIdentityProvider(ssoCookieValue, AuthenticationProviderType.AdvancedSSO, AuthSettings.SSOAccessTokenCookieName, AuthSettings.AdvancedSSOTokenUrl);
             if (result.HasErrors)
             {
                 MessageBox.Show(result.Exception.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);

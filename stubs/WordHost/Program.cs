@@ -10,6 +10,10 @@ namespace WordHost
         [STAThread]
         private static void Main()
         {
+            // Word's UI thread runs the add-in's service calls synchronously. Mono's HTTP client
+            // resumes on the caller's synchronization context, which that blocked thread never
+            // serves, so the host's UI thread keeps none (as the .NET HTTP client never needs one).
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new HostForm());

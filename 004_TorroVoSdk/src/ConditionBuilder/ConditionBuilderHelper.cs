@@ -56,6 +56,30 @@ namespace TorroVo.Sdk.ConditionBuilder
             QuestionType.SignatureQuestion,
             QuestionType.DrawingCanvasQuestion
         };
+        /// <summary>
+        /// The names the operator lists below give operators that share their number with other
+        /// names in ConditionOperatorType. ToString may return any name of a shared number.
+        /// </summary>
+        private static readonly string[] _OperatorNames = new[]
+        {
+            nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual), nameof(ConditionOperatorType.GreaterThan), nameof(ConditionOperatorType.GreaterThanOrEqual),
+            nameof(ConditionOperatorType.LessThan), nameof(ConditionOperatorType.LessThanOrEqual), nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank),
+            nameof(ConditionOperatorType.IsLike), nameof(ConditionOperatorType.IsNotLike), nameof(ConditionOperatorType.Within), nameof(ConditionOperatorType.CurrentWeek),
+            nameof(ConditionOperatorType.NextXDays), nameof(ConditionOperatorType.LastXDays), nameof(ConditionOperatorType.NextXMonths), nameof(ConditionOperatorType.LastXMonths),
+            nameof(ConditionOperatorType.NextXYears), nameof(ConditionOperatorType.LastXYears), nameof(ConditionOperatorType.CurrentUser), nameof(ConditionOperatorType.NotCurrentUser),
+            nameof(ConditionOperatorType.CurrentUserAny), nameof(ConditionOperatorType.NotCurrentUserAny), nameof(ConditionOperatorType.CurrentBusinessUnit), nameof(ConditionOperatorType.CurrentTeam),
+            nameof(ConditionOperatorType.CurrentTeamAny), nameof(ConditionOperatorType.CurrentWebsite), nameof(ConditionOperatorType.CurrentWebsiteUser), nameof(ConditionOperatorType.CurrentPerson),
+            nameof(ConditionOperatorType.IsAnyFromRelatedRecord)
+        };
+
+        /// <summary>
+        /// The builder's name of an operator, the one its operator lists use.
+        /// </summary>
+        internal static string GetOperatorName(ConditionOperatorType operatorType)
+        {
+            return _OperatorNames.FirstOrDefault(x => (ConditionOperatorType)Enum.Parse(typeof(ConditionOperatorType), x) == operatorType) ?? operatorType.ToString();
+        }
+
         public static string GetTypePropertyValueFromFieldType(BusinessObjectFieldType businessObjectFieldType, ConditionBuilderMode mode)
         {
             // Rules, data view definition and dashboard modes treat every field as a string in the
@@ -229,8 +253,8 @@ namespace TorroVo.Sdk.ConditionBuilder
             // have no IsEqual.
             if (businessObjectFieldType == BusinessObjectFieldType.MultilineText ||
                 businessObjectFieldType == BusinessObjectFieldType.File)
-                return ConditionOperatorType.IsNotBlank.ToString();
-            return ConditionOperatorType.IsEqual.ToString();
+                return nameof(ConditionOperatorType.IsNotBlank);
+            return nameof(ConditionOperatorType.IsEqual);
         }
 
         public static string GetInputPropertyValueFromFieldTypeAndCondition(BusinessObjectField field, ConditionBuilderMode mode)
@@ -351,56 +375,56 @@ namespace TorroVo.Sdk.ConditionBuilder
                         switch (referenceBusinessObjectName.ToLower())
                         {
                             case "systemuser":
-                                operators = operators.Add(ConditionOperatorType.CurrentUser.ToString());
-                                operators = operators.Add(ConditionOperatorType.NotCurrentUser.ToString());
+                                operators = operators.Add(nameof(ConditionOperatorType.CurrentUser));
+                                operators = operators.Add(nameof(ConditionOperatorType.NotCurrentUser));
                                 if (mode != ConditionBuilderMode.BusinessRules)
                                 {
-                                    operators = operators.Add(ConditionOperatorType.CurrentUserAny.ToString());
-                                    operators = operators.Add(ConditionOperatorType.NotCurrentUserAny.ToString());
+                                    operators = operators.Add(nameof(ConditionOperatorType.CurrentUserAny));
+                                    operators = operators.Add(nameof(ConditionOperatorType.NotCurrentUserAny));
                                 }
                                 break;
                             case "businessunit":
                                 if (mode != ConditionBuilderMode.BusinessRules)
                                 {
-                                    operators = operators.Add(ConditionOperatorType.CurrentBusinessUnit.ToString());
-                                    operators = operators.Add(ConditionOperatorType.AllowedBuAndChildBu.ToString());
+                                    operators = operators.Add(nameof(ConditionOperatorType.CurrentBusinessUnit));
+                                    operators = operators.Add(nameof(ConditionOperatorType.AllowedBuAndChildBu));
                                 }
                                 break;
                             case "team":
-                                operators = operators.Add(ConditionOperatorType.CurrentTeam.ToString());
-                                operators = operators.Add(ConditionOperatorType.NotCurrentTeam.ToString());
-                                operators = operators.Add(ConditionOperatorType.CurrentTeamAny.ToString());
+                                operators = operators.Add(nameof(ConditionOperatorType.CurrentTeam));
+                                operators = operators.Add(nameof(ConditionOperatorType.NotCurrentTeam));
+                                operators = operators.Add(nameof(ConditionOperatorType.CurrentTeamAny));
                                 break;
                             case "website":
                                 if (mode != ConditionBuilderMode.BusinessRules)
                                 {
-                                    operators = operators.Add(ConditionOperatorType.CurrentWebsite.ToString());
+                                    operators = operators.Add(nameof(ConditionOperatorType.CurrentWebsite));
                                 }
                                 break;
                             case "websiteuser":
                                 if (mode != ConditionBuilderMode.BusinessRules)
                                 {
-                                    operators = operators.Add(ConditionOperatorType.CurrentWebsiteUser.ToString());
+                                    operators = operators.Add(nameof(ConditionOperatorType.CurrentWebsiteUser));
                                 }
                                 break;
                             case "person":
                                 if (mode != ConditionBuilderMode.BusinessRules)
                                 {
-                                    operators = operators.Add(ConditionOperatorType.CurrentPerson.ToString());
-                                    operators = operators.Add(ConditionOperatorType.InPersonTeam.ToString());
+                                    operators = operators.Add(nameof(ConditionOperatorType.CurrentPerson));
+                                    operators = operators.Add(nameof(ConditionOperatorType.InPersonTeam));
                                 }
                                 break;
                             case "professional":
                             case "staffmembership":
                                 if (mode != ConditionBuilderMode.BusinessRules)
                                 {
-                                    operators = operators.Add(ConditionOperatorType.CurrentPerson.ToString());
+                                    operators = operators.Add(nameof(ConditionOperatorType.CurrentPerson));
                                 }
                                 break;
                             case "provider":
                                 if (mode != ConditionBuilderMode.BusinessRules)
                                 {
-                                    operators = operators.Add(ConditionOperatorType.EqualToOrDescendant.ToString());
+                                    operators = operators.Add(nameof(ConditionOperatorType.EqualToOrDescendant));
                                 }
                                 break;
                         }
@@ -411,30 +435,30 @@ namespace TorroVo.Sdk.ConditionBuilder
                 // they reference.
                 if (fieldType == BusinessObjectFieldType.Lookup)
                 {
-                    operators = operators.Add(ConditionOperatorType.CurrentUser.ToString());
-                    operators = operators.Add(ConditionOperatorType.NotCurrentUser.ToString());
+                    operators = operators.Add(nameof(ConditionOperatorType.CurrentUser));
+                    operators = operators.Add(nameof(ConditionOperatorType.NotCurrentUser));
                     if (mode != ConditionBuilderMode.BusinessRules)
                     {
-                        operators = operators.Add(ConditionOperatorType.CurrentUserAny.ToString());
-                        operators = operators.Add(ConditionOperatorType.NotCurrentUserAny.ToString());
+                        operators = operators.Add(nameof(ConditionOperatorType.CurrentUserAny));
+                        operators = operators.Add(nameof(ConditionOperatorType.NotCurrentUserAny));
                     }
-                    operators = operators.Add(ConditionOperatorType.CurrentTeam.ToString());
-                    operators = operators.Add(ConditionOperatorType.NotCurrentTeam.ToString());
-                    operators = operators.Add(ConditionOperatorType.CurrentTeamAny.ToString());
+                    operators = operators.Add(nameof(ConditionOperatorType.CurrentTeam));
+                    operators = operators.Add(nameof(ConditionOperatorType.NotCurrentTeam));
+                    operators = operators.Add(nameof(ConditionOperatorType.CurrentTeamAny));
                     if (mode != ConditionBuilderMode.BusinessRules)
                     {
-                        operators = operators.Add(ConditionOperatorType.CurrentWebsiteUser.ToString());
-                        operators = operators.Add(ConditionOperatorType.CurrentPerson.ToString());
-                        operators = operators.Add(ConditionOperatorType.InPersonTeam.ToString());
-                        operators = operators.Add(ConditionOperatorType.EqualToOrDescendant.ToString());
+                        operators = operators.Add(nameof(ConditionOperatorType.CurrentWebsiteUser));
+                        operators = operators.Add(nameof(ConditionOperatorType.CurrentPerson));
+                        operators = operators.Add(nameof(ConditionOperatorType.InPersonTeam));
+                        operators = operators.Add(nameof(ConditionOperatorType.EqualToOrDescendant));
                     }
                 }
 
                 if (mode != ConditionBuilderMode.BusinessRules
                     && (fieldType == BusinessObjectFieldType.PrimaryKey || fieldType == BusinessObjectFieldType.Lookup || fieldType == BusinessObjectFieldType.Owner))
                 {
-                    operators = operators.Add(ConditionOperatorType.InContactList.ToString());
-                    operators = operators.Add(ConditionOperatorType.NotInContactList.ToString());
+                    operators = operators.Add(nameof(ConditionOperatorType.InContactList));
+                    operators = operators.Add(nameof(ConditionOperatorType.NotInContactList));
                 }
             }
 
@@ -448,10 +472,10 @@ namespace TorroVo.Sdk.ConditionBuilder
                 case BusinessObjectFieldType.EMail:
                     return new[]
                     {
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString(),
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString(),
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank),
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual),
                     };
                 case BusinessObjectFieldType.SingleLineText:
                 case BusinessObjectFieldType.Note:
@@ -460,110 +484,110 @@ namespace TorroVo.Sdk.ConditionBuilder
                 case BusinessObjectFieldType.AutoNumber:
                     return new[]
                     {
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString(),
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString(),
-                        ConditionOperatorType.IsLike.ToString(),
-                        ConditionOperatorType.IsNotLike.ToString(),
-                        ConditionOperatorType.Within.ToString()
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank),
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual),
+                        nameof(ConditionOperatorType.IsLike),
+                        nameof(ConditionOperatorType.IsNotLike),
+                        nameof(ConditionOperatorType.Within)
                     };
                 case BusinessObjectFieldType.Boolean:
                     return new[]
                     {
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString(),
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString()
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank),
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual)
                     };
                 case BusinessObjectFieldType.Time:
                     var timeOperators = new[]
                     {
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString(),
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString(),
-                        ConditionOperatorType.GreaterThan.ToString(),
-                        ConditionOperatorType.GreaterThanOrEqual.ToString(),
-                        ConditionOperatorType.LessThan.ToString(),
-                        ConditionOperatorType.LessThanOrEqual.ToString(),
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank),
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual),
+                        nameof(ConditionOperatorType.GreaterThan),
+                        nameof(ConditionOperatorType.GreaterThanOrEqual),
+                        nameof(ConditionOperatorType.LessThan),
+                        nameof(ConditionOperatorType.LessThanOrEqual),
                     };
                     // Relative time operators are offered only in data view condition and advanced
                     // search modes.
                     if (mode == ConditionBuilderMode.DataViewCondition || mode == ConditionBuilderMode.AdvancedSearch)
                     {
-                        timeOperators = timeOperators.Add(ConditionOperatorType.Today.ToString());
-                        timeOperators = timeOperators.Add(ConditionOperatorType.Yesterday.ToString());
-                        timeOperators = timeOperators.Add(ConditionOperatorType.Between.ToString());
-                        timeOperators = timeOperators.Add(ConditionOperatorType.NotBetween.ToString());
-                        timeOperators = timeOperators.Add(ConditionOperatorType.LastXHours.ToString());
-                        timeOperators = timeOperators.Add(ConditionOperatorType.NextXHours.ToString());
-                        timeOperators = timeOperators.Add(ConditionOperatorType.HoursAgo.ToString());
-                        timeOperators = timeOperators.Add(ConditionOperatorType.HoursFromNow.ToString());
-                        timeOperators = timeOperators.Add(ConditionOperatorType.LastXMinutes.ToString());
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.Today));
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.Yesterday));
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.Between));
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.NotBetween));
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.LastXHours));
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.NextXHours));
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.HoursAgo));
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.HoursFromNow));
+                        timeOperators = timeOperators.Add(nameof(ConditionOperatorType.LastXMinutes));
                     }
                     return timeOperators;
                 case BusinessObjectFieldType.Date:
                 case BusinessObjectFieldType.DateTime:
                     var dateOperators = new[]
                     {
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString(),
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString(),
-                        ConditionOperatorType.Between.ToString(),
-                        ConditionOperatorType.NotBetween.ToString(),
-                        ConditionOperatorType.GreaterThan.ToString(),
-                        ConditionOperatorType.GreaterThanOrEqual.ToString(),
-                        ConditionOperatorType.LessThan.ToString(),
-                        ConditionOperatorType.LessThanOrEqual.ToString(),
-                        ConditionOperatorType.Today.ToString(),
-                        ConditionOperatorType.Yesterday.ToString(),
-                        ConditionOperatorType.Tomorrow.ToString(),
-                        ConditionOperatorType.CurrentWeek.ToString(),
-                        ConditionOperatorType.NextXDays.ToString(),
-                        ConditionOperatorType.NextXWeeks.ToString(),
-                        ConditionOperatorType.NextXMonths.ToString(),
-                        ConditionOperatorType.LastXDays.ToString(),
-                        ConditionOperatorType.LastXWeeks.ToString(),
-                        ConditionOperatorType.LastXMonths.ToString(),
-                        ConditionOperatorType.LastXQuarters.ToString(),
-                        ConditionOperatorType.NextXQuarters.ToString(),
-                        ConditionOperatorType.LastXYears.ToString(),
-                        ConditionOperatorType.CurrentDate.ToString(),
-                        ConditionOperatorType.NextXYears.ToString()
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank),
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual),
+                        nameof(ConditionOperatorType.Between),
+                        nameof(ConditionOperatorType.NotBetween),
+                        nameof(ConditionOperatorType.GreaterThan),
+                        nameof(ConditionOperatorType.GreaterThanOrEqual),
+                        nameof(ConditionOperatorType.LessThan),
+                        nameof(ConditionOperatorType.LessThanOrEqual),
+                        nameof(ConditionOperatorType.Today),
+                        nameof(ConditionOperatorType.Yesterday),
+                        nameof(ConditionOperatorType.Tomorrow),
+                        nameof(ConditionOperatorType.CurrentWeek),
+                        nameof(ConditionOperatorType.NextXDays),
+                        nameof(ConditionOperatorType.NextXWeeks),
+                        nameof(ConditionOperatorType.NextXMonths),
+                        nameof(ConditionOperatorType.LastXDays),
+                        nameof(ConditionOperatorType.LastXWeeks),
+                        nameof(ConditionOperatorType.LastXMonths),
+                        nameof(ConditionOperatorType.LastXQuarters),
+                        nameof(ConditionOperatorType.NextXQuarters),
+                        nameof(ConditionOperatorType.LastXYears),
+                        nameof(ConditionOperatorType.CurrentDate),
+                        nameof(ConditionOperatorType.NextXYears)
                     };
 
                     // CurrentDateTime applies only to DateTime fields, and never in business rules
                     // mode.
                     if (fieldType == BusinessObjectFieldType.DateTime && mode != ConditionBuilderMode.BusinessRules)
                     {
-                        dateOperators = dateOperators.Add(ConditionOperatorType.CurrentDateTime.ToString());
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.CurrentDateTime));
                     }
 
                     if (mode == ConditionBuilderMode.DataViewCondition || mode == ConditionBuilderMode.AdvancedSearch)
                     {
-                        dateOperators = dateOperators.Add(ConditionOperatorType.CurrentMonthToDate.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.CurrentQuarterToDate.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.CurrentWeekdayToDate.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.PreviousMonthToDate.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.PreviousQuarterToDate.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.PreviousWeekdayToDate.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.ThisMonth.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.ThisQuarter.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.ThisWeekend.ToString());
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.CurrentMonthToDate));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.CurrentQuarterToDate));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.CurrentWeekdayToDate));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.PreviousMonthToDate));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.PreviousQuarterToDate));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.PreviousWeekdayToDate));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.ThisMonth));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.ThisQuarter));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.ThisWeekend));
 
                         if (fieldType == BusinessObjectFieldType.DateTime)
                         {
-                            dateOperators = dateOperators.Add(ConditionOperatorType.LastXHours.ToString());
-                            dateOperators = dateOperators.Add(ConditionOperatorType.NextXHours.ToString());
-                            dateOperators = dateOperators.Add(ConditionOperatorType.HoursAgo.ToString());
-                            dateOperators = dateOperators.Add(ConditionOperatorType.HoursFromNow.ToString());
-                            dateOperators = dateOperators.Add(ConditionOperatorType.LastXMinutes.ToString());
+                            dateOperators = dateOperators.Add(nameof(ConditionOperatorType.LastXHours));
+                            dateOperators = dateOperators.Add(nameof(ConditionOperatorType.NextXHours));
+                            dateOperators = dateOperators.Add(nameof(ConditionOperatorType.HoursAgo));
+                            dateOperators = dateOperators.Add(nameof(ConditionOperatorType.HoursFromNow));
+                            dateOperators = dateOperators.Add(nameof(ConditionOperatorType.LastXMinutes));
                         }
 
-                        dateOperators = dateOperators.Add(ConditionOperatorType.NotDue.ToString());
-                        dateOperators = dateOperators.Add(ConditionOperatorType.Overdue.ToString());
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.NotDue));
+                        dateOperators = dateOperators.Add(nameof(ConditionOperatorType.Overdue));
                     }
                     return dateOperators;
                 case BusinessObjectFieldType.MultilineText:
@@ -573,8 +597,8 @@ namespace TorroVo.Sdk.ConditionBuilder
                 case BusinessObjectFieldType.RichText:
                     return new[]
                     {
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString()
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank)
                     };
                 case BusinessObjectFieldType.PrimaryKey:
                 case BusinessObjectFieldType.Owner:
@@ -583,50 +607,50 @@ namespace TorroVo.Sdk.ConditionBuilder
                 case BusinessObjectFieldType.Customer:
                     return new[]
                     {
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString(),
-                        ConditionOperatorType.In.ToString(),
-                        ConditionOperatorType.NotIn.ToString(),
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString(),
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual),
+                        nameof(ConditionOperatorType.In),
+                        nameof(ConditionOperatorType.NotIn),
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank),
                     };
                 case BusinessObjectFieldType.Decimal:
                 case BusinessObjectFieldType.WholeNumber:
                 case BusinessObjectFieldType.Money:
                     return new[]
                     {
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString(),
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString(),
-                        ConditionOperatorType.Between.ToString(),
-                        ConditionOperatorType.NotBetween.ToString(),
-                        ConditionOperatorType.GreaterThanOrEqual.ToString(),
-                        ConditionOperatorType.GreaterThan.ToString(),
-                        ConditionOperatorType.LessThanOrEqual.ToString(),
-                        ConditionOperatorType.LessThan.ToString()
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual),
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank),
+                        nameof(ConditionOperatorType.Between),
+                        nameof(ConditionOperatorType.NotBetween),
+                        nameof(ConditionOperatorType.GreaterThanOrEqual),
+                        nameof(ConditionOperatorType.GreaterThan),
+                        nameof(ConditionOperatorType.LessThanOrEqual),
+                        nameof(ConditionOperatorType.LessThan)
                     };
                 case BusinessObjectFieldType.UnformattedNumber:
                     return new[]
                     {
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString(),
-                        ConditionOperatorType.Between.ToString(),
-                        ConditionOperatorType.NotBetween.ToString(),
-                        ConditionOperatorType.GreaterThanOrEqual.ToString(),
-                        ConditionOperatorType.GreaterThan.ToString(),
-                        ConditionOperatorType.LessThanOrEqual.ToString(),
-                        ConditionOperatorType.LessThan.ToString()
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual),
+                        nameof(ConditionOperatorType.Between),
+                        nameof(ConditionOperatorType.NotBetween),
+                        nameof(ConditionOperatorType.GreaterThanOrEqual),
+                        nameof(ConditionOperatorType.GreaterThan),
+                        nameof(ConditionOperatorType.LessThanOrEqual),
+                        nameof(ConditionOperatorType.LessThan)
                     };
                 case BusinessObjectFieldType.MultiSelectLookup:
                     return new[]
                     {
-                        ConditionOperatorType.IsEqual.ToString(),
-                        ConditionOperatorType.IsNotEqual.ToString(),
-                        ConditionOperatorType.In.ToString(),
-                        ConditionOperatorType.NotIn.ToString(),
-                        ConditionOperatorType.IsNotBlank.ToString(),
-                        ConditionOperatorType.IsBlank.ToString()
+                        nameof(ConditionOperatorType.IsEqual),
+                        nameof(ConditionOperatorType.IsNotEqual),
+                        nameof(ConditionOperatorType.In),
+                        nameof(ConditionOperatorType.NotIn),
+                        nameof(ConditionOperatorType.IsNotBlank),
+                        nameof(ConditionOperatorType.IsBlank)
                     };
                 // Field types not listed here get no operators.
                 default:
@@ -790,8 +814,8 @@ namespace TorroVo.Sdk.ConditionBuilder
             conditionBuilderField.ValueGetter = "CW.ConditionBuilderInputs.ValueGetter";
             conditionBuilderField.ValueSetter = "CW.ConditionBuilderInputs.ValueSetter";
             conditionBuilderField.Input = "CW.ConditionBuilderInputs.SingleLineInput";
-            conditionBuilderField.Operators = new string[] { ConditionOperatorType.IsNotBlank.ToString(), ConditionOperatorType.IsBlank.ToString() };
-            conditionBuilderField.DefaultOperator = ConditionOperatorType.IsNotBlank.ToString();
+            conditionBuilderField.Operators = new string[] { nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank) };
+            conditionBuilderField.DefaultOperator = nameof(ConditionOperatorType.IsNotBlank);
             return conditionBuilderField;
         }
 
@@ -811,7 +835,7 @@ namespace TorroVo.Sdk.ConditionBuilder
                     Type = ConditionBuilderFieldType.String.ToString().ToLower(),
                     ValueGetter = "CW.RuleInput.FormModeValueGetter",
                     ValueSetter = "CW.RuleInput.FormModeValueSetter",
-                    Operators = new string[] { ConditionOperatorType.IsEqual.ToString(), ConditionOperatorType.IsNotEqual.ToString() },
+                    Operators = new string[] { nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual) },
                     Input = "CW.RuleInput.FormModeInput"
                 });
 
@@ -829,9 +853,9 @@ namespace TorroVo.Sdk.ConditionBuilder
                     ValueGetter = "CW.RuleInput.LookupGetter",
                     ValueSetter = "CW.RuleInput.LookupSetter",
                     Values = null,
-                    Operators = new string[] { ConditionOperatorType.IsEqual.ToString(), ConditionOperatorType.IsNotEqual.ToString(), ConditionOperatorType.In.ToString(), ConditionOperatorType.NotIn.ToString() },
+                    Operators = new string[] { nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual), nameof(ConditionOperatorType.In), nameof(ConditionOperatorType.NotIn) },
                     Input = "CW.RuleInput.LookupInput",
-                    DefaultOperator = ConditionOperatorType.IsEqual.ToString()
+                    DefaultOperator = nameof(ConditionOperatorType.IsEqual)
                 });
             }
 
@@ -847,7 +871,7 @@ namespace TorroVo.Sdk.ConditionBuilder
                         Type = ConditionBuilderFieldType.String.ToString().ToLower(),
                         ValueGetter = "CW.RuleInput.SystemSettingValueGetter",
                         ValueSetter = "CW.RuleInput.SystemSettingValueSetter",
-                        Operators = new string[] { ConditionOperatorType.IsEqual.ToString(), ConditionOperatorType.IsNotEqual.ToString() },
+                        Operators = new string[] { nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual) },
                         Input = "CW.RuleInput.SystemSettingInput"
                     });
                 }
@@ -1076,7 +1100,7 @@ namespace TorroVo.Sdk.ConditionBuilder
                 result.Add(new ConditionBuilderOperator()
                 {
                     Label = x.Operator,
-                    Type = x.OperatorType.ToString(),
+                    Type = GetOperatorName(x.OperatorType),
                     NbInputs = GetNbInputsPropertyValueFromOperatorType(x.OperatorType),
                     Multiple = GetMultiplePropertyValueFromOperatorType(x.OperatorType),
                     ApplyTo = GetApplyToPropertyValueFromOperatorMetadata(x)
@@ -1144,8 +1168,8 @@ namespace TorroVo.Sdk.ConditionBuilder
                         ValueGetter = null,
                         ValueSetter = null,
                         Input = null,
-                        Operators = new string[] { ConditionOperatorType.IsAny.ToString(), ConditionOperatorType.IsAnyFromRelatedRecord.ToString() },
-                        DefaultOperator = ConditionOperatorType.IsAny.ToString(),
+                        Operators = new string[] { nameof(ConditionOperatorType.IsAny), nameof(ConditionOperatorType.IsAnyFromRelatedRecord) },
+                        DefaultOperator = nameof(ConditionOperatorType.IsAny),
                     });
                 });
 
@@ -1253,13 +1277,13 @@ namespace TorroVo.Sdk.ConditionBuilder
             {
                 case QuestionType.ParagraphQuestion:
                 case QuestionType.LookupQuestion:
-                    return ConditionOperatorType.IsNotBlank.ToString();
+                    return nameof(ConditionOperatorType.IsNotBlank);
                 case QuestionType.MultipleChoiceQuestion:
                 case QuestionType.CheckListQuestion:
                 case QuestionType.PickListQuestion:
-                    return ConditionOperatorType.In.ToString();
+                    return nameof(ConditionOperatorType.In);
                 default:
-                    return ConditionOperatorType.IsEqual.ToString();
+                    return nameof(ConditionOperatorType.IsEqual);
             }
         }
 
@@ -1301,28 +1325,28 @@ namespace TorroVo.Sdk.ConditionBuilder
                 case QuestionType.MultipleChoiceQuestion:
                 case QuestionType.CheckListQuestion:
                 case QuestionType.PickListQuestion:
-                    operators = new string[] { ConditionOperatorType.In.ToString(), ConditionOperatorType.NotIn.ToString(), ConditionOperatorType.IsNotBlank.ToString(), ConditionOperatorType.IsBlank.ToString() };
+                    operators = new string[] { nameof(ConditionOperatorType.In), nameof(ConditionOperatorType.NotIn), nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank) };
                     break;
                 case QuestionType.LookupQuestion:
-                    operators = new string[] { ConditionOperatorType.IsNotBlank.ToString(), ConditionOperatorType.IsBlank.ToString() };
+                    operators = new string[] { nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank) };
                     break;
                 case QuestionType.ParagraphQuestion:
                 case QuestionType.SingleLineQuestion:
-                    operators = new string[] { ConditionOperatorType.IsNotBlank.ToString(), ConditionOperatorType.IsBlank.ToString(), ConditionOperatorType.IsEqual.ToString(), ConditionOperatorType.IsNotEqual.ToString() };
+                    operators = new string[] { nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank), nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual) };
                     break;
                 case QuestionType.TrueFalseQuestion:
                     // True/false questions return at once, which gives the same result as setting
                     // the variable and breaking.
-                    return new string[] { ConditionOperatorType.IsNotBlank.ToString(), ConditionOperatorType.IsBlank.ToString(), ConditionOperatorType.IsEqual.ToString(), ConditionOperatorType.IsNotEqual.ToString() };
+                    return new string[] { nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank), nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual) };
                 case QuestionType.DateQuestion:
-                    operators = new string[] { ConditionOperatorType.IsNotBlank.ToString(), ConditionOperatorType.IsBlank.ToString(), ConditionOperatorType.IsEqual.ToString(), ConditionOperatorType.IsNotEqual.ToString(), ConditionOperatorType.GreaterThan.ToString(), ConditionOperatorType.GreaterThanOrEqual.ToString(), ConditionOperatorType.LessThan.ToString(), ConditionOperatorType.LessThanOrEqual.ToString() };
+                    operators = new string[] { nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank), nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual), nameof(ConditionOperatorType.GreaterThan), nameof(ConditionOperatorType.GreaterThanOrEqual), nameof(ConditionOperatorType.LessThan), nameof(ConditionOperatorType.LessThanOrEqual) };
                     break;
                 case QuestionType.NumericQuestion:
                 case QuestionType.DecimalQuestion:
-                    operators = new string[] { ConditionOperatorType.IsEqual.ToString(), ConditionOperatorType.IsNotEqual.ToString(), ConditionOperatorType.IsNotBlank.ToString(), ConditionOperatorType.IsBlank.ToString(), ConditionOperatorType.Between.ToString(), ConditionOperatorType.NotBetween.ToString(), ConditionOperatorType.GreaterThanOrEqual.ToString(), ConditionOperatorType.GreaterThan.ToString(), ConditionOperatorType.LessThanOrEqual.ToString(), ConditionOperatorType.LessThan.ToString() };
+                    operators = new string[] { nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual), nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank), nameof(ConditionOperatorType.Between), nameof(ConditionOperatorType.NotBetween), nameof(ConditionOperatorType.GreaterThanOrEqual), nameof(ConditionOperatorType.GreaterThan), nameof(ConditionOperatorType.LessThanOrEqual), nameof(ConditionOperatorType.LessThan) };
                     break;
                 case QuestionType.Time:
-                    operators = new string[] { ConditionOperatorType.IsEqual.ToString(), ConditionOperatorType.IsNotEqual.ToString(), ConditionOperatorType.IsNotBlank.ToString(), ConditionOperatorType.IsBlank.ToString() };
+                    operators = new string[] { nameof(ConditionOperatorType.IsEqual), nameof(ConditionOperatorType.IsNotEqual), nameof(ConditionOperatorType.IsNotBlank), nameof(ConditionOperatorType.IsBlank) };
                     break;
                 default:
                     return new string[] { };
@@ -1909,7 +1933,7 @@ namespace TorroVo.Sdk.ConditionBuilder
             {
                 Id = field.DataId.ToString(),
                 Field = condition.Field,
-                Operator = condition.Operator.ToString()
+                Operator = GetOperatorName(condition.Operator)
             };
 
             if (!string.IsNullOrEmpty(condition.UIText))

@@ -28,7 +28,7 @@ namespace TorroVo.Sdk.ConditionBuilder
         {
             Id = id;
             Field = fieldName;
-            Operator = operatorType.ToString();
+            Operator = ConditionBuilderHelper.GetOperatorName(operatorType);
             Value = fieldValue;
         }
 

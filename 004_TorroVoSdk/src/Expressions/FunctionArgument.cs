@@ -235,7 +235,8 @@ namespace TorroVo.Sdk.Expressions
             switch (TypeHelper.GetType(value)) {
                 case DataType.Decimal:
                 case DataType.Money:
-                    return (decimal)value;
+                    // TypeHelper reports double as Decimal too, so the value is converted, not unboxed.
+                    return Convert.ToDecimal(value);
                 case DataType.Integer:
                     return (decimal)((int)value);
                 case DataType.Long:

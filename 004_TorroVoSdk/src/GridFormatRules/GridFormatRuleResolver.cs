@@ -252,8 +252,9 @@ namespace TorroVo.Sdk.GridFormatRules
         }
 
         /// <summary>
-        /// Current-user, current-period, AfterNDays and role-to-location operators keep their rule
-        /// value as an integer, whatever the column's own type.
+        /// Current-user, current-period, AfterNDays, role-to-location and the N-days/months/years,
+        /// month-number and X-hours/minutes operators keep their rule value as an integer,
+        /// whatever the column's own type; their resolvers read it as an int.
         /// </summary>
         public BusinessObjectFieldType GetRuleFieldType(BusinessObjectFieldType businessObjectFieldType, GridFormatRuleOperator operatorType)
         {
@@ -261,6 +262,8 @@ namespace TorroVo.Sdk.GridFormatRules
             // inserting a value inside either range changes this result.
             if  (operatorType >= GridFormatRuleOperator.CurrentUser && operatorType <= GridFormatRuleOperator.CurrentWeek 
                 || operatorType == GridFormatRuleOperator.AfterNDays
+                || operatorType >= GridFormatRuleOperator.NextNDays && operatorType <= GridFormatRuleOperator.OlderThanNYears
+                || operatorType >= GridFormatRuleOperator.EqualsMonthNumber && operatorType <= GridFormatRuleOperator.LastXMinutes
                 || operatorType >= GridFormatRuleOperator.HasRole && operatorType <= GridFormatRuleOperator.HasLocation)
             {
                 return BusinessObjectFieldType.INTEGER;

@@ -126,9 +126,9 @@ namespace TorroVo.Sdk.Helpers
                                 return ((Guid)value1).Equals((Guid)value2);
                         case DataType.Time:
                             return ((TimeSpan)value1).Equals((TimeSpan)value2);
+                        case DataType.Long:
+                            return ((long)value1).Equals((long)value2);
                     }
-                    // Long values fall through to here along with Unknown, so two equal longs are
-                    // reported as not equal.
                     return false;
                 }
             }

@@ -619,10 +619,9 @@ namespace TorroVo.Sdk.Query
         public DateTime GetLastMonthEndDateTime(TimeZoneInfo timeZone)
         {
             DateTime currentDate = GetCurrentDate(timeZone);
-            // The month step happens after the 23:59:59 bound is built, so the time survives into
-            // the UTC conversion.
-            DateTime dateValue = new DateTime(currentDate.Year, currentDate.Month,
-                                    DateTime.DaysInMonth(currentDate.Year, currentDate.Month), 23, 59, 59).AddMonths(-1);
+            // The bound is the second before the 1st of this month, so it is the last day of last
+            // month at 23:59:59 whatever the lengths of the two months.
+            DateTime dateValue = new DateTime(currentDate.Year, currentDate.Month, 1).AddSeconds(-1);
             if (FieldType == BusinessObjectFieldType.DateTimeOffset)
             {
                 return ConvertTimeToUtc(dateValue, timeZone);
@@ -655,8 +654,7 @@ namespace TorroVo.Sdk.Query
         public DateTime GetNextMonthEndDateTime(TimeZoneInfo timeZone)
         {
             DateTime currentDate = GetCurrentDate(timeZone);
-            DateTime dateValue = new DateTime(currentDate.Year, currentDate.Month,
-                                DateTime.DaysInMonth(currentDate.Year, currentDate.Month), 23, 59, 59).AddMonths(1);
+            DateTime dateValue = new DateTime(currentDate.Year, currentDate.Month, 1).AddMonths(2).AddSeconds(-1);
             if (FieldType == BusinessObjectFieldType.DateTimeOffset)
             {
                 return ConvertTimeToUtc(dateValue, timeZone);

@@ -4,7 +4,6 @@ using LorvoVia.Foundation.Helpers;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using Newtonsoft.Json.Linq;
-using Newtonsoft.Json.Schema;
 using System;
 using System.CodeDom;
 using System.Data;

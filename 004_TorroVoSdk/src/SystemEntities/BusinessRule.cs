@@ -856,7 +856,7 @@ namespace TorroVo.Sdk.SystemEntities
                 // Stamps each condition with this rule's Id before its script fragment is
                 // produced. Id must be set at this point.
                 conditionList.ForEach(x => x.BusinessRuleId = this.Id.Value);
-                sb.AppendFormat(string.Join(" {0} ".FormatSelf(groupByOperator), conditionList.Select(
+                sb.Append(string.Join(" {0} ".FormatSelf(groupByOperator), conditionList.Select(
                                     x =>
                                     {
                                         var left = this.GetFieldByName(x.LeftElement, x.BusinessObject.ToGuid());

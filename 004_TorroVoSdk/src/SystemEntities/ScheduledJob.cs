@@ -117,6 +117,8 @@ namespace TorroVo.Sdk.SystemEntities
             if (calculateDate < currentLocalNextRunDate)
             {
                 calculateDate = calculateDate.AddDays(1);
+                // The scan starts a day later, so it still ends on this week's Sunday.
+                numberOfDays--;
             }
             DateTime? nextRun = null;
             do

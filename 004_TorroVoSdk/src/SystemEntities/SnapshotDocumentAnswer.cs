@@ -234,9 +234,7 @@ namespace TorroVo.Sdk.SystemEntities {
 					DateTime dt;
 					if (DateTime.TryParse(this.DateAnswerString, cu, System.Globalization.DateTimeStyles.None, out dt)) {
 						retVal.DateAnswer = dt;
-						// This sets the snapshot's own DateAndTimeAnswer, not retVal's, so the
-						// returned record is not affected by this line.
-						if (!DateAndTimeAnswer.HasValue) DateAndTimeAnswer = dt;
+						if (!retVal.DateAndTimeAnswer.HasValue) retVal.DateAndTimeAnswer = dt;
 					}
 					// When time text is present, the combined parse replaces DateAndTimeAnswer on
 					// the result. If the date alone failed to parse, the combined string may still

@@ -44,6 +44,14 @@ namespace LorvoVia.Foundation.Extensions
 			return string.Format(format, args);
 		}
 
+		/// <summary>
+		/// Joins a base URL and a relative path with exactly one slash between them.
+		/// </summary>
+		public static string CombineUrl(this string baseUrl, string path)
+		{
+			return baseUrl.TrimEnd('/') + "/" + path.TrimStart('/');
+		}
+
 		#region Conversions
 
 		/// <summary>

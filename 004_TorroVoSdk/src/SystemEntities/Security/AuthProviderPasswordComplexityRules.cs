@@ -33,9 +33,9 @@ namespace TorroVo.Sdk.SystemEntities.Security
             {
                 if (localizedStringManager != null)
                 {
-                    throw localizedStringManager.GetException("NotMinRequiredLength", MinimumPasswordLength);
+                    throw localizedStringManager.GetException("NotMinRequiredLength", MinimumPasswordLength, "Password");
                 }
-                throw new TorroVoException(SystemErrors.GetFormattedMessage("NotMinRequiredLength", MinimumPasswordLength));
+                throw new TorroVoException(SystemErrors.GetFormattedMessage("NotMinRequiredLength", MinimumPasswordLength, "Password"));
             }
             // char.IsUpper and char.IsLower are Unicode-aware, so accented letters count toward
             // these minimums.

@@ -180,9 +180,9 @@ namespace TorroVo.Sdk.WordOpenXml.Extensions
             newRun2.AppendChild(tabChar);
             newRun2.AppendChild(newProps2);
 
+            newPara.AppendChild(paraProps);
             newPara.AppendChild(newRun);
             newPara.AppendChild(newRun2);
-            newPara.AppendChild(paraProps);
             body.AppendChild(newPara);
         }
 

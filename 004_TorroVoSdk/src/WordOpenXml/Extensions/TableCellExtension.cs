@@ -43,12 +43,11 @@ namespace TorroVo.Sdk.WordOpenXml.Extensions
                     tc.TableCellProperties = tcp;
                     var paragraphProperties = new ParagraphProperties();
                     paragraphProperties.AppendChild(new Justification() { Val = JustificationValues.Left });
-                    tc.AppendChild(paragraphProperties);
 
                     // Grid positions are 1-based; an empty grid position gives an empty paragraph
                     // so every row keeps all its cells.
                     var ct = wordTable.Items.FirstOrDefault(x => x.Row == i + 1 && x.Column == j + 1);
-                    var p = new Paragraph();
+                    var p = new Paragraph(paragraphProperties);
                     if (ct != null)
                     {
                         // Label run uses the CellLabel style; the value follows as unstyled text.
