@@ -29,65 +29,74 @@ namespace ZenreTix.Tests.AddIn
         [Fact]
         public void DocumentTemplatesListSectionsAndQuestionsAndInsertTheQuestionField()
         {
-            using (var host = SignedInHost())
+            SignInUi.Run(() =>
             {
-                var pane = ClickRibbon(host, "Configure Document Templates");
-                Assert.Equal(new[] { "Care Needs Assessment", "Medication Review", "Staff Supervision Record" }, Items(pane, "cmbTemplates"));
-                Choose(pane, "cmbTemplates", "Care Needs Assessment");
-                Assert.Equal(new[] { "Personal Details", "Mobility", "Nutrition and Hydration" }, Items(pane, "cmbGroups"));
-                Choose(pane, "cmbGroups", "Mobility");
-                Assert.Equal(new[] { "Mobility Level", "Falls in the Last 12 Months", "Walking Aids Used" }, Items(pane, "lstFields"));
+                using (var host = SignedInHost())
+                {
+                    var pane = ClickRibbon(host, "Configure Document Templates");
+                    Assert.Equal(new[] { "Care Needs Assessment", "Medication Review", "Staff Supervision Record" }, Items(pane, "cmbTemplates"));
+                    Choose(pane, "cmbTemplates", "Care Needs Assessment");
+                    Assert.Equal(new[] { "Personal Details", "Mobility", "Nutrition and Hydration" }, Items(pane, "cmbGroups"));
+                    Choose(pane, "cmbGroups", "Mobility");
+                    Assert.Equal(new[] { "Mobility Level", "Falls in the Last 12 Months", "Walking Aids Used" }, Items(pane, "lstFields"));
 
-                SignInUi.Find<ListBox>(pane, "lstFields").SelectedIndex = 1;
-                SignInUi.Click(pane, "btnInsert");
+                    SignInUi.Find<ListBox>(pane, "lstFields").SelectedIndex = 1;
+                    SignInUi.Click(pane, "btnInsert");
 
-                Assert.Equal(@"{ MERGEFIELD Mobility.FallsLast12Months \* MERGEFORMAT }", Document(host).Text);
-            }
+                    Assert.Equal(@"{ MERGEFIELD Mobility.FallsLast12Months \* MERGEFORMAT }", Document(host).Text);
+                }
+            });
         }
 
         [Fact]
         public void MailMergeTemplatesListFieldGroupsAndDateFieldsAndInsertTheMergeField()
         {
-            using (var host = SignedInHost())
+            SignInUi.Run(() =>
             {
-                var pane = ClickRibbon(host, "Configure Mail Merge Templates");
-                Assert.Equal(new[] { "Admission Letter", "Care Plan Review Invitation", "Staff Training Reminder" }, Items(pane, "cmbTemplates"));
-                Choose(pane, "cmbTemplates", "Staff Training Reminder");
-                Assert.Equal(new[] { "Staff Member", "Line Manager", "Care Home" }, Items(pane, "cmbGroups"));
-                Choose(pane, "cmbGroups", "Line Manager");
-                Assert.Equal(new[] { "Line Manager" }, Items(pane, "lstFields"));
+                using (var host = SignedInHost())
+                {
+                    var pane = ClickRibbon(host, "Configure Mail Merge Templates");
+                    Assert.Equal(new[] { "Admission Letter", "Care Plan Review Invitation", "Staff Training Reminder" }, Items(pane, "cmbTemplates"));
+                    Choose(pane, "cmbTemplates", "Staff Training Reminder");
+                    Assert.Equal(new[] { "Staff Member", "Line Manager", "Care Home" }, Items(pane, "cmbGroups"));
+                    Choose(pane, "cmbGroups", "Line Manager");
+                    Assert.Equal(new[] { "Line Manager" }, Items(pane, "lstFields"));
 
-                SignInUi.Find<ListBox>(pane, "lstFields").SelectedIndex = 0;
-                SignInUi.Click(pane, "btnInsert");
-                var dateFields = SignInUi.Find<ComboBox>(pane, "cmbDateFields");
-                Choose(pane, "cmbDateFields", "Current Date (DD MMM YYYY)");
+                    SignInUi.Find<ListBox>(pane, "lstFields").SelectedIndex = 0;
+                    SignInUi.Click(pane, "btnInsert");
+                    var dateFields = SignInUi.Find<ComboBox>(pane, "cmbDateFields");
+                    Choose(pane, "cmbDateFields", "Current Date (DD MMM YYYY)");
 
-                Assert.Equal(@"{ MERGEFIELD Staff.LineManagerId \* MERGEFORMAT }{ MERGEFIELD Date.CurrentDate.dd_MMM_yyyy \* MERGEFORMAT }", Document(host).Text);
-                Assert.Equal(0, dateFields.SelectedIndex);
-            }
+                    Assert.Equal(@"{ MERGEFIELD Staff.LineManagerId \* MERGEFORMAT }{ MERGEFIELD Date.CurrentDate.dd_MMM_yyyy \* MERGEFORMAT }", Document(host).Text);
+                    Assert.Equal(0, dateFields.SelectedIndex);
+                }
+            });
         }
 
         [Fact]
         public void ASecondClickReusesThePaneAndSwitchesItsMode()
         {
-            using (var host = SignedInHost())
+            SignInUi.Run(() =>
             {
-                var pane = ClickRibbon(host, "Configure Document Templates");
-                Choose(pane, "cmbTemplates", "Medication Review");
-                Choose(pane, "cmbGroups", "Administration");
+                using (var host = SignedInHost())
+                {
+                    var pane = ClickRibbon(host, "Configure Document Templates");
+                    Choose(pane, "cmbTemplates", "Medication Review");
+                    Choose(pane, "cmbGroups", "Administration");
 
-                Assert.Same(pane, ClickRibbon(host, "Configure Mail Merge Templates"));
-                Assert.Single(Globals.ThisAddIn.CustomTaskPanes);
-                Assert.Equal("Mail Merge Template", SignInUi.Find<Label>(pane, "lblTemplates").Text);
-                Assert.Equal("Admission Letter", Items(pane, "cmbTemplates").First());
-                Assert.Empty(Items(pane, "cmbGroups"));
-                Assert.Empty(Items(pane, "lstFields"));
-                Assert.True(SignInUi.Find<ComboBox>(pane, "cmbDateFields").Visible);
+                    Assert.Same(pane, ClickRibbon(host, "Configure Mail Merge Templates"));
+                    Assert.Single(Globals.ThisAddIn.CustomTaskPanes);
+                    Assert.Equal("Mail Merge Template", SignInUi.Find<Label>(pane, "lblTemplates").Text);
+                    Assert.Equal("Admission Letter", Items(pane, "cmbTemplates").First());
+                    Assert.Empty(Items(pane, "cmbGroups"));
+                    Assert.Empty(Items(pane, "lstFields"));
+                    Assert.True(SignInUi.Find<ComboBox>(pane, "cmbDateFields").Visible);
 
-                Assert.Same(pane, ClickRibbon(host, "Configure Document Templates"));
-                Assert.Equal("Care Needs Assessment", Items(pane, "cmbTemplates").First());
-                Assert.False(SignInUi.Find<ComboBox>(pane, "cmbDateFields").Visible);
-            }
+                    Assert.Same(pane, ClickRibbon(host, "Configure Document Templates"));
+                    Assert.Equal("Care Needs Assessment", Items(pane, "cmbTemplates").First());
+                    Assert.False(SignInUi.Find<ComboBox>(pane, "cmbDateFields").Visible);
+                }
+            });
         }
 
         [Theory]
@@ -95,23 +104,26 @@ namespace ZenreTix.Tests.AddIn
         [InlineData(true)]
         public void AWrongTokenGivesTheManagersErrorInThePane(bool mailMerge)
         {
-            var serviceUrl = server.Url + "services/";
-            const string token = "no-longer-valid";
-            var error = Assert.Throws<TorroVoException>(() => new DocumentManager(token, serviceUrl).GetDocuments());
-            Assert.Equal("Invalid or expired access token.", error.Message);
-
-            using (var pane = new TemplateFieldsForm
+            SignInUi.Run(() =>
             {
-                DocumentManager = new DocumentManager(token, serviceUrl),
-                MailMergeManager = new MailMergeManager(token, serviceUrl),
-                TemplateFieldManager = new TemplateFieldManager(token, serviceUrl)
-            })
-            {
-                pane.ShowControlFields(mailMerge);
+                var serviceUrl = server.Url + "services/";
+                const string token = "no-longer-valid";
+                var error = Assert.Throws<TorroVoException>(() => new DocumentManager(token, serviceUrl).GetDocuments());
+                Assert.Equal("Invalid or expired access token.", error.Message);
 
-                Assert.Equal(error.Message, SignInUi.Find<Label>(pane, "lblError").Text);
-                Assert.Empty(Items(pane, "cmbTemplates"));
-            }
+                using (var pane = new TemplateFieldsForm
+                {
+                    DocumentManager = new DocumentManager(token, serviceUrl),
+                    MailMergeManager = new MailMergeManager(token, serviceUrl),
+                    TemplateFieldManager = new TemplateFieldManager(token, serviceUrl)
+                })
+                {
+                    pane.ShowControlFields(mailMerge);
+
+                    Assert.Equal(error.Message, SignInUi.Find<Label>(pane, "lblError").Text);
+                    Assert.Empty(Items(pane, "cmbTemplates"));
+                }
+            });
         }
 
         /// <summary>
