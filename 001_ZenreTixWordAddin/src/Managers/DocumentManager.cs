@@ -2,12 +2,9 @@ using ZenreTix.WordAddin.Entities;
 using TorroVo.Sdk.Contracts;
 using TorroVo.Sdk.ServiceResponse;
 using TorroVo.Sdk.SystemEntities.WordAddIn;
-using LorvoVia.Foundation.Exceptions;
-using LorvoVia.Foundation.Services;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.ServiceModel;
 
 namespace ZenreTix.WordAddin.Managers
 {
@@ -70,30 +67,9 @@ namespace ZenreTix.WordAddin.Managers
             return _questions[section.Id].Select(q => new NameValuePair { Name = q.Name, Id = q.Id, Value = $"{section.Value}.{q.Identifier}" }).ToList();
         }
 
-        /// <summary>
-        /// Calls the service on a channel of its own; a response with errors (e.g. an expired token)
-        /// is raised as a TorroVoException with the server's message
-        /// 
-        /// </summary>
         private List<T> Retrieve<T>(Func<IFormsEngineService, RetrieveMultipleResponse<T>> operation)
         {
-            var channel = ServiceChannel.Create<IFormsEngineService>(_serviceUrl, "FormsEngineService.svc");
-            RetrieveMultipleResponse<T> response;
-            try
-            {
-                response = operation(channel);
-                ChannelHelper.CloseChannel((ICommunicationObject)channel);
-            }
-            catch
-            {
-                ChannelHelper.AbortChannel((ICommunicationObject)channel);
-                throw;
-            }
-            if (response.HasErrors)
-            {
-                throw new TorroVoException(response.Error);
-            }
-            return response.BusinessDataCollection ?? new List<T>();
+            return ServiceChannel.RetrieveMultiple(_serviceUrl, "FormsEngineService.svc", operation);
         }
     }
 }

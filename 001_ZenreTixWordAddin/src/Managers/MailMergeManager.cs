@@ -1,11 +1,7 @@
 using TorroVo.Sdk.Contracts;
-using TorroVo.Sdk.ServiceResponse;
 using TorroVo.Sdk.SystemEntities.WordAddIn;
-using LorvoVia.Foundation.Exceptions;
-using LorvoVia.Foundation.Services;
 using System.Collections.Generic;
 using System.Linq;
-using System.ServiceModel;
 
 namespace ZenreTix.WordAddin.Managers
 {
@@ -32,24 +28,7 @@ namespace ZenreTix.WordAddin.Managers
         /// </summary>
         public List<NameValuePair> GetTemplates()
         {
-            var channel = ServiceChannel.Create<IFormsEngineService>(_serviceUrl, "FormsEngineService.svc");
-            RetrieveMultipleResponse<MailMergeTemplate> response;
-            try
-            {
-                response = channel.RetrieveWordAddInMailMerge(null, _token);
-                ChannelHelper.CloseChannel((ICommunicationObject)channel);
-            }
-            catch
-            {
-                ChannelHelper.AbortChannel((ICommunicationObject)channel);
-                throw;
-            }
-            // A response with errors (e.g. an expired token) is raised with the server's message.
-            if (response.HasErrors)
-            {
-                throw new TorroVoException(response.Error);
-            }
-            return (response.BusinessDataCollection ?? new List<MailMergeTemplate>()).Select(t => new NameValuePair { Name = t.Name, Id = t.BusinessObjectId }).ToList();
+            return ServiceChannel.RetrieveMultiple<IFormsEngineService, MailMergeTemplate>(_serviceUrl, "FormsEngineService.svc", service => service.RetrieveWordAddInMailMerge(null, _token)).Select(t => new NameValuePair { Name = t.Name, Id = t.BusinessObjectId }).ToList();
         }
     }
 }

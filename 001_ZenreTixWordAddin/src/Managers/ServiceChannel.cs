@@ -1,4 +1,8 @@
+using TorroVo.Sdk.ServiceResponse;
+using LorvoVia.Foundation.Exceptions;
 using LorvoVia.Foundation.Services;
+using System;
+using System.Collections.Generic;
 using System.ServiceModel;
 
 namespace ZenreTix.WordAddin.Managers
@@ -36,6 +40,31 @@ namespace ZenreTix.WordAddin.Managers
             var channel = factory.CreateChannel();
             ((ICommunicationObject)channel).Closed += (sender, e) => factory.Abort();
             return channel;
+        }
+    
+        /// <summary>
+        /// Calls a list operation of the service on a channel of its own; a response with errors
+        /// (e.g. an expired token) is raised as a TorroVoException with the server's message.
+        /// </summary>
+        internal static List<TItem> RetrieveMultiple<TService, TItem>(string serviceUrl, string serviceFile, Func<TService, RetrieveMultipleResponse<TItem>> operation)
+        {
+            var channel = Create<TService>(serviceUrl, serviceFile);
+            RetrieveMultipleResponse<TItem> response;
+            try
+            {
+                response = operation(channel);
+                ChannelHelper.CloseChannel((ICommunicationObject)channel);
+            }
+            catch
+            {
+                ChannelHelper.AbortChannel((ICommunicationObject)channel);
+                throw;
+            }
+            if (response.HasErrors)
+            {
+                throw new TorroVoException(response.Error);
+            }
+            return response.BusinessDataCollection ?? new List<TItem>();
         }
     }
 }

@@ -1,12 +1,8 @@
 using ZenreTix.WordAddin.Entities;
 using TorroVo.Sdk.Contracts;
-using TorroVo.Sdk.ServiceResponse;
 using TorroVo.Sdk.SystemEntities.WordAddin;
-using LorvoVia.Foundation.Exceptions;
-using LorvoVia.Foundation.Services;
 using System;
 using System.Collections.Generic;
-using System.ServiceModel;
 
 namespace ZenreTix.WordAddin.Managers
 {
@@ -58,24 +54,7 @@ namespace ZenreTix.WordAddin.Managers
 
         private List<MailMergeFieldGroup> RetrieveFieldGroups(Guid businessObjectId)
         {
-            var channel = ServiceChannel.Create<IBusinessMetadataService>(_serviceUrl, "BusinessMetadataService.svc");
-            RetrieveMultipleResponse<MailMergeFieldGroup> response;
-            try
-            {
-                response = channel.RetrieveMailMergeFields(businessObjectId, _token);
-                ChannelHelper.CloseChannel((ICommunicationObject)channel);
-            }
-            catch
-            {
-                ChannelHelper.AbortChannel((ICommunicationObject)channel);
-                throw;
-            }
-            // A response with errors (e.g. an expired token) is raised with the server's message.
-            if (response.HasErrors)
-            {
-                throw new TorroVoException(response.Error);
-            }
-            return response.BusinessDataCollection ?? new List<MailMergeFieldGroup>();
+            return ServiceChannel.RetrieveMultiple<IBusinessMetadataService, MailMergeFieldGroup>(_serviceUrl, "BusinessMetadataService.svc", service => service.RetrieveMailMergeFields(businessObjectId, _token));
         }
     }
 }
