@@ -6,6 +6,7 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.ServiceModel;
 using System.Text;
+using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.ServiceRequest;
 using TorroVo.Sdk.ServiceResponse;
 
@@ -76,7 +77,8 @@ namespace TorroVoServer
 
         /// <summary>
         /// The code must be a token this server's SSO sign-in page issued (see IssueSsoToken), for an
-        /// identity of the request's tenant, and the tenant must offer an external sign-in.
+        /// identity of the request's tenant, and the tenant must offer the provider the request names
+        /// (advanced SSO, or Microsoft).
         /// </summary>
         public AuthenticateResponse AuthenticateExternalIdentityProvider(AuthenticateExternalIdetityProviderRequest request)
         {
@@ -87,7 +89,9 @@ namespace TorroVoServer
                 return ServerStore.Fail(new AuthenticateResponse(), "Unknown tenant.", "UnknownTenant");
 
             var subject = VerifySsoToken(request.Code);
-            var identity = subject == null || !(tenant.OAuthSettings.IsAdvancedSSOEnabled() || tenant.OAuthSettings.IsAzureADEnabled())
+            var enabled = request.ProviderType == AuthenticationProviderType.AdvancedSSO ? tenant.OAuthSettings.IsAdvancedSSOEnabled()
+                : request.ProviderType == AuthenticationProviderType.AzureActiveDirectory && tenant.OAuthSettings.IsAzureADEnabled();
+            var identity = subject == null || !enabled
                 ? null
                 : tenant.SsoIdentities.FirstOrDefault(i => string.Equals(i.Subject, subject, StringComparison.OrdinalIgnoreCase));
             var user = identity == null ? null : tenant.Users.FirstOrDefault(u => u.Id == identity.UserId);

@@ -82,6 +82,10 @@ namespace LorvoVia.Foundation.Exceptions
                 case "AuthenticationFailed": return "The user name or password is incorrect.";
                 case "ApiAuthenticationFailed": return "Api key or secret is incorrect.";
                 case "NotMinRequiredLength": return "Please provide value greater than or equal to {0} characters for {1}.";
+                case "NotMinUppercaseLetters": return "Please provide at least {0} uppercase letters for Password.";
+                case "NotMinLowercaseLetters": return "Please provide at least {0} lowercase letters for Password.";
+                case "NotMinNumericCharacters": return "Please provide at least {0} numeric characters for Password.";
+                case "NotMinSpecialCharacters": return "Please provide at least {0} special characters for Password.";
                 case "AuthenticationFailedNoApplicationAccess": return "Application access denied.";
                 case "AuthenticationFailedNoDeviceAccess": return "Your device with Id: {0} is not associated with your account. Please contact your system administrator.";
                 case "AuthenticationFailedDeviceNotApproved": return "Your device with Id: {0} is not approved to access this application. Please contact your system administrator.";

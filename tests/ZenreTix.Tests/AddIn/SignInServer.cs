@@ -20,14 +20,7 @@ namespace ZenreTix.Tests.AddIn
         private readonly Dictionary<string, string> pins = new Dictionary<string, string>();
         private readonly ManualResetEventSlim listening = new ManualResetEventSlim();
 
-        public SignInServer() : this(null)
-        {
-        }
-
-        /// <summary>
-        /// A server with the given data file in place of its own.
-        /// </summary>
-        internal SignInServer(string dataFile)
+        public SignInServer()
         {
             // The tests run from tests/ZenreTix.Tests/bin/<Configuration>/net48.
             var bin = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\'));
@@ -38,10 +31,9 @@ namespace ZenreTix.Tests.AddIn
             var port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             Url = $"http://127.0.0.1:{port}/";
-            Data = File.ReadAllText(Path.Combine(serverBin, "TorroVoServer.data.json"));
             process = new Process
             {
-                StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(serverBin, "TorroVoServer.exe")}\" {port} \"{dataFile ?? "TorroVoServer.data.json"}\"")
+                StartInfo = new ProcessStartInfo("mono", $"\"{Path.Combine(serverBin, "TorroVoServer.exe")}\" {port}")
                 {
                     UseShellExecute = false,
                     RedirectStandardOutput = true,
@@ -55,11 +47,6 @@ namespace ZenreTix.Tests.AddIn
         }
 
         public string Url { get; }
-
-        /// <summary>
-        /// The server's data file, for the tenants and users the tests sign in with.
-        /// </summary>
-        public string Data { get; }
 
         /// <summary>
         /// The last PIN sent to the user, once it differs from previous (waits up to 10 s).

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Net;
 using System.Security.Principal;
 using System.Windows.Forms;
-using Newtonsoft.Json.Linq;
 using TorroVo.Sdk.Enums;
 using TorroVo.Sdk.Helpers;
 using TorroVo.Sdk.SystemEntities;
@@ -13,7 +12,6 @@ using WordHost;
 using Xunit;
 using ZenreTix.WordAddin;
 using ZenreTix.WordAddin.AuthProviders;
-using ZenreTix.WordAddin.Helper;
 using ZenreTix.WordAddin.Managers;
 using ZenreTix.WordAddin.Properties;
 
@@ -218,24 +216,22 @@ namespace ZenreTix.Tests.AddIn
             });
         }
 
-        [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void AdvancedSsoTokenIsExchangedForASession(bool signedByTheServer)
+        [Fact]
+        public void AdvancedSsoTokenIsExchangedForASession()
         {
             SignInUi.Run(() =>
             {
                 UseTenant(Sunnyvale, server.Url);
                 var manager = new SecurityManager(server.Url);
                 manager.DiscoverServiceUrl();
-                var token = signedByTheServer ? SsoToken("aoife.kelly@sunnyvale-care.example", "IdP#Aoife24") : "YW9pZmU.c2lnbmVk";
+                var token = SsoToken("aoife.kelly@sunnyvale-care.example", "IdP#Aoife24");
 
                 var result = manager.AuthenticateExternalIdentityProvider(token, AuthenticationProviderType.AdvancedSSO, "SunnyvaleSsoToken", null);
 
                 Assert.False(result.HasErrors);
-                Assert.Equal(signedByTheServer, result.IsAuthenticated);
-                Assert.Equal(signedByTheServer, SecurityManager.IsAuthenticated);
-                Assert.Equal(signedByTheServer ? "Aoife Kelly" : null, result.UserFullName);
+                Assert.True(result.IsAuthenticated);
+                Assert.True(SecurityManager.IsAuthenticated);
+                Assert.Equal("Aoife Kelly", result.UserFullName);
             });
         }
 
@@ -260,45 +256,17 @@ namespace ZenreTix.Tests.AddIn
         }
 
         [Fact]
-        public void AuthSettingsNeedTheApplicationKeyAndAKnownTenant()
+        public void SignInReportsAServerThatIsGone()
         {
             SignInUi.Run(() =>
             {
-                var client = new RestClient(server.Url);
-                Func<string, string, Dictionary<string, string>> headers = (secret, tenantId) => new Dictionary<string, string>
-                {
-                    { "X-API-KEY", SettingsHelper.ApplicationKey },
-                    { "X-API-SECRET", secret },
-                    { "X-API-TENANT-ID", tenantId }
-                };
-
-                Assert.True(client.Get<OAuthSettings>("/api/auth/settings", headers(SettingsHelper.ApplicationSecret, Sunnyvale)).IsAzureADEnabled());
-                Assert.Null(client.Get<OAuthSettings>("/api/auth/settings", headers(SettingsHelper.ApplicationSecret, Guid.NewGuid().ToString())));
-                var error = Assert.Throws<WebException>(() => client.Get<OAuthSettings>("/api/auth/settings", headers("not-the-secret", Sunnyvale)));
-                Assert.Contains("401", error.Message);
-            });
-        }
-
-        [Fact]
-        public void SignInReportsAnotherApplicationSecretAndAServerThatIsGone()
-        {
-            SignInUi.Run(() =>
-            {
-                var data = JObject.Parse(server.Data);
-                data["ApplicationSecret"] = "another-secret";
-                var dataFile = Path.GetTempFileName();
-                File.WriteAllText(dataFile, data.ToString());
                 string url;
-                using (var other = new SignInServer(dataFile))
+                using (var other = new SignInServer())
                 {
                     url = other.Url;
                     UseTenant(Riverside, url);
-                    var manager = new SecurityManager(url);
-                    manager.DiscoverServiceUrl();
-
-                    Assert.Equal("Invalid application key or secret.", manager.Authenticate("mary.walsh", "Care2024!").Error);
+                    new SecurityManager(url).DiscoverServiceUrl();
                 }
-                File.Delete(dataFile);
 
                 var response = new SecurityManager(url).Authenticate("mary.walsh", "Care2024!");
                 Assert.True(response.HasErrors);

@@ -121,19 +121,19 @@ namespace ZenreTix.Tests.Sdk
         }
 
         [Theory]
-        [InlineData("Ab1!#", "NotMinRequiredLength", "8")]
-        [InlineData("abcdef1!#", "NotMinUppercaseLetters", "1")]
-        [InlineData("ABCDEf1!#", "NotMinLowercaseLetters", "2")]
-        [InlineData("Abcdefg!#", "NotMinNumericCharacters", "1")]
-        [InlineData("Abcdef1!$", "NotMinSpecialCharacters", "2")]
-        public void FirstBrokenRuleIsReported(string password, string errorCode, string minimum)
+        [InlineData("Ab1!#", "NotMinRequiredLength", "8", "Please provide value greater than or equal to 8 characters for Password.")]
+        [InlineData("abcdef1!#", "NotMinUppercaseLetters", "1", "Please provide at least 1 uppercase letters for Password.")]
+        [InlineData("ABCDEf1!#", "NotMinLowercaseLetters", "2", "Please provide at least 2 lowercase letters for Password.")]
+        [InlineData("Abcdefg!#", "NotMinNumericCharacters", "1", "Please provide at least 1 numeric characters for Password.")]
+        [InlineData("Abcdef1!$", "NotMinSpecialCharacters", "2", "Please provide at least 2 special characters for Password.")]
+        public void FirstBrokenRuleIsReported(string password, string errorCode, string minimum, string message)
         {
             var rules = Provider.GetPasswordRules(null);
 
             var plain = Assert.Throws<TorroVoException>(() => rules.ValidateNewPassword(password, null));
             var localized = Assert.Throws<TorroVoException>(() => rules.ValidateNewPassword(password, Localized.Create()));
 
-            Assert.Equal(SystemErrors.GetFormattedMessage(errorCode, minimum, "Password"), plain.Message);
+            Assert.Equal(message, plain.Message);
             Assert.Equal(errorCode + ":" + minimum, localized.Message);
         }
 
