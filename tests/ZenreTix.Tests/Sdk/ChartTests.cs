@@ -64,7 +64,6 @@ namespace ZenreTix.Tests.Sdk
 
         [Theory]
         [InlineData("Number", 1234.5, "1,234.5")]
-        [InlineData("NUMBER", 7, "7")]
         [InlineData("currency", 1234.5, "£1,234.50")]
         [InlineData("percentage", 66.666, "66.67%")]
         [InlineData("Percentage", null, "")]

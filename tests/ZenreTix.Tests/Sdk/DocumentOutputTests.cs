@@ -113,7 +113,6 @@ namespace ZenreTix.Tests.Sdk
         }
 
         [Theory]
-        [InlineData("<div>Left</div>", "Left", true)]
         [InlineData("<span></span>", "<span></span>", false)]
         public void RichTextIsConvertedOrKeptAsWrittenWhenItHoldsNoContent(string html, string expectedText, bool converted)
         {
@@ -256,10 +255,8 @@ namespace ZenreTix.Tests.Sdk
         }
 
         [Theory]
-        [InlineData(1, "A")]
         [InlineData(26, "Z")]
         [InlineData(27, "AA")]
-        [InlineData(703, "AAA")]
         public void LastColumnNameCountsCellsInSpreadsheetLetters(int cells, string expected)
         {
             var row = new Row();

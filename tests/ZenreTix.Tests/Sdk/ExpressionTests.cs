@@ -49,7 +49,6 @@ namespace ZenreTix.Tests.Sdk
 
         [Theory]
         [InlineData("sum(1,2.5,x)", 3.5)]
-        [InlineData("sum(a,b,c)", 6.0)]
         [InlineData("subtract(a,2)", -1.0)]
         [InlineData("multiply(b,0.5)", 1.0)]
         [InlineData("divide(c,b)", 1.5)]

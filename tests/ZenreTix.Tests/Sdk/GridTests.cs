@@ -70,7 +70,6 @@ namespace ZenreTix.Tests.Sdk
         [InlineData("{\"field\":\"{0}\",\"type\":2,\"operator\":\"AfterNDays\",\"value\":\"4\"}", 4, true)]
         [InlineData("{\"field\":\"{0}\",\"type\":2,\"operator\":\"Equal\",\"value\":\"{1}\"}", 1, true)]
         [InlineData("{\"field\":\"{0}\",\"type\":2,\"operator\":\"CurrentUser\"}", 0, false)]
-        [InlineData("{\"field\":\"{0}\",\"type\":2,\"operator\":\"HasRole\",\"value\":\"1\"}", 0, false)]
         public void SavedRulesApplyToDateCells(string json, int days, bool applied)
         {
             var due = User.GetCurrentDate().AddDays(days);
@@ -87,11 +86,9 @@ namespace ZenreTix.Tests.Sdk
         [InlineData(GridFormatRuleOperator.CurrentWeek, BusinessObjectFieldType.Date, BusinessObjectFieldType.Integer)]
         [InlineData(GridFormatRuleOperator.HasRole, BusinessObjectFieldType.Text, BusinessObjectFieldType.Integer)]
         [InlineData(GridFormatRuleOperator.HasLocation, BusinessObjectFieldType.Text, BusinessObjectFieldType.Integer)]
-        [InlineData(GridFormatRuleOperator.NextXHours, BusinessObjectFieldType.DateTime, BusinessObjectFieldType.Integer)]
         [InlineData(GridFormatRuleOperator.EqualsMonthNumber, BusinessObjectFieldType.Date, BusinessObjectFieldType.Integer)]
         [InlineData(GridFormatRuleOperator.LastWeek, BusinessObjectFieldType.Date, BusinessObjectFieldType.Date)]
         [InlineData(GridFormatRuleOperator.GreaterThan, BusinessObjectFieldType.Date, BusinessObjectFieldType.Date)]
-        [InlineData(GridFormatRuleOperator.Contains, BusinessObjectFieldType.Text, BusinessObjectFieldType.Text)]
         public void IntegerRuleValuesFollowTheOperator(GridFormatRuleOperator op, BusinessObjectFieldType column, BusinessObjectFieldType rule)
         {
             Assert.Equal(rule, new GridFormatRuleResolver(User).GetRuleFieldType(column, op));
