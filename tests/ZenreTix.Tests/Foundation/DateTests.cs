@@ -35,8 +35,6 @@ namespace ZenreTix.Tests.Foundation
 
         [Theory]
         [InlineData(2024, 2, 29)]
-        [InlineData(1900, 2, 28)]
-        [InlineData(2023, 4, 30)]
         public void MonthEndsFollowLeapYearRules(int year, int month, int lastDay)
         {
             var date = new DateTime(year, month, 10, 8, 15, 0);

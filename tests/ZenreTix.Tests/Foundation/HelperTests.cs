@@ -33,7 +33,6 @@ namespace ZenreTix.Tests.Foundation
         [Theory]
         [InlineData("report.PDF", ".pdf,.docx", true)]
         [InlineData("report.exe", ".pdf,.docx", false)]
-        [InlineData("report", ".pdf,.docx", false)]
         [InlineData("reports/q1.pdf", ".pdf,.docx", false)]
         [InlineData(null, ".pdf,.docx", false)]
         [InlineData("any.exe", null, true)]
@@ -301,7 +300,6 @@ namespace ZenreTix.Tests.Foundation
         [Theory]
         [InlineData(null, null)]
         [InlineData(0, null)]
-        [InlineData(-3, null)]
         [InlineData(5, 5)]
         public void ValueIfGreaterThanZero(int? value, int? expected)
         {

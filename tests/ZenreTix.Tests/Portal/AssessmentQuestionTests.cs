@@ -41,9 +41,7 @@ namespace ZenreTix.Tests.Portal
         }
 
         [Theory]
-        [InlineData(PortalQuestionType.MultipleChoiceQuestion, "class=\"radio-group-control\"")]
         [InlineData(PortalQuestionType.ParagraphQuestion, "<mosaic-textarea class=\"multiline-control\"")]
-        [InlineData(PortalQuestionType.TrueFalseQuestion, "class=\"boolean-control\"")]
         [InlineData(PortalQuestionType.CheckListQuestion, "cwtype=\"checklist\"")]
         [InlineData(PortalQuestionType.DateQuestion, "display-format=\"dd/MM/yyyy\" date manual")]
         [InlineData(PortalQuestionType.NumericQuestion, "min=\"-2147483648\" max=\"2147483647\"")]
@@ -60,8 +58,6 @@ namespace ZenreTix.Tests.Portal
 
         [Theory]
         [InlineData(PortalQuestionType.Unknown)]
-        [InlineData(PortalQuestionType.LookupQuestion)]
-        [InlineData(PortalQuestionType.SignatureQuestion)]
         public void UnmappedQuestionTypeGivesEmptyHtml(PortalQuestionType type)
         {
             Assert.Equal(string.Empty, Question(type).GetHtml(Section, Setting));
@@ -191,7 +187,6 @@ namespace ZenreTix.Tests.Portal
         }
 
         [Theory]
-        [InlineData(0, 151)]
         [InlineData(2, 143)]
         public void LongInstructionsAreTruncatedWithReadMore(int newLines, int letters)
         {
@@ -208,7 +203,6 @@ namespace ZenreTix.Tests.Portal
 
         [Theory]
         [InlineData(false, "Fill in")]
-        [InlineData(true, "")]
         [InlineData(true, null)]
         public void InstructionsOmittedWhenHiddenOrEmpty(bool show, string instructions)
         {

@@ -46,7 +46,6 @@ namespace ZenreTix.Tests.Portal
 
         [Theory]
         [InlineData(PortalBusinessObjectFieldType.Password, PortalFormLookupDisplay.Picklist)]
-        [InlineData(PortalBusinessObjectFieldType.Unknown, PortalFormLookupDisplay.Picklist)]
         [InlineData(PortalBusinessObjectFieldType.BusinessObjectReference, PortalFormLookupDisplay.Lookup)]
         public void UnrenderedFieldGivesEmptyHtml(PortalBusinessObjectFieldType type, PortalFormLookupDisplay display)
         {

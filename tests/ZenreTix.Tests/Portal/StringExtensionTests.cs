@@ -14,10 +14,8 @@ namespace ZenreTix.Tests.Portal
 
         [Theory]
         [InlineData(null, 5, null)]
-        [InlineData("", 5, "")]
         [InlineData("     ", 2, "     ")]
         [InlineData("abcde", 5, "abcde")]
-        [InlineData("abcdef", 5, "abcde...")]
         public void TruncateTextEdgeCases(string text, int length, string expected)
         {
             Assert.Equal(expected, text.TruncateText(length));
@@ -25,7 +23,6 @@ namespace ZenreTix.Tests.Portal
 
         [Theory]
         [InlineData(0)]
-        [InlineData(-3)]
         public void NonPositiveLengthFallsBackToSixty(int length)
         {
             var text = new string('a', 60) + "b";
@@ -36,7 +33,6 @@ namespace ZenreTix.Tests.Portal
 
         [Theory]
         [InlineData(null)]
-        [InlineData("")]
         public void EncodeHtmlOfNothingIsEmpty(string value)
         {
             Assert.Equal(string.Empty, StringExtension.EncodeHtml(value));

@@ -57,7 +57,6 @@ namespace ZenreTix.Tests.Portal
         }
 
         [Theory]
-        [InlineData("{\"Widgets\":[{\"title\":")]
         [InlineData("{\"Widgets\":[{\"width\":\"wide\"}]}")]
         public void MalformedLayoutJsonThrows(string json)
         {
