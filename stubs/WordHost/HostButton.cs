@@ -16,7 +16,7 @@ namespace WordHost
 
         public HostButton() : base(new Button { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, FlatStyle = FlatStyle.Flat })
         {
-            Control.Click += (sender, e) => Click?.Invoke(this, new RibbonControlEventArgs(this));
+            Control.Click += (sender, e) => Click?.Invoke(this, new RibbonControlEventArgs());
             ShowState();
         }
 

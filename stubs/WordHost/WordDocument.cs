@@ -24,11 +24,6 @@ namespace WordHost
 
         public Range Range => new WordRange(body, body.SelectionStart, body.SelectionStart + body.SelectionLength);
 
-        public void TypeText(string Text)
-        {
-            body.SelectedText = Text;
-        }
-
         public Field Add(Range Range, ref object Type, ref object Text, ref object PreserveFormatting)
         {
             var type = Type == null || Type is Missing ? WdFieldType.wdFieldEmpty : (WdFieldType)Type;
@@ -45,7 +40,7 @@ namespace WordHost
             }
             Range.Text = "{ " + code + " }";
             body.Select(Range.End, 0);
-            return new WordField(type, new WordRange(body, Range.Start + 2, Range.End - 2));
+            return new WordField();
         }
     }
 }

@@ -5,14 +5,5 @@ namespace WordHost
 {
     internal class WordField : Field
     {
-        public WordField(WdFieldType type, Range code)
-        {
-            Type = type;
-            Code = code;
-        }
-
-        public WdFieldType Type { get; }
-
-        public Range Code { get; }
     }
 }

@@ -4,11 +4,5 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface Field
     {
-        WdFieldType Type { get; }
-
-        /// <summary>
-        /// The field's code, e.g. MERGEFIELD Name.
-        /// </summary>
-        Range Code { get; }
     }
 }

@@ -4,8 +4,6 @@ namespace Microsoft.Office.Interop.Word
 {
     public interface Range
     {
-        int Start { get; }
-
         int End { get; }
 
         /// <summary>

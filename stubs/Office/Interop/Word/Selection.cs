@@ -5,10 +5,5 @@ namespace Microsoft.Office.Interop.Word
     public interface Selection
     {
         Range Range { get; }
-
-        /// <summary>
-        /// Types the text in place of the selection, leaving the caret after it.
-        /// </summary>
-        void TypeText(string Text);
     }
 }

@@ -6,11 +6,5 @@ namespace Microsoft.Office.Tools.Ribbon
 {
     public class RibbonControlEventArgs : EventArgs
     {
-        public RibbonControlEventArgs(RibbonControl control)
-        {
-            Control = control;
-        }
-
-        public RibbonControl Control { get; }
     }
 }
