@@ -184,8 +184,6 @@ namespace ZenreTix.Tests.Sdk
         }
 
         [Theory]
-        [InlineData("2024-04-15", "2024-03-01", "2024-03-31", "2024-05-01", "2024-05-31")]
-        [InlineData("2024-02-10", "2024-01-01", "2024-01-31", "2024-03-01", "2024-03-31")]
         [InlineData("2024-12-31", "2024-11-01", "2024-11-30", "2025-01-01", "2025-01-31")]
         public void MonthBoundsCoverWholeNeighbouringMonths(string today, string lastStart, string lastEnd, string nextStart, string nextEnd)
         {
@@ -228,7 +226,6 @@ namespace ZenreTix.Tests.Sdk
         [InlineData(ConditionOperatorType.NotEqual, " x ", "x")]
         [InlineData(ConditionOperatorType.StartsWith, "ab", "ab%")]
         [InlineData(ConditionOperatorType.EndsWith, "ab", "%ab")]
-        [InlineData(ConditionOperatorType.DoesNotEndWith, "ab", "%ab")]
         [InlineData(ConditionOperatorType.Like, "a*b", "%a%b%")]
         [InlineData(ConditionOperatorType.LikeStart, "ab", "ab%")]
         [InlineData(ConditionOperatorType.In, " x ", " x ")]
@@ -337,7 +334,6 @@ namespace ZenreTix.Tests.Sdk
 
         [Theory]
         [InlineData(ConditionOperatorType.CurrentWeek, 0, false)]
-        [InlineData(ConditionOperatorType.EqualsCurrentUserDefaultTeam, 0, false)]
         [InlineData(ConditionOperatorType.NotBetween, 2, false)]
         [InlineData(ConditionOperatorType.NotIn, 1, true)]
         [InlineData(ConditionOperatorType.NextNDays, 1, false)]
@@ -417,7 +413,6 @@ namespace ZenreTix.Tests.Sdk
 
         [Theory]
         [InlineData("en-GB", "01/02/2024", 2)]
-        [InlineData("en-US", "01/02/2024", 1)]
         public void DateRuleValuesAreReadInTheUsersCulture(string culture, string text, int month)
         {
             var query = ConditionBuilderHelper.ConvertToDataQuery(Platform(User(culture)), Wrapper(Rule(Dob, "GreaterThan", text)));

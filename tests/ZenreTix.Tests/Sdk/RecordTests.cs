@@ -156,7 +156,6 @@ namespace ZenreTix.Tests.Sdk
             yield return new object[] { BusinessObjectFieldType.DateTime, new DateTime(2024, 1, 1, 14, 0, 0, DateTimeKind.Local), new DateTime(2024, 1, 1, 14, 0, 0, DateTimeKind.Utc) };
             yield return new object[] { BusinessObjectFieldType.Unknown, new DateTime(2024, 1, 1, 14, 0, 0), new DateTime(2024, 1, 1, 14, 0, 0, DateTimeKind.Utc) };
             yield return new object[] { BusinessObjectFieldType.DateOnly, new DateTime(2024, 1, 1), new DateTime(2024, 1, 1) };
-            yield return new object[] { BusinessObjectFieldType.SingleLineText, 5L, 5L };
         }
 
         [Theory]

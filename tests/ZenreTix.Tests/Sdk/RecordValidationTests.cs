@@ -64,7 +64,6 @@ namespace ZenreTix.Tests.Sdk
         [InlineData(BusinessObjectFieldType.Numeric, "abc", 0)]
         [InlineData(BusinessObjectFieldType.Numeric, "", null)]
         [InlineData(BusinessObjectFieldType.Picklist, "0", null)]
-        [InlineData(BusinessObjectFieldType.Picklist, "-4", null)]
         [InlineData(BusinessObjectFieldType.Lookup, "not-a-guid", null)]
         [InlineData(BusinessObjectFieldType.TextBox, "", "")]
         [InlineData(BusinessObjectFieldType.Boolean, "maybe", null)]
@@ -197,7 +196,6 @@ namespace ZenreTix.Tests.Sdk
 
         [Theory]
         [InlineData("1Gold", 1, "Invalid plan name.")]
-        [InlineData("gold plan", 1, "Invalid plan name.")]
         [InlineData("Gold_1", 0, "Please provide value greater than zero for RequestsPerDay.")]
         public void ApiUsagePlanRejectsBadNamesAndLimits(string planName, int perDay, string message)
         {

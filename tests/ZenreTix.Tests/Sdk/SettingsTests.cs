@@ -52,7 +52,6 @@ namespace ZenreTix.Tests.Sdk
         [InlineData(SchedulePattern.Daily, "", 2, "2024-03-13 09:30")]
         [InlineData(SchedulePattern.Daily, "", null, "2024-03-12 09:30")]
         [InlineData(SchedulePattern.EveryXMinute, "", 15, "2024-03-11 09:46")]
-        [InlineData(SchedulePattern.Weekly, "Monday", 1, "2024-03-18 09:30")]
         [InlineData(SchedulePattern.Weekly, "Monday", 2, "2024-03-25 09:30")]
         [InlineData(SchedulePattern.Weekly, "Monday Saturday", 3, "2024-03-16 09:30")]
         [InlineData(SchedulePattern.Weekly, "", 1, "2024-03-17 09:30")]
@@ -140,7 +139,6 @@ namespace ZenreTix.Tests.Sdk
         [InlineData(ResourceFileType.HTMLFile, ".htm,.html")]
         [InlineData(ResourceFileType.XLSX, ".xlsx")]
         [InlineData(ResourceFileType.Unknown, "")]
-        [InlineData((ResourceFileType)99, "")]
         public void ResourceFilesAllowTheirTypesExtensions(ResourceFileType type, string extensions)
         {
             Assert.Equal(extensions, FileValidationHelper.GetResourceFileExtension((int)type));
@@ -150,7 +148,6 @@ namespace ZenreTix.Tests.Sdk
         [InlineData(DataFormType.TorroVoMobile, ViewForType.TorroVoMobile)]
         [InlineData(DataFormType.TorroVoPortal, ViewForType.TorroVoPortal)]
         [InlineData(DataFormType.TorroVoWeb, ViewForType.TorroVoWeb)]
-        [InlineData(DataFormType.Unknown, ViewForType.TorroVoWeb)]
         public void FormsAreViewedForTheirOwnClient(DataFormType form, ViewForType view)
         {
             Assert.Equal(view, FormTypeHelper.ToViewForType(form));

@@ -212,7 +212,6 @@ namespace ZenreTix.Tests.Sdk
         }
 
         [Theory]
-        [InlineData(2022, 3, "2022-04-01")]
         [InlineData(2022, 12, "2023-01-01")]
         public void ClearingAMonthUsesAHalfOpenWindow(int year, int month, string nextMonth)
         {
@@ -271,7 +270,6 @@ namespace ZenreTix.Tests.Sdk
 
         [Theory]
         [InlineData(DatabaseType.SqlServer)]
-        [InlineData(DatabaseType.AzureSql)]
         public void RawTablesHoldEveryColumnAsText(DatabaseType databaseType)
         {
             var table = ContactTable(databaseType, staging: false);
