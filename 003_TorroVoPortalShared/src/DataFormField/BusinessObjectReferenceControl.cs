@@ -33,7 +33,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 		{
 			StringBuilder htmlbuilder = new StringBuilder();
 
-			htmlbuilder.AppendLine("<mosaic-select-input class=\"lookup-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " name=\"" + field.Name + "\" block label=\"" + field.Label + "\" placeholder=\"--- Please Select ---\">");
+			htmlbuilder.AppendLine("<mosaic-select-input class=\"lookup-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " name=\"" + field.Name + "\" block label=\"" + WebUtility.HtmlEncode(field.Label) + "\" placeholder=\"--- Please Select ---\">");
 			bool valueFound = false;
 			// An option is selected when its Id equals IdValue rendered with ToString, so the Ids
 			// must use that exact text form for the match to succeed.
