@@ -21,7 +21,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 
 			// DateValue goes into the value attribute as it stands, and display-format comes from
 			// the form setting, so both must use formats the picker accepts.
-			htmlbuilder.AppendLine("<mosaic-datetime-picker class=\"date-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " display-format=\"" + formSetting.DateFormat + "\" date manual prepend icon=\"calendar\" value=\"" + field.DateValue + "\" name=\"" + field.Name + "\" block label=\"" + field.Label + "\">");
+			htmlbuilder.AppendLine("<mosaic-datetime-picker class=\"date-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " display-format=\"" + formSetting.DateFormat + "\" date manual prepend icon=\"calendar\" value=\"" + field.DateValue + "\" name=\"" + field.Name + "\" block label=\"" + System.Net.WebUtility.HtmlEncode(field.Label) + "\">");
 			htmlbuilder.AppendLine("</mosaic-datetime-picker>");
 
 			return htmlbuilder.ToString();
