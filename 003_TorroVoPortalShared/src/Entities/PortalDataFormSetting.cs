@@ -28,8 +28,8 @@ namespace TorroVo.Portal.Shared.Entities
         public bool TwelveHourFormat { get; set; }
 
         /// <summary>
-        /// Emits " time-24hr" when TwelveHourFormat is true, and nothing otherwise.
+        /// Emits " time-24hr" when TwelveHourFormat is false, and nothing otherwise.
         /// </summary>
-        public string AppendTimeFormat => this.TwelveHourFormat ? " time-24hr" : string.Empty;
+        public string AppendTimeFormat => !this.TwelveHourFormat ? " time-24hr" : string.Empty;
     }
 }

@@ -37,8 +37,8 @@ namespace ZenreTix.Tests.Portal
         [InlineData(PortalBusinessObjectFieldType.Decimal, "class=\"decimal-control\"")]
         [InlineData(PortalBusinessObjectFieldType.Money, "prepend=\"£\"")]
         [InlineData(PortalBusinessObjectFieldType.Date, "display-format=\"dd/MM/yyyy\" date")]
-        [InlineData(PortalBusinessObjectFieldType.DateAndTime, "display-format=\"dd/MM/yyyy HH:mm\" manual")]
-        [InlineData(PortalBusinessObjectFieldType.Time, "display-format=\"HH:mm\" time manual prepend icon=\"clock\" value=\"00:00\"")]
+        [InlineData(PortalBusinessObjectFieldType.DateAndTime, "display-format=\"dd/MM/yyyy HH:mm\" time-24hr manual")]
+        [InlineData(PortalBusinessObjectFieldType.Time, "display-format=\"HH:mm\" time-24hr time manual prepend icon=\"clock\" value=\"00:00\"")]
         public void ResolverPicksControlForFieldType(PortalBusinessObjectFieldType type, string fragment)
         {
             Assert.Contains(fragment, Field(type).GetHtml(Setting));
