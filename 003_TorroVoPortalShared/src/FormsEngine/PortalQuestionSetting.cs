@@ -12,6 +12,6 @@ namespace TorroVo.Portal.Shared.FormsEngine
         [DataMember(EmitDefaultValue = false)] public bool TwelveHourFormat { get; set; }
         [DataMember(EmitDefaultValue = false)] public string CurrentCulture { get; set; }
 
-        public string AppendTimeFormat => TwelveHourFormat ? " time-24hr" : "";
+        public string AppendTimeFormat => TwelveHourFormat ? "" : " time-24hr";
     }
 }

@@ -48,7 +48,7 @@ namespace ZenreTix.Tests.Portal
         [InlineData(PortalQuestionType.DecimalQuestion, "precision=\"2\" cwtype=\"input\"")]
         [InlineData(PortalQuestionType.Flag, "<mosaic-alert color=\"information\" compact id=\"q1\"")]
         [InlineData(PortalQuestionType.PickListQuestion, "cwtype=\"picklist\"")]
-        [InlineData(PortalQuestionType.Time, "display-format=\"HH:mm\" time manual")]
+        [InlineData(PortalQuestionType.Time, "display-format=\"HH:mm\" time-24hr time manual")]
         [InlineData(PortalQuestionType.DocumentField, "<span class=\"cmsfield-control\" id=\"q1\"")]
         [InlineData(PortalQuestionType.Text, "<label class=\"que-lbl\" cwfor=\"q1\" >Your name?</label>")]
         public void ResolverPicksControlForQuestionType(PortalQuestionType type, string fragment)
