@@ -20,7 +20,7 @@ namespace TorroVo.Portal.Shared.FormsEngine.Question
                         sectionQuestion.ShowInstructions, sectionQuestion.Instructions,
                         sectionQuestion.DisplayExpandedInstructions, null));
 
-            var questionText = isSingleQuestion ? sectionQuestion.QuestionText : question.QuestionText;
+            var questionText = WebUtility.HtmlEncode(isSingleQuestion ? sectionQuestion.QuestionText : question.QuestionText);
             var displayFormat = question.ShowDateAndTime ? "\"" + questionSetting.DateFormat + " " + questionSetting.TimeFormat + "\"" + questionSetting.AppendTimeFormat + " " : "\"" + questionSetting.DateFormat + "\" date";
 
             html.AppendLine("<mosaic-datetime-picker class=" + (question.ShowDateAndTime ? "\"datetime-control\"" : "\"date-control\"") + " label=\"" + questionText + "\" id=\"" + question.Identifier + "\" " + (question.ReadOnly ? " disabled " : "") + " " + question.AppendRequired + question.AppendHidden + " display-format=" + displayFormat + " manual prepend icon=\"calendar\" defaultValue=\"" +
