@@ -29,7 +29,7 @@ namespace TorroVo.Portal.Shared.FormsEngine.Question
                         sectionQuestion.ShowInstructions, sectionQuestion.Instructions,
                         sectionQuestion.DisplayExpandedInstructions, null));
 
-            var questionText = isSingleQuestion ? sectionQuestion.QuestionText : question.QuestionText;
+            var questionText = System.Net.WebUtility.HtmlEncode(isSingleQuestion ? sectionQuestion.QuestionText : question.QuestionText);
 
             html.AppendLine("<mosaic-number-input class=\"decimal-control\" label=\"" + questionText + "\" id=\"" + question.Identifier + "\" " + (question.ReadOnly ? " disabled " : "") + " " + question.AppendRequired + question.AppendReadonly + question.AppendHidden + " min=\"" + minValDecimal + "\" " +
                             "max=\"" + maxValDecimal + "\" value=\"" + answer + "\" defaultValue=\"" + answer + "\" name=\"" + question.Identifier + "\" block precision=\"" + question.DecimalPrecision.GetValueOrDefault(2) + "\" cwtype=\"input\" " +
