@@ -1529,9 +1529,9 @@ namespace TorroVo.Sdk.ConditionBuilder
         {
             foreach (var conditionBuilderQuery in relationshipFilters)
             {
-                // A filter group is built for each related object. It is attached to the root
-                // filter only when that object has rules of its own.
-                DataFilter dataFilter = new DataFilter((LogicalOperator)Enum.Parse(typeof(LogicalOperator), conditionBuilderQuery.Rules.Condition, true));
+                // A filter group is built for each related object that has a rule set. It is
+                // attached to the root filter only when that object has rules of its own.
+                DataFilter dataFilter = conditionBuilderQuery.Rules == null ? null : new DataFilter((LogicalOperator)Enum.Parse(typeof(LogicalOperator), conditionBuilderQuery.Rules.Condition, true));
                 BusinessObject rightBusinessObject = dataProvider.BusinessObjectManager.GetById(conditionBuilderQuery.BusinessObjectId.Value);
                 var relationship = dataProvider.BusinessObjectRelationshipManager.GetPublished(conditionBuilderQuery.RelationshipId.ToGuid().Value);
 
