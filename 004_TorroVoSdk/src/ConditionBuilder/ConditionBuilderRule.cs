@@ -141,7 +141,8 @@ namespace TorroVo.Sdk.ConditionBuilder
             set
             {
                 // Stored uppercase, for example AND, so it round-trips through the parse above.
-                Condition = value.ToString().ToUpperInvariant();
+                // Unknown clears Condition, matching the empty case read by the getter.
+                Condition = value == ConditionGroupByType.Unknown ? null : value.ToString().ToUpperInvariant();
             }
         }
 
