@@ -3,13 +3,16 @@ using System.Runtime.Serialization;
 namespace TorroVo.Sdk.Enums
 {
     /// <summary>
-    /// No member has EnumMember, so values pass as integers.
+    /// Each member has EnumMember, so the data contract serializer accepts it.
     /// </summary>
     [DataContract]
     public enum DataImportProcessAction
     {
+        [EnumMember]
         Unknown = 0,
+        [EnumMember]
         AddNew = 1,
+        [EnumMember]
         UpdateExisting = 2
     }
 }
