@@ -219,7 +219,7 @@ namespace ZenreTix.Tests.Sdk
 
                 var dataValidations = sheet.Descendants<X14.DataValidations>().Single();
                 Assert.Equal(2U, dataValidations.Count.Value);
-                Assert.Equal(new[] { "\"Yes, No\"|C2:C5000", "Lists!$B$1:$B$12|D2:D5000" },
+                Assert.Equal(new[] { "\"Yes,No\"|C2:C5000", "Lists!$B$1:$B$12|D2:D5000" },
                     dataValidations.Elements<X14.DataValidation>().Select(v => v.DataValidationForumla1.InnerText + "|" + v.ReferenceSequence.InnerText));
             }
         }

@@ -35,7 +35,7 @@ namespace TorroVo.Sdk.ExcelOpenXml.Extensions
                 AllowBlank = true,
                 ShowInputMessage = true,
                 ShowErrorMessage = true,
-                DataValidationForumla1 = new DataValidationForumla1 { Formula = new Formula("\"Yes, No\"") },
+                DataValidationForumla1 = new DataValidationForumla1 { Formula = new Formula("\"Yes,No\"") },
                 ReferenceSequence = new ReferenceSequence($"{cellName}{startRow}:{cellName}5000")
             });
 
