@@ -122,10 +122,11 @@ namespace TorroVo.Sdk.Expressions
             foreach (string splitArg in splitArguments)
             {
                 FunctionArgument arg = new FunctionArgument();
-                // Text with "(" after its second character is treated as a nested call and parsed
-                // recursively. Otherwise it is kept as a literal or name. Argument text is not
-                // trimmed.
-                if (splitArg.IndexOf('(') > 1)
+                // Text with "(" after its second character and before any double quote is treated
+                // as a nested call and parsed recursively. Otherwise it is kept as a literal or
+                // name. Argument text is not trimmed.
+                int quoteIndex = splitArg.IndexOf('\"');
+                if (splitArg.IndexOf('(') > 1 && (quoteIndex < 0 || splitArg.IndexOf('(') < quoteIndex))
                 {
                     arg.Function = ParseExpression(splitArg);
                 }
