@@ -25,8 +25,9 @@ namespace TorroVo.Sdk.GridFormatRules.Resolvers
                 case DataType.DateTime:
                     return (DateTime)columnValue != (DateTime)ruleValue;
                 case DataType.Integer:
-                case DataType.Long:
                     return (int)columnValue != (int)ruleValue;
+                case DataType.Long:
+                    return Convert.ToInt64(columnValue) != Convert.ToInt64(ruleValue);
                 case DataType.Decimal:
                 case DataType.Money:
                     return (decimal)columnValue != (decimal)ruleValue;
@@ -64,8 +65,9 @@ namespace TorroVo.Sdk.GridFormatRules.Resolvers
                 case DataType.DateTime:
                     return (DateTime)columnValue == (DateTime)ruleValue;
                 case DataType.Integer:
-                case DataType.Long:
                     return (int)columnValue == (int)ruleValue;
+                case DataType.Long:
+                    return Convert.ToInt64(columnValue) == Convert.ToInt64(ruleValue);
                 case DataType.Decimal:
                 case DataType.Money:
                     return (decimal)columnValue == (decimal)ruleValue;
