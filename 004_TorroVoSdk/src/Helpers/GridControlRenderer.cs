@@ -440,10 +440,10 @@ namespace TorroVo.Sdk.Helpers
                 case Enums.DataType.Integer:
                     return value.ToString();
                 case Enums.DataType.Decimal:
-                    // Decimal and Money use settings without a null check, unlike the date cases.
-                    return value.ToString().ToDecimal(null, 0.0M).ToString(settings.CurrentCulture);
+                    // Decimal and Money fall back to the raw ToString when no settings are given, like the date cases.
+                    return settings != null ? value.ToString().ToDecimal(null, 0.0M).ToString(settings.CurrentCulture) : value.ToString();
                 case Enums.DataType.Money:
-                    return settings.FormatCurrency(value.ToString().ToDecimal(null, 0.0M));
+                    return settings != null ? settings.FormatCurrency(value.ToString().ToDecimal(null, 0.0M)) : value.ToString();
                 case Enums.DataType.Boolean:
                     {
                         // Boolean values must really be bool here, or the cast throws.
