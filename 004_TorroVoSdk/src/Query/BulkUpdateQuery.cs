@@ -651,8 +651,8 @@ namespace TorroVo.Sdk.Query
             }
 
             // An empty name is silently ignored. Any other exception is logged and not rethrown,
-            // for example when FieldCollection is null because the instance came from the
-            // parameterless constructor. The assignment then has no effect.
+            // and the assignment then has no effect. When FieldCollection is null because the
+            // instance came from the parameterless constructor, it is created on first use.
             set
             {
                 try
@@ -665,6 +665,11 @@ namespace TorroVo.Sdk.Query
 
                     // The key is stored in lowercase. For example, this["Title"] = x stores the
                     // value under "title", and a later this["TITLE"] = y replaces it.
+                    if (this._fieldCollection == null)
+                    {
+                        this._fieldCollection = new NameValueDictionary<object>();
+                    }
+
                     this.FieldCollection[fieldName.ToLower()] = value;
                 }
                 catch (Exception ex)
