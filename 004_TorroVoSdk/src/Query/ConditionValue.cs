@@ -9,6 +9,7 @@ using System.CodeDom;
 using System.Data;
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.Serialization;
+using System.Xml;
 using System.Xml.Serialization;
 
 namespace TorroVo.Sdk.Query
@@ -97,8 +98,19 @@ namespace TorroVo.Sdk.Query
         /// Gets/Sets the TimeSpan value part of the parameter, as an alternative to storing the value directly. When this is specified, the service will convert to a TimeSpan type and ignore the Value.
         /// </summary>
         [XmlIgnore]  
-        [IgnoreDataMember]
+        [DataMember(EmitDefaultValue = false)]
         public TimeSpan TimeValue { get; set; }
+        /// <summary>
+        /// Carries TimeValue as an XML attribute, since TimeSpan cannot be written as one directly.
+        /// </summary>
+        [XmlAttribute("TimeValue")]
+        [IgnoreDataMember]
+        [JsonIgnore]
+        public string TimeValueXml
+        {
+            get { return ShouldSerializeTimeValue() ? XmlConvert.ToString(TimeValue) : null; }
+            set { if (value != null) TimeValue = XmlConvert.ToTimeSpan(value); }
+        }
         /// <summary>
         /// Gets the value held in the typed property that matches DbType.
         /// </summary>
