@@ -184,7 +184,12 @@ namespace TorroVo.Sdk.ServiceRequest
             }
 
             string[] ids = idField.Value.Split(new[] { "~" }, StringSplitOptions.None);
-            string[] nameFields = fields.FirstOrDefault(x => x.LinkedField.IsNotEmpty() && x.Name.IsNotEmpty() && x.LinkedField.Equals(idField.Name) && x.Name.Equals(idField.Name + nameTerminator)).Value.Split(new[] { "~" }, StringSplitOptions.None);
+            RecordField nameField = fields.FirstOrDefault(x => x.LinkedField.IsNotEmpty() && x.Name.IsNotEmpty() && x.LinkedField.Equals(idField.Name) && x.Name.Equals(idField.Name + nameTerminator));
+            if (nameField == null)
+            {
+                return;
+            }
+            string[] nameFields = nameField.Value.Split(new[] { "~" }, StringSplitOptions.None);
 
             // Relies on the name list having at least as many entries as the id list. An id that
             // does not parse becomes 0.
@@ -218,7 +223,12 @@ namespace TorroVo.Sdk.ServiceRequest
             }
 
             string[] ids = idField.Value.Split(new[] { "~" }, StringSplitOptions.None);
-            string[] nameFields = fields.FirstOrDefault(x => x.LinkedField.IsNotEmpty() && x.Name.IsNotEmpty() && x.LinkedField.Equals(idField.Name) && x.Name.Equals(idField.Name + nameTerminator)).Value.Split(new[] { "~" }, StringSplitOptions.None);
+            RecordField nameField = fields.FirstOrDefault(x => x.LinkedField.IsNotEmpty() && x.Name.IsNotEmpty() && x.LinkedField.Equals(idField.Name) && x.Name.Equals(idField.Name + nameTerminator));
+            if (nameField == null)
+            {
+                return;
+            }
+            string[] nameFields = nameField.Value.Split(new[] { "~" }, StringSplitOptions.None);
 
             for (int currentKey = 0; currentKey < ids.Length; currentKey++)
             {
@@ -486,15 +496,15 @@ namespace TorroVo.Sdk.ServiceRequest
             string datePreviousValue = string.Empty;
             string timePreviousValue = string.Empty;
 
-            // The linked time field is matched by name, ignoring case. It is assumed to be
-            // present, because its value is read without a null check.
+            // The linked time field is matched by name, ignoring case. When it is absent, only
+            // the date is used.
             RecordField timeField = Enumerable.FirstOrDefault(fields, x => x.LinkedField.IsNotEmpty() && x.LinkedField.Equals(dateField.Name, System.StringComparison.OrdinalIgnoreCase));
 
             dateSubmittedValue = dateField.Value.Trim();
             datePreviousValue = dateField.PreviousValue;
 
-            timeSubmittedValue = timeField.Value;
-            timePreviousValue = timeField.PreviousValue;
+            timeSubmittedValue = timeField?.Value ?? string.Empty;
+            timePreviousValue = timeField?.PreviousValue ?? string.Empty;
 
             // With an empty time, the trailing space is trimmed off and only the date is parsed.
             DateTime? submittedValue = string.Format("{0} {1}", dateSubmittedValue.Trim(), (timeSubmittedValue.IsNotEmpty() ? timeSubmittedValue.Trim() : string.Empty)).Trim().ToDate(culture);
@@ -510,7 +520,7 @@ namespace TorroVo.Sdk.ServiceRequest
             }
 
             // The field counts as changed if either the date part or the time part is dirty.
-            record.SetChanged(dateField.Name, !record.Id.HasValue || dateField.Dirty || timeField.Dirty);
+            record.SetChanged(dateField.Name, !record.Id.HasValue || dateField.Dirty || (timeField != null && timeField.Dirty));
 
             if (previousValue.HasValue)
             {
