@@ -33,8 +33,28 @@ namespace TorroVo.Sdk.ServiceRequest
         /// <summary>
         /// Grouped Answers which has question id same as the unlimited question, section number and repeatable number
         /// </summary>
-        [DataMember]
+        [IgnoreDataMember]
         public IGrouping<int, DocumentAnswer> UnlimitedAnswers { get; set; }
+
+        [DataMember(Name = "UnlimitedAnswersKey")]
+        private int unlimitedAnswersKey;
+
+        [DataMember(Name = "UnlimitedAnswers")]
+        private List<DocumentAnswer> unlimitedAnswersList;
+
+        [OnSerializing]
+        private void OnSerializing(StreamingContext context)
+        {
+            unlimitedAnswersKey = UnlimitedAnswers != null ? UnlimitedAnswers.Key : 0;
+            unlimitedAnswersList = UnlimitedAnswers != null ? UnlimitedAnswers.ToList() : null;
+        }
+
+        [OnDeserialized]
+        private void OnDeserialized(StreamingContext context)
+        {
+            var key = unlimitedAnswersKey;
+            UnlimitedAnswers = unlimitedAnswersList != null ? unlimitedAnswersList.GroupBy(a => key).FirstOrDefault() : null;
+        }
 
         /// <summary>
         /// Identifiers used to find the attribute for reporting table
