@@ -285,14 +285,15 @@ namespace TorroVo.Sdk.SqlProvider
             // yet. This keeps reruns from hitting the Audit_{year} primary key.
             sb.AppendLine().AppendFormat($"left join Audit_{year} as aud_{year} on [audit].auditid = aud_{year}.auditid");
             sb.AppendLine().AppendFormat($"where aud_{year}.auditid is null and [audit].CreatedOn < @nextYear");
-            // The lower bound is strictly greater, so a row whose CreatedOn equals
-            // lastSyncDateTime is never copied by this statement. On a first run a row stamped
-            // exactly at midnight on 1 January is skipped the same way. Example: with year 2022
+            // With lastSyncDateTime the lower bound is inclusive, so a row whose CreatedOn equals
+            // lastSyncDateTime is still copied, and the left join skips rows already copied. On a
+            // first run the bound is strictly greater, so a row stamped exactly at midnight on
+            // 1 January is skipped. Example: with year 2022
             // and no lastSyncDateTime, rows after 2022-01-01 00:00 and before 2023-01-01 00:00 are
             // copied.
             if (lastSyncDateTime.HasValue)
             {
-                sb.AppendLine().Append($"and [audit].CreatedOn > @lastSyncDateTime");
+                sb.AppendLine().Append($"and [audit].CreatedOn >= @lastSyncDateTime");
             }
             else
             {

@@ -240,7 +240,7 @@ namespace ZenreTix.Tests.Sdk
             var resumed = script.GetLoadAuditTables(2021, lastSync);
             var current = script.GetLoadAuditTables(DateTime.UtcNow.Year, null);
 
-            Assert.Contains("and [audit].CreatedOn > @lastSyncDateTime", resumed.SqlQuery);
+            Assert.Contains("and [audit].CreatedOn >= @lastSyncDateTime", resumed.SqlQuery);
             Assert.Equal(lastSync, resumed.Parameters["lastSyncDateTime"]);
             Assert.Equal(new DateTime(2022, 1, 1), resumed.Parameters["nextYear"]);
             Assert.Contains("Update AuditPartition set LastSyncDateTime = GETUTCDATE() where PartitionName = @year", resumed.SqlQuery);
