@@ -126,7 +126,7 @@ namespace TorroVo.Sdk.SqlProvider
                     .Where(x => x.QuestionType != QuestionType.SecondaryGridQuestion_UnlimitedRows && !x.RowId.HasValue).ToList()));
             
             var unlimitedIdentifiers = questionIdentifierRecords
-                .Where(x => x.QuestionType == QuestionType.SecondaryGridQuestion_UnlimitedRows).ToList();
+                .Where(x => x.QuestionType == QuestionType.SecondaryGridQuestion_UnlimitedRows && !x.RowId.HasValue).ToList();
 
             foreach (var unlimitedQuestionIdentifier in unlimitedIdentifiers)
             {
