@@ -186,7 +186,7 @@ namespace TorroVo.Sdk.SystemEntities
             };
             // The equality condition on the key is added after the And filter exists, so the query
             // holds only this one condition.
-            query.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equals, id);
+            query.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equal, id);
             return query;
         }
 
