@@ -408,10 +408,10 @@ namespace TorroVo.Sdk.SystemEntities
                     return fields;
                 }
 
-                // Entries are lowercased, then sort suffixes removed; "Name ASC, Code desc" gives
-                // "name" and " code", keeping the leading space after the comma.
+                // Entries are trimmed and lowercased, then sort suffixes removed; "Name ASC, Code desc"
+                // gives "name" and "code".
                 IndexFields.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(x => x.ToLower())
+                    .Select(x => x.Trim().ToLower())
                     .ForEach(x => fields.Add(x.Replace(" asc", "").Replace(" desc", "")));
                 return fields;
             }
