@@ -45,7 +45,9 @@ namespace TorroVo.Sdk.SystemEntities
         public ConditionBlockType BlockType { get; set; }
 
         private string Value =>
-            ValueElement.IsNotEmpty() ? "CW.DataForm.GetValue('{0}')".FormatSelf(ValueElement) : "'{0}'".FormatSelf(ValueCustom);
+            ValueElement.IsNotEmpty() ? "CW.DataForm.GetValue('{0}')".FormatSelf(ValueElement) : "'{0}'".FormatSelf(EscapeLiteral(ValueCustom));
+
+        private static string EscapeLiteral(string text) => text?.Replace(@"\", @"\\").Replace("'", @"\'");
 
         public string GetAction(BusinessObjectField targetElementField = null)
         {
@@ -96,15 +98,15 @@ namespace TorroVo.Sdk.SystemEntities
                             if (valueCustomSplit.Length == 3)
                             {
                                 //this is the case of embedded lookup, where a new id a bo and value are introduced upon selection
-                                return "if(!CW.DataForm.OnLoadMode) {{CW.DataForm.GetControl('{0}').SetMultiLookupValue('{1}', '{2}', '{3}', null);}}".FormatSelf(TargetElement, valueCustomSplit[0], valueCustomSplit[1], valueCustomSplit[2]);
+                                return "if(!CW.DataForm.OnLoadMode) {{CW.DataForm.GetControl('{0}').SetMultiLookupValue('{1}', '{2}', '{3}', null);}}".FormatSelf(TargetElement, EscapeLiteral(valueCustomSplit[0]), EscapeLiteral(valueCustomSplit[1]), EscapeLiteral(valueCustomSplit[2]));
                             }
                             else if (targetElementField != null && targetElementField.BusinessObjectFieldType == BusinessObjectFieldType.MultiElementDomainEnumeration)
                             {
-                                return "if(!CW.DataForm.OnLoadMode) {{CW.DataForm.GetControl('{0}').SetMultiSelectValue(['{1}'], ['{2}']);}}".FormatSelf(TargetElement, valueCustomSplit[0], valueCustomSplit[1]);
+                                return "if(!CW.DataForm.OnLoadMode) {{CW.DataForm.GetControl('{0}').SetMultiSelectValue(['{1}'], ['{2}']);}}".FormatSelf(TargetElement, EscapeLiteral(valueCustomSplit[0]), EscapeLiteral(valueCustomSplit[1]));
                             }
                             else
                             {
-                                return "if(!CW.DataForm.OnLoadMode) {{CW.DataForm.GetControl('{0}').SetLookupValue('{1}', '{2}');}}".FormatSelf(TargetElement, valueCustomSplit[0], valueCustomSplit[1]);
+                                return "if(!CW.DataForm.OnLoadMode) {{CW.DataForm.GetControl('{0}').SetLookupValue('{1}', '{2}');}}".FormatSelf(TargetElement, EscapeLiteral(valueCustomSplit[0]), EscapeLiteral(valueCustomSplit[1]));
                             }
                         }
                     }
