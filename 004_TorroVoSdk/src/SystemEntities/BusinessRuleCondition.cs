@@ -212,7 +212,7 @@ namespace TorroVo.Sdk.SystemEntities
                         if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                             return "true";
 
-                        return "(CW.Util.GetUserBusinessUnitId() {0}= '{1}')".FormatSelf((this.ConditionOperatorType == ConditionOperatorType.Equals ? '=' : '!'), this.RightValue.IsNotEmpty() ? this.RightValue : GetRightValue(leftElementField, rightElementField));
+                        return "(CW.Util.GetUserBusinessUnitId() {0}= {1})".FormatSelf((this.ConditionOperatorType == ConditionOperatorType.Equals ? '=' : '!'), this.RightValue.IsNotEmpty() ? "'{0}'".FormatSelf(this.RightValue) : GetRightValue(leftElementField, rightElementField));
                     case ConditionOperatorType.In:
                         if (this.RightValues != null && this.RightValues.Any())
                         {
@@ -220,7 +220,7 @@ namespace TorroVo.Sdk.SystemEntities
                         }
                         else if (this.RightValue.IsNotEmpty() || this.RightElement.IsNotEmpty())
                         {
-                            return "(CW.Util.GetUserBusinessUnitId() == '{0}')".FormatSelf(this.RightValue.IsNotEmpty() ? this.RightValue : GetRightValue(leftElementField, rightElementField));
+                            return "(CW.Util.GetUserBusinessUnitId() == {0})".FormatSelf(this.RightValue.IsNotEmpty() ? "'{0}'".FormatSelf(this.RightValue) : GetRightValue(leftElementField, rightElementField));
                         }
 
                         return "true";
@@ -231,7 +231,7 @@ namespace TorroVo.Sdk.SystemEntities
                         }
                         else if (this.RightValue.IsNotEmpty() || this.RightElement.IsNotEmpty())
                         {
-                            return "(CW.Util.GetUserBusinessUnitId() != '{0}')".FormatSelf(this.RightValue.IsNotEmpty() ? this.RightValue : GetRightValue(leftElementField, rightElementField));
+                            return "(CW.Util.GetUserBusinessUnitId() != {0})".FormatSelf(this.RightValue.IsNotEmpty() ? "'{0}'".FormatSelf(this.RightValue) : GetRightValue(leftElementField, rightElementField));
                         }
 
                         return "true";
@@ -377,7 +377,7 @@ namespace TorroVo.Sdk.SystemEntities
 
                 case ConditionOperatorType.Today:
                     //Set HOUR to 00:00:00 for both comparison. Most of the system date fields are without time.
-                    return "({0}.setHours(0,0,0,0) == new Date().setHours(0,0,0,0))".FormatSelf(GetLeftValue(leftElementField));
+                    return "(new Date({0}).setHours(0,0,0,0) == new Date().setHours(0,0,0,0))".FormatSelf(GetLeftValue(leftElementField));
 
                 case ConditionOperatorType.Past:
                     if (leftElementField.BusinessObjectFieldType == BusinessObjectFieldType.Date)
@@ -396,28 +396,28 @@ namespace TorroVo.Sdk.SystemEntities
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.setHours(0,0,0,0) >= new Date().setHours(0,0,0,0) && new Date({0}) <= new Date(new Date().getTime() + (86400000 * {1})))".FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
+                    return "(new Date({0}).setHours(0,0,0,0) >= new Date().setHours(0,0,0,0) && new Date({0}) <= new Date(new Date().getTime() + (86400000 * {1})))".FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.EqualToNDays:
                     //Specific to n days instead of Next
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.setHours(0,0,0,0) == new Date(new Date().getTime() + (86400000 * {1})))".FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
+                    return "(new Date({0}).setHours(0,0,0,0) == new Date(new Date().getTime() + (86400000 * {1})).setHours(0,0,0,0))".FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.Last:
                     //Set HOUR to 00:00:00 for [DateNow]. Most of the system date fields are without time, this will avoid same day records
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.setHours(0,0,0,0) <= new Date().setHours(0,0,0,0) && new Date({0}) >= new Date(new Date().getTime() - (86400000 * {1})))".FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
+                    return "(new Date({0}).setHours(0,0,0,0) <= new Date().setHours(0,0,0,0) && new Date({0}) >= new Date(new Date().getTime() - (86400000 * {1})))".FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.NextMonth:
                     //Set HOUR to 00:00:00 for [DateNow]. Most of the system date fields are without time, this will avoid previous day records
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.setHours(0,0,0,0) >= new Date().setHours(0,0,0,0) && new Date({0}).getTime() <= new Date().setMonth(new Date().getMonth() + {1}))"
+                    return "(new Date({0}).setHours(0,0,0,0) >= new Date().setHours(0,0,0,0) && new Date({0}).getTime() <= new Date().setMonth(new Date().getMonth() + {1}))"
                         .FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.LastMonth:
@@ -425,7 +425,7 @@ namespace TorroVo.Sdk.SystemEntities
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.setHours(0,0,0,0) <= new Date().setHours(0,0,0,0) && new Date({0}).getTime() >= new Date().setMonth(new Date().getMonth() - {1}))"
+                    return "(new Date({0}).setHours(0,0,0,0) <= new Date().setHours(0,0,0,0) && new Date({0}).getTime() >= new Date().setMonth(new Date().getMonth() - {1}))"
                         .FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.NextYear:
@@ -433,7 +433,7 @@ namespace TorroVo.Sdk.SystemEntities
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.setHours(0,0,0,0) >= new Date().setHours(0,0,0,0) && new Date({0}).getTime() <= new Date().setYear(new Date().getFullYear() + {1}))"
+                    return "(new Date({0}).setHours(0,0,0,0) >= new Date().setHours(0,0,0,0) && new Date({0}).getTime() <= new Date().setYear(new Date().getFullYear() + {1}))"
                         .FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.LastYear:
@@ -441,7 +441,7 @@ namespace TorroVo.Sdk.SystemEntities
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.setHours(0,0,0,0) <= new Date().setHours(0,0,0,0) && new Date({0}).getTime() >= new Date().setYear(new Date().getFullYear() - {1}))"
+                    return "(new Date({0}).setHours(0,0,0,0) <= new Date().setHours(0,0,0,0) && new Date({0}).getTime() >= new Date().setYear(new Date().getFullYear() - {1}))"
                         .FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.LastNDays:
@@ -456,7 +456,7 @@ namespace TorroVo.Sdk.SystemEntities
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.getTime() < new Date().setMonth(new Date().getMonth() - {1}))"
+                    return "(new Date({0}).getTime() < new Date().setMonth(new Date().getMonth() - {1}))"
                         .FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.LastNYears:
@@ -464,7 +464,7 @@ namespace TorroVo.Sdk.SystemEntities
                     if (this.RightElement.IsEmpty() && this.RightValue.IsEmpty())
                         return "true";
 
-                    return "({0}.getTime() < new Date().setYear(new Date().getFullYear() - {1}))"
+                    return "(new Date({0}).getTime() < new Date().setYear(new Date().getFullYear() - {1}))"
                         .FormatSelf(GetLeftValue(leftElementField), GetRightValue(leftElementField, rightElementField));
 
                 case ConditionOperatorType.CurrentUser:
