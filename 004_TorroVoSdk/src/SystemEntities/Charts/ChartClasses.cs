@@ -64,7 +64,7 @@ namespace TorroVo.Sdk.SystemEntities.Charts {
 					select new {
 						category = item.GetFormattedValue( "ChartCategory_2", setting, fieldsInformation.GetFieldType( "ChartCategory_2" ) ),
 						condition = item.GetAsStringValue( "ChartCondition_2", setting, fieldsInformation.GetFieldType( "ChartCondition_2" ) )
-					}).OrderBy( x => x.category ).OrderBy( x => x.condition ).Select( x => x.condition ).Distinct());
+					}).OrderBy( x => x.category ).ThenBy( x => x.condition ).Select( x => x.condition ).Distinct());
 
 				Series.AddRange( data.Select( x => x.GetFormattedValue( "ChartCategory_2", setting, fieldsInformation.GetFieldType( "ChartCategory_2" ) ) )
 					.Distinct().OrderBy( x => x )
@@ -329,7 +329,7 @@ namespace TorroVo.Sdk.SystemEntities.Charts {
 						condition = item.GetAsStringValue( "ChartCondition_2", setting, fieldsInformation.GetFieldType( "ChartCondition_2" ) )
 					})
 					.OrderBy( x => x.category )
-					.OrderBy( x => x.condition )
+					.ThenBy( x => x.condition )
 					.Select( x => x.condition )
 					.Distinct() );
 
