@@ -73,7 +73,7 @@ namespace TorroVo.Sdk.SystemEntities.Charts {
 
                 if (function != null) {
                     this.CardValue = function.Format (data.FirstOrDefault ()
-                        .GetValue ("chartseries_1"));
+                        ?.GetValue ("chartseries_1"));
                 }
             }
 
@@ -86,16 +86,16 @@ namespace TorroVo.Sdk.SystemEntities.Charts {
                     case BusinessObjectFieldType.Currency:
                         // A missing value counts as 0. For example, 45 against a target of 60
                         // gives 75 before rounding to two digits.
-                        percentage = (data.FirstOrDefault ()
-                            .GetFieldValue<decimal?> ("chartseries_1")
+                        percentage = ((data.FirstOrDefault ()
+                            ?.GetFieldValue<decimal?> ("chartseries_1"))
                             .GetValueOrDefault () / config.TargetValue * 100).RoundDecimalTwoDigit ();
                         break;
                     case BusinessObjectFieldType.Integer:
                     case BusinessObjectFieldType.Boolean:
                         // The int value goes through the same arithmetic with TargetValue, so its
                         // result depends on TargetValue's type and not on integer division alone.
-                        percentage = (data.FirstOrDefault ()
-                            .GetFieldValue<int?> ("chartseries_1")
+                        percentage = ((data.FirstOrDefault ()
+                            ?.GetFieldValue<int?> ("chartseries_1"))
                             .GetValueOrDefault () / config.TargetValue * 100).RoundDecimalTwoDigit ();
                         break;
                     default:
@@ -116,7 +116,7 @@ namespace TorroVo.Sdk.SystemEntities.Charts {
         }
 
         private string GetFormattedValue (QueryGroupResultType resultType, IBusinessData data, BusinessObjectFieldType fieldType, IUserSetting setting) {
-            var value = data.GetValue ("chartseries_1");
+            var value = data?.GetValue ("chartseries_1");
 
             // A null value yields an empty card rather than "0".
             if (value == null) {
