@@ -255,12 +255,12 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// Looks up each link target in Questions; unknown targets are skipped. The indexer throws
-        /// when the group has no entry in HyperlinkGroupQuestionItems.
+        /// Looks up each link target in Questions; unknown targets are skipped. A group with no
+        /// entry in HyperlinkGroupQuestionItems gets no links.
         /// </summary>
         private void LoadDocumentLinks(QuestionMetadata questionMetadata)
         {
-            if (HyperlinkGroupQuestionItems != null)
+            if (HyperlinkGroupQuestionItems != null && HyperlinkGroupQuestionItems.ContainsKey(questionMetadata.QuestionProperties.DataId))
             {
                 foreach (var hyperlinkGroupQuestionItem in HyperlinkGroupQuestionItems[questionMetadata.QuestionProperties.DataId])
                 {
