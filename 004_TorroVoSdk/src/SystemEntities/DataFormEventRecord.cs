@@ -740,9 +740,9 @@ namespace TorroVo.Sdk.SystemEntities
 
 		internal override void ValidateForDelete()
 		{
-			// Delete runs the base update checks, not base delete checks, and then only requires a
+			// Delete runs the base delete checks and then only requires a
 			// non-empty Id; the form, event and function name are not checked.
-			base.ValidateForUpdate();
+			base.ValidateForDelete();
 
 			ParameterHandler.ThrowIfGuidEmpty(Id, "Id", "Validation");
 		}
