@@ -334,12 +334,17 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// Builds a query over every column with no filter, so it returns every row in the table.
+        /// Builds a query over every column. Inactive rows are excluded unless includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(Boolean includeInactive)
         {
             DataQuery query = new DataQuery(DatabaseTableName, DocumentRecord.GetFieldNames());
             query.PrimaryKeyName = DatabasePrimaryKeyName;
+            if (!includeInactive)
+            {
+                query.Filter = new Query.DataFilter(Enums.LogicalOperator.And);
+                query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.EqualTo, false, null);
+            }
             return query;
         }
 
