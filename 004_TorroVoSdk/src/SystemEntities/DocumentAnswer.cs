@@ -795,7 +795,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 foreach (var item in this.CheckListAnswers)
                 {
-                    var toAnswerItem = toAnswer.CheckListAnswers.FirstOrDefault(x => { return x.CheckListAnswerId.Value == item.CheckListAnswerId; });
+                    var toAnswerItem = toAnswer.CheckListAnswers.FirstOrDefault(x => { return x.CheckListAnswerId.HasValue && x.CheckListAnswerId.Value == item.CheckListAnswerId; });
                     if (toAnswerItem != null)
                     {
                         toAnswerItem.Checked = item.Checked;
