@@ -67,7 +67,7 @@ namespace TorroVo.Sdk.SystemEntities
         internal override DataQuery RetrieveByIdQuery(Guid id)
         {
             var query = new DataQuery(DatabaseTableName, DocumentSectionQuestionApplicationAccessRecord.GetFieldNames()) {PrimaryKeyName = DatabasePrimaryKeyName, Filter = new DataFilter(LogicalOperator.And)};
-            query.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Eq, id);
+            query.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equal, id);
             return query;
         }
 
