@@ -15,9 +15,10 @@ namespace TorroVo.Sdk.SystemEntities
         // Required
         public MailMergeLoadPluginResponse()
         {
-            // Both properties point to the same DropDownListOptions instance, so changes made
-            // through one show through the other until either is replaced.
-            PersonalTemplatesOptions = OrganizationTemplatesOptions = new DropDownListOptions();
+            // Each property starts with its own DropDownListOptions instance, so changes made
+            // through one do not show through the other.
+            PersonalTemplatesOptions = new DropDownListOptions();
+            OrganizationTemplatesOptions = new DropDownListOptions();
         }
         /// <summary>
         /// TemplateList
