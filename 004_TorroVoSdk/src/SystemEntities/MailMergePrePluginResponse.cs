@@ -9,9 +9,9 @@ namespace TorroVo.Sdk.SystemEntities
         // Required
         public MailMergePrePluginResponse()
         {
-            // Both properties point to the same DropDownListOptions instance until either is
-            // replaced.
-            PersonalTemplatesOptions = OrganizationTemplatesOptions = new DropDownListOptions();
+            // Each property gets its own DropDownListOptions instance.
+            PersonalTemplatesOptions = new DropDownListOptions();
+            OrganizationTemplatesOptions = new DropDownListOptions();
         }
         /// <summary>
         /// TemplateList
