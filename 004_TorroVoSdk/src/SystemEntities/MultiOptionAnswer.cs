@@ -229,14 +229,20 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not used. Every row is returned, because no filter is set and no
-        /// inactive column is loaded.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
+        /// The inactive column is used for filtering but is not loaded.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(Boolean includeInactive)
         {
             DataQuery q = new DataQuery(MultiOptionAnswerRecord.DatabaseTableName,
               MultiOptionAnswerRecord.GetFieldNames());
             q.PrimaryKeyName = MultiOptionAnswerRecord.DatabasePrimaryKeyName;
+
+            if (!includeInactive)
+            {
+                q.Filter = new DataFilter(Enums.LogicalOperator.And);
+                q.AddThisTableCondition(MultiOptionAnswerRecord.Fields.Inactive, LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
+            }
 
             return q;
         }
