@@ -19,7 +19,7 @@ namespace TorroVo.Sdk.SystemEntities
     {
         public static readonly string DatabaseTableName = "navigationitemprivilege";
         public static readonly string DatabasePrimaryKeyName = "navigationitemprivilegeid";
-        public static readonly string PrimaryFieldName = "navigationgroupitemid";
+        public static readonly string PrimaryFieldName = "navigationitemid";
 		public static readonly string BusinessObjectId = "businessobjectid";
 		public static readonly string PrivilegeId = "privilegeid";
 		public static readonly string BusinessObjectBased = "businessobjectbased";
