@@ -360,7 +360,7 @@ namespace TorroVo.Sdk.SystemEntities
         {
             // The assembly name and product id are never written on update, whatever the caller
             // sets; other fields fall through to the base rules.
-            var skipFields = new string[] { "assemblyname", "productid" };
+            var skipFields = new string[] { "assemblyname", "originatingproductid" };
             // The field name is compared case-insensitively, so "AssemblyName" is skipped the same
             // as "assemblyname".
             if (skipFields.Any(x => x.Equals(field, StringComparison.OrdinalIgnoreCase)))
