@@ -17,6 +17,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         [DataMember]
+        [XmlElement("Record")]
         public List<RelatedMergedRecord> Items { get; set; }
     }
 }
