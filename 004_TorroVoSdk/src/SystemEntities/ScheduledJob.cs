@@ -113,7 +113,7 @@ namespace TorroVo.Sdk.SystemEntities
             // Number of days left in the current week through Sunday, with DayOfWeek counting
             // Sunday as 0. For example, Wednesday (3) gives 7 - 2 = 5, covering Wednesday to
             // Sunday.
-            int numberOfDays = (7 - ((int)calculateDate.DayOfWeek - 1));
+            int numberOfDays = (7 - (((int)calculateDate.DayOfWeek + 6) % 7));
             if (calculateDate < currentLocalNextRunDate)
             {
                 calculateDate = calculateDate.AddDays(1);
@@ -123,7 +123,9 @@ namespace TorroVo.Sdk.SystemEntities
             DateTime? nextRun = null;
             do
             {
-                do
+                // On a Sunday that starts a day later no day is left in this week, so the scan
+                // goes straight on to the next week due.
+                while (numberOfDays > 0)
                 {
                     // A day that equals the current next run date and time is passed over, so the
                     // same time is not chosen again.
@@ -135,7 +137,7 @@ namespace TorroVo.Sdk.SystemEntities
                     }
                     calculateDate = calculateDate.AddDays(1);
                     numberOfDays--;
-                } while (numberOfDays > 0);
+                }
 
                 if (nextRun.HasValue)
                 {
