@@ -1007,12 +1007,11 @@ namespace TorroVo.Sdk.SystemEntities
 			// every value.
 			if(this.BusinessObjectId == null)
 			{
-			    // The name-change checks use the keys "DisplayNameIdName" and "DescriptionIdName".
-			    // These differ from the "displaynameid" key that the matching
-			    // DisplayNameIdNameHasChanged property passes to
-			    // HasReferenceFieldValueNameChanged.
-			    if(this.HasChanged("DisplayNameIdName")) ParameterHandler.ThrowIfEmpty(DisplayNameIdName, "DisplayName", "Validation");
-			    if(this.HasChanged("DescriptionIdName")) ParameterHandler.ThrowIfEmpty(DescriptionIdName, "Description", "Validation");
+			    // The name-change checks use the DisplayNameIdNameHasChanged and
+			    // DescriptionIdNameHasChanged properties. As on create, a name is required only
+			    // when it is not linked by id.
+			    if(this.DisplayNameId == null && this.DisplayNameIdNameHasChanged) ParameterHandler.ThrowIfEmpty(DisplayNameIdName, "DisplayName", "Validation");
+			    if(this.DescriptionId == null && this.DescriptionIdNameHasChanged) ParameterHandler.ThrowIfEmpty(DescriptionIdName, "Description", "Validation");
 				if(this.ImageNameHasChanged) ParameterHandler.ThrowIfEmpty(ImageName, "ImageName", "Validation");
 				if(this.PageUrlHasChanged) ParameterHandler.ThrowIfEmpty(PageUrl, "PageUrl", "Validation");
 			}
