@@ -50,7 +50,7 @@ namespace TorroVo.Sdk.SystemEntities
             var query = new DataQuery(DatabaseTableName, UserApplicationRecord.GetFieldNames());
             query.PrimaryKeyName = DatabasePrimaryKeyName;
             query.Filter = new DataFilter(TorroVo.Sdk.Enums.LogicalOperator.And);
-            query.AddThisTableCondition(DatabasePrimaryKeyName, LorvoVia.Foundation.Enums.ConditionOperatorType.equal, id);
+            query.AddThisTableCondition(DatabasePrimaryKeyName, LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, id);
             return query;
         }
 
