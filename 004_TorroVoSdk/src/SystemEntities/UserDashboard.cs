@@ -252,8 +252,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// The includeInactive flag is not read here, so the query has no filter on the inactive
-        /// column.
+        /// When includeInactive is false, the query keeps only rows whose inactive column is false.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -262,6 +261,7 @@ namespace TorroVo.Sdk.SystemEntities
                 PrimaryKeyName = DatabasePrimaryKeyName,
                 Filter = new DataFilter(LogicalOperator.And)
             };
+            if (!includeInactive) { qry.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false); }
             return qry;
         }
 
