@@ -268,13 +268,19 @@ namespace TorroVo.Sdk.SystemEntities
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            // includeInactive is not used here, and the filter has no conditions, so every record
-            // is returned whatever flag is passed.
-            return new DataQuery( DatabaseTableName, GetFields() )
+            // When includeInactive is false, only records whose inactive field is false are
+            // returned; otherwise every record is returned.
+            var query = new DataQuery( DatabaseTableName, GetFields() )
             {
                 PrimaryKeyName = DatabasePrimaryKeyName,
                 Filter = new DataFilter( TorroVo.Sdk.Enums.LogicalOperator.And )
             };
+
+            if( !includeInactive )
+            {
+                query.AddThisTableCondition( "inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false, null );
+            }
+            return query;
         }
         
         /// <summary>
