@@ -263,9 +263,8 @@ namespace TorroVo.Sdk.SystemEntities
                 return string.Empty;
             }
 
-            // Patterns are applied with the current thread culture, not CurrentCulture, for
-            // separators and month names.
-            return date.Value.ToString(ShortDateFormat);
+            // Patterns are applied with CurrentCulture for separators and month names.
+            return date.Value.ToString(ShortDateFormat, CurrentCulture);
         }
 
         /// <summary>
@@ -285,7 +284,7 @@ namespace TorroVo.Sdk.SystemEntities
                 return string.Empty;
             }
 
-            return datetime.Value.ToString(FullDateTimeFormat);
+            return datetime.Value.ToString(FullDateTimeFormat, CurrentCulture);
         }
 
         #endregion
