@@ -67,8 +67,8 @@ namespace TorroVo.Sdk.SystemEntities
         private byte[] SsoValidationCertificate { get; set; }
 
         /// <summary>
-        /// Returns no bytes when no certificate file is set. Otherwise the file is fetched once and
-        /// reused for the life of this cached instance.
+        /// Returns no bytes when no certificate file is set. Otherwise the file is fetched until it
+        /// is read, and then reused for the life of this cached instance.
         /// </summary>
         public byte[] GetSsoSignatureCertificate(IFileManager fileManager)
         {
@@ -77,10 +77,9 @@ namespace TorroVo.Sdk.SystemEntities
                 return Array.Empty<byte>();
             }
 
-            // A failed fetch stores an empty array, which is not null. So a failure is remembered
-            // and never retried on this instance, and a later change to SsoSignatureCertificate is
-            // not picked up.
-            if (this.SsoValidationCertificate == null)
+            // A failed fetch stores an empty array, which is fetched again on the next call. Once
+            // bytes are held, a later change to SsoSignatureCertificate is not picked up.
+            if (this.SsoValidationCertificate == null || this.SsoValidationCertificate.Length == 0)
             {
                 this.SsoValidationCertificate = this.GetFileData(fileManager, this.SsoSignatureCertificate);
             }
@@ -95,7 +94,7 @@ namespace TorroVo.Sdk.SystemEntities
 
         /// <summary>
         /// Follows the same rules as GetSsoSignatureCertificate. It returns no bytes when no key
-        /// file id is set, and a failed fetch is cached as an empty array.
+        /// file id is set, and a failed fetch is tried again on the next call.
         /// </summary>
         public byte[] GetNhsLoginPrivateKey(IFileManager fileManager)
         {
@@ -104,7 +103,7 @@ namespace TorroVo.Sdk.SystemEntities
                 return Array.Empty<byte>();
             }
 
-            if (this.NhsLoginPrivateKeyPem == null)
+            if (this.NhsLoginPrivateKeyPem == null || this.NhsLoginPrivateKeyPem.Length == 0)
             {
                 this.NhsLoginPrivateKeyPem = this.GetFileData(fileManager, this.NHSLoginEncryptionKey);
             }
