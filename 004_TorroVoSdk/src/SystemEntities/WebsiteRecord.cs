@@ -64,6 +64,7 @@ namespace TorroVo.Sdk.SystemEntities
                 "hideloginregistration", 
                 "homeimage", 
                 "homepage", 
+                "inactive", 
                 "legacyvalidationkey", 
                 "logo", 
                 "maximumpasswordage", 
