@@ -101,6 +101,11 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+            {
+                dataQuery.Filter = new DataFilter(Enums.LogicalOperator.And);
+                dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.IsEqualTo, false);
+            }
             return dataQuery;
         }
 
