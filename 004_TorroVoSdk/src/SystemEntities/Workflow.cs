@@ -123,12 +123,17 @@ namespace TorroVo.Sdk.SystemEntities
         /// <returns></returns>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            // The includeInactive argument is not applied, so inactive workflows are returned as
-            // well.
-            return new DataQuery(DatabaseTableName, WorkflowRecord.GetFieldNames())
+            // When includeInactive is false, workflows marked inactive are left out.
+            DataQuery dataQuery = new DataQuery(DatabaseTableName, WorkflowRecord.GetFieldNames())
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+            {
+                dataQuery.Filter = new DataFilter(LogicalOperator.And);
+                dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equals, false);
+            }
+            return dataQuery;
         }
         /// <summary>
         /// Sets a specific field value by name for this Workflow.
