@@ -164,7 +164,7 @@ namespace TorroVo.Sdk.SystemEntities
             if (!ExecutedActions.ContainsKey(actionId.Value))
                 return null;
 
-            var executedActionData = ExecutedActions[actionId.Value];
+            var executedActionData = ExecutedActions[actionId.Value] ?? (actionField.IsNotEmpty() ? GetActionResult(actionId) : null);
 
             // With a field name, follows that reference field and loads the referenced record
             // instead of returning the action's own data.
