@@ -552,12 +552,17 @@ namespace TorroVo.Sdk.SystemEntities
         /// <returns></returns>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            // The includeInactive argument is not applied, so inactive configurations are returned
-            // as well.
-            return new DataQuery(DatabaseTableName, XMLConfigurationRecord.GetFieldNames())
+            // When includeInactive is false, only configurations that are not inactive are returned.
+            DataQuery dataQuery = new DataQuery(DatabaseTableName, XMLConfigurationRecord.GetFieldNames())
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+            {
+                dataQuery.Filter = new DataFilter(TorroVo.Sdk.Enums.LogicalOperator.And);
+                dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equals, false);
+            }
+            return dataQuery;
         }
         /// <summary>
         /// Sets a specific field value by name for this XML Configuration.
