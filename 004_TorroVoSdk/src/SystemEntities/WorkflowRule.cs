@@ -510,10 +510,10 @@ namespace TorroVo.Sdk.SystemEntities
                         // point.
                         if (searchedGroupConditionId == (searchedGroupConditionId != null ? groupConditionId : searchedGroupConditionId))
                         {
-                            // Reads Then or Else actions with no null check. It matches the action
+                            // Reads Then or Else actions, treating a missing list as empty. It matches the action
                             // only when it is the last one in the chosen branch, so the actions
                             // that are its siblings are also counted.
-                            if ((blockType == ConditionBlockType.Then ? action.GroupCondition.ThenActions.LastOrDefault() : action.GroupCondition.ElseActions.LastOrDefault()) == action)
+                            if ((blockType == ConditionBlockType.Then ? action.GroupCondition.ThenActions?.LastOrDefault() : action.GroupCondition.ElseActions?.LastOrDefault()) == action)
                             {
                                 return parentActions;
                             }
