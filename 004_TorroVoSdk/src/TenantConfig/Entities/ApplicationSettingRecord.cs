@@ -842,7 +842,9 @@ namespace TorroVo.Sdk.TenantConfig.Entities {
                 // An empty or null ApplicationUrl gives an empty string rather than null, so
                 // callers can concatenate the result without a null check.
                 if(ApplicationUrl.IsEmpty()) { return ""; }
-                return ApplicationUrl.ToLower().Replace("https://","");
+                string host = ApplicationUrl.ToLower().Replace("https://","").Replace("http://","");
+                int end = host.IndexOfAny(new[] { '/', '?', '#' });
+                return end >= 0 ? host.Substring(0, end) : host;
             }
         }
         #endregion
