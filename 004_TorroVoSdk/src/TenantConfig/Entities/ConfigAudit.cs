@@ -225,7 +225,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 				{
 				PrimaryKeyName = DatabasePrimaryKeyName,
 				Filter = new DataFilter (LogicalOperator.And),
-				Fields = new List<DataField> { new DataField("fullname", "configusercreatedby", "createdby_cwname") }
+				Fields = { new DataField("fullname", "configusercreatedby", "createdby_cwname") }
 				};
 			Query.AddThisTableRelationship("configuser", "configuserid", "createdby", JoinOperator.LeftJoin, "configusercreatedby", false);
 
