@@ -227,7 +227,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities {
 				query.AddThisTableRelationship("configuser", "configuserid", "modifiedby", JoinOperator.LeftJoin, "configusermodifiedby", false);
 			}
 
-			query.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equals, id);
+			query.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equal, id);
 
 			return query;
 		}
