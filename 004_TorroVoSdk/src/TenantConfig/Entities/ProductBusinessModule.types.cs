@@ -398,9 +398,8 @@ namespace TorroVo.Sdk.TenantConfig.Entities
         }
 
         /// <summary>
-        /// Paged, sortable and searchable list. The joins are added only when formatted data is
-        /// requested, yet the default orders and the search conditions below refer to those join
-        /// aliases.
+        /// Paged, sortable and searchable list. The joins are always added, because the default
+        /// orders and the search conditions below refer to those join aliases.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(RetrieveMultipleRequest request)
         {
@@ -414,6 +413,11 @@ namespace TorroVo.Sdk.TenantConfig.Entities
                 dq.AddThisTableRelationship("configbusinessmodule", "configbusinessmoduleid", "businessmoduleid", JoinOperator.LeftJoin, "configbusinessmodulebusinessmoduleid", false);
                 dq.AddThisTableRelationship("configbusinessmodulegroup", "configbusinessmodulegroupid", "businessmodulegroupid", JoinOperator.LeftJoin, "configbusinessmodulegroupbusinessmodulegroupid", false);
                 dq.Fields.Add(new DataField("text", "optionsetvalueproducttypeid", "producttypeid_cwname"));
+                dq.AddFilteredRelationship("optionsetvalue", "optionsetvalueproducttypeid", "optionsetid", JoinOperator.LeftJoin, Guid.Parse("85ff8cde-a8c5-4d92-bcd6-be7caef2cf70"), false).AddFieldJoin("numericcode", ProductBusinessModule.DatabaseTableName, "producttypeid");
+            }
+            else
+            {
+                dq.AddThisTableRelationship("configbusinessmodule", "configbusinessmoduleid", "businessmoduleid", JoinOperator.LeftJoin, "configbusinessmodulebusinessmoduleid", false);
                 dq.AddFilteredRelationship("optionsetvalue", "optionsetvalueproducttypeid", "optionsetid", JoinOperator.LeftJoin, Guid.Parse("85ff8cde-a8c5-4d92-bcd6-be7caef2cf70"), false).AddFieldJoin("numericcode", ProductBusinessModule.DatabaseTableName, "producttypeid");
             }
             // Default order is product type text, then module name. Any caller sort options
