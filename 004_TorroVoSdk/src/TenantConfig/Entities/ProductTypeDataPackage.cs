@@ -190,6 +190,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
                 dataQuery.AddFilteredRelationship("optionsetvalue", "optionsetproducttypeId", "optionsetid", JoinOperator.InnerJoin, Guid.Parse("1f3b850a-6c58-4124-8f50-b5dbf016fa59")).AddFieldJoin("numericcode", DatabaseTableName, "producttypeid");
                 dataQuery.Fields.Add(new DataField("name", "documentfile", "datapackageid_cwname"));
                 dataQuery.Fields.Add(new DataField("filesize", "documentfile", "datapackageid_cwfsize"));
+                dataQuery.Fields.Add(new DataField("text", "optionsetproducttypeId", "producttypeid_cwname"));
                 // Inner join, so a row whose package file is missing is dropped from the result.
                 dataQuery.AddThisTableRelationship("documentfile", "documentfileid", "datapackageid", JoinOperator.InnerJoin, "documentfile");
             }
@@ -213,7 +214,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 
         /// <summary>
         /// Request-driven list query; it selects all columns, with joins only when formatted data
-        /// is requested.
+        /// is requested, except the product type join that the order and search need.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(RetrieveMultipleRequest request)
         {
@@ -235,9 +236,12 @@ namespace TorroVo.Sdk.TenantConfig.Entities
                 dataQuery.AddThisTableRelationship("documentfile", "documentfileid", "datapackageid", JoinOperator.InnerJoin, "documentfile");
                 
             }
+            else
+            {
+                dataQuery.AddFilteredRelationship("optionsetvalue", "optionsetproducttypeId", "optionsetid", JoinOperator.InnerJoin, Guid.Parse("1f3b850a-6c58-4124-8f50-b5dbf016fa59")).AddFieldJoin("numericcode", DatabaseTableName, "producttypeid");
+            }
 
-            // Default order sorts by product type text from the joined alias; if formatted data is
-            // off, that alias is never joined.
+            // Default order sorts by product type text from the joined alias.
             dataQuery.AddRelatedTableOrder("text", SortOrder.Ascending, "optionsetproducttypeId");
             dataQuery.AddThisTableOrder("importorder", SortOrder.Ascending);
             // Paging reads PageNumber and RecordsPerPage with .Value, so both must be set whenever
