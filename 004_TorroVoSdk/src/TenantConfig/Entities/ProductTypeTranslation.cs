@@ -140,6 +140,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
                 dataQuery.AddFilteredRelationship("optionsetvalue", "optionsetproducttypeId", "optionsetid", JoinOperator.InnerJoin, Guid.Parse("1f3b850a-6c58-4124-8f50-b5dbf016fa59")).AddFieldJoin("numericcode", DatabaseTableName, "producttypeid");
                 dataQuery.Fields.Add(new DataField("name", "documentfile", "translationid_cwname"));
                 dataQuery.Fields.Add(new DataField("filesize", "documentfile", "translationid_cwfsize"));
+                dataQuery.Fields.Add(new DataField("text", "optionsetproducttypeId", "producttypeid_cwname"));
                 // Inner join on the document file, so a translation whose file is missing is not
                 // returned.
                 dataQuery.AddThisTableRelationship("documentfile", "documentfileid", "translationid", JoinOperator.InnerJoin, "documentfile");
@@ -169,7 +170,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 
         /// <summary>
         /// Request-driven list query; it selects all columns, with joins only when formatted data
-        /// is requested.
+        /// is requested, except the product type join that the order and search need.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(RetrieveMultipleRequest request)
         {
@@ -191,6 +192,10 @@ namespace TorroVo.Sdk.TenantConfig.Entities
                 dataQuery.Fields.Add(new DataField("filesize", "documentfile", "translationid_cwfsize"));
                 dataQuery.AddThisTableRelationship("documentfile", "documentfileid", "translationid", JoinOperator.InnerJoin, "documentfile");
                 
+            }
+            else
+            {
+                dataQuery.AddFilteredRelationship("optionsetvalue", "optionsetproducttypeId", "optionsetid", JoinOperator.InnerJoin, Guid.Parse("1f3b850a-6c58-4124-8f50-b5dbf016fa59")).AddFieldJoin("numericcode", DatabaseTableName, "producttypeid");
             }
 
             // Default order is product type text only; the key tiebreaker is added at the end.
