@@ -479,7 +479,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 			query.AddThisTableOrder(query.PrimaryKeyName, SortOrder.Ascending);
 
 			if (request.SearchBy.IsNotEmpty())
-				query.Filter.AddFilter(LogicalOperator.Or).AddCondition(query.TableAlias, "name", ConditionOperatorType.Contains, request.SearchBy);					
+				query.Filter.AddFilter(LogicalOperator.Or).AddCondition(query.TableAlias, "targettenant", ConditionOperatorType.Contains, request.SearchBy);					
 					
 			return query;
 		}
