@@ -120,8 +120,9 @@ namespace ZenreTix.Tests.Sdk
             {
                 var cell = document.MainDocumentPart.Document.Body.Descendants<TableCell>().Last();
                 Assert.Equal("Notes: " + expectedText, cell.InnerText);
-                // Converted HTML arrives as paragraphs of its own inside the cell paragraph.
-                Assert.Equal(converted ? 2 : 1, cell.Descendants().Count(e => e.LocalName == "p"));
+                // Converted HTML joins the cell paragraph after a line break, as a paragraph may not hold paragraphs.
+                Assert.Equal(1, cell.Descendants().Count(e => e.LocalName == "p"));
+                Assert.Equal(converted, cell.Descendants<Break>().Any());
             }
         }
 

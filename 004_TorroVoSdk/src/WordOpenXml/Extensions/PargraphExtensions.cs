@@ -48,7 +48,23 @@ namespace TorroVo.Sdk.WordOpenXml.Extensions
                 AppendText(paragraph, text);
                 return;
             }
-            paragraph.Append(elements); //* 段落に HTML を入れる場合は Paragraph を使わず Body にそのまま入れる、いったん分かりやすく出力したいので段落を使う
+            var parent = paragraph.Parent;
+            if (parent != null)
+            {
+                // Block elements are placed after the paragraph, since a paragraph may not hold them.
+                OpenXmlElement anchor = paragraph;
+                foreach (var element in elements) anchor = parent.InsertAfter(element, anchor);
+                return;
+            }
+            foreach (var element in elements)
+            {
+                if (element is Paragraph source)
+                {
+                    if (paragraph.Elements<Run>().Any()) paragraph.Append(new Run(new Break()));
+                    paragraph.Append(source.ChildElements.Where(c => !(c is ParagraphProperties)).Select(c => c.CloneNode(true)));
+                }
+                else paragraph.Append(element); //* 段落に HTML を入れる場合は Paragraph を使わず Body にそのまま入れる、いったん分かりやすく出力したいので段落を使う
+            }
         }
 
         public static void AppendText(this Paragraph paragraph, string text)
