@@ -130,9 +130,9 @@ namespace TorroVo.Sdk.SystemEntities
             get
             {
                 if (this.Value.IsEmpty()) return null;
-                // decimal.Parse uses the current culture, so a decimal separator that differs from
-                // it changes or rejects the value.
-                return decimal.Parse(this.Value);
+                // decimal.Parse uses the invariant culture, so the stored text is read with a dot
+                // decimal separator whatever the thread culture.
+                return decimal.Parse(this.Value, CultureInfo.InvariantCulture);
             }
         }
 
