@@ -21,7 +21,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 			// The display format is the date format and the time format joined by one space. For
 			// example, "dd/MM/yyyy" and "HH:mm" give "dd/MM/yyyy HH:mm". AppendTimeFormat adds its
 			// attributes straight after the closing quote.
-			htmlbuilder.AppendLine("<mosaic-datetime-picker class=\"datetime-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " display-format=\"" + formSetting.DateFormat + " " + formSetting.TimeFormat + "\"" + formSetting.AppendTimeFormat + " manual prepend icon=\"calendar\" value=\"" + field.DateTimeValue + "\" name=\"" + field.Name + "\" block label=\"" + field.Label + "\">");
+			htmlbuilder.AppendLine("<mosaic-datetime-picker class=\"datetime-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " display-format=\"" + formSetting.DateFormat + " " + formSetting.TimeFormat + "\"" + formSetting.AppendTimeFormat + " manual prepend icon=\"calendar\" value=\"" + field.DateTimeValue + "\" name=\"" + field.Name + "\" block label=\"" + System.Net.WebUtility.HtmlEncode(field.Label) + "\">");
 			htmlbuilder.AppendLine("</mosaic-datetime-picker>");
 
 			return htmlbuilder.ToString();
