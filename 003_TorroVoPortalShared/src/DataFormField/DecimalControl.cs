@@ -21,7 +21,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 			// A missing bound falls back to the full decimal range, and a missing precision falls
 			// back to 2. These values are formatted with the current culture, so the decimal
 			// separator can vary.
-			htmlbuilder.AppendLine($"<mosaic-number-input class=\"decimal-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} min=\"{field.DecimalMinValue ?? decimal.MinValue}\" max=\"{field.DecimalMaxValue ?? decimal.MaxValue}\" value=\"{field.DecimalValue}\" name=\"{field.Name}\" block label=\"{field.Label}\" precision=\"{field.Precision ?? 2}\">");
+			htmlbuilder.AppendLine($"<mosaic-number-input class=\"decimal-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} min=\"{field.DecimalMinValue ?? decimal.MinValue}\" max=\"{field.DecimalMaxValue ?? decimal.MaxValue}\" value=\"{field.DecimalValue}\" name=\"{field.Name}\" block label=\"{System.Net.WebUtility.HtmlEncode(field.Label)}\" precision=\"{field.Precision ?? 2}\">");
 			htmlbuilder.AppendLine("</mosaic-number-input>");
 
 			return htmlbuilder.ToString();
