@@ -17,12 +17,12 @@ namespace TorroVo.Portal.Shared.DataFormField
 		/// <returns>A string of HTML.</returns>
 		public static string GetHtml(PortalDataFormField field, PortalDataFormSetting formSetting)
 		{
-			// Only the value is HTML-encoded. Name and Label go into the attributes unencoded. A
+			// Only the value and Label are HTML-encoded. Name goes into the attributes unencoded. A
 			// missing MaxLength is rendered as maxlength="0".
 			var value = string.IsNullOrEmpty(field.StringValue) ? string.Empty : WebUtility.HtmlEncode(field.StringValue);
 			StringBuilder htmlbuilder = new StringBuilder();
 
-			htmlbuilder.AppendLine($"<mosaic-email-input class=\"singleline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} prepend icon=\"email\" maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{field.Label}\">");
+			htmlbuilder.AppendLine($"<mosaic-email-input class=\"singleline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} prepend icon=\"email\" maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{WebUtility.HtmlEncode(field.Label)}\">");
 			htmlbuilder.AppendLine("</mosaic-email-input>");
 
 			return htmlbuilder.ToString();
