@@ -20,7 +20,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 
 			// This input is always readonly and ignores AppendRequired and AppendReadonly. The
 			// value comes from NumericValue.
-			htmlbuilder.AppendLine("<mosaic-text-input id=\"" + field.Name + "\"" + field.AppendTooltip + field.AppendHidden + " readonly value=\"" + field.NumericValue + "\" name=\"" + field.Name + "\" block label=\"" + field.Label + "\">");
+			htmlbuilder.AppendLine("<mosaic-text-input id=\"" + field.Name + "\"" + field.AppendTooltip + field.AppendHidden + " readonly value=\"" + field.NumericValue + "\" name=\"" + field.Name + "\" block label=\"" + System.Net.WebUtility.HtmlEncode(field.Label) + "\">");
 			htmlbuilder.AppendLine("</mosaic-text-input>");
 
 			return htmlbuilder.ToString();
