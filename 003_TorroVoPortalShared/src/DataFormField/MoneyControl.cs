@@ -21,7 +21,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 			// This is the same as the decimal control with the currency symbol added as a prefix.
 			// Empty bounds fall back to the full decimal range, and an empty precision falls back
 			// to 2.
-			htmlbuilder.AppendLine($"<mosaic-number-input class=\"decimal-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} prepend=\"{formSetting.CurrencySymbol}\" min=\"{field.DecimalMinValue ?? decimal.MinValue}\" max=\"{field.DecimalMaxValue ?? decimal.MaxValue}\" value=\"{field.DecimalValue}\" name=\"{field.Name}\" block label=\"{field.Label}\" precision=\"{field.Precision ?? 2}\">");
+			htmlbuilder.AppendLine($"<mosaic-number-input class=\"decimal-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} prepend=\"{formSetting.CurrencySymbol}\" min=\"{field.DecimalMinValue ?? decimal.MinValue}\" max=\"{field.DecimalMaxValue ?? decimal.MaxValue}\" value=\"{field.DecimalValue}\" name=\"{field.Name}\" block label=\"{System.Net.WebUtility.HtmlEncode(field.Label)}\" precision=\"{field.Precision ?? 2}\">");
 			htmlbuilder.AppendLine("</mosaic-number-input>");
 
 			return htmlbuilder.ToString();
