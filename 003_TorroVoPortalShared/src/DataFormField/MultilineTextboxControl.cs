@@ -22,7 +22,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 
 			// AppendRichTextFormat is added only to this control. The value is HTML-encoded, and a
 			// missing MaxLength becomes maxlength="0".
-			htmlbuilder.AppendLine($"<mosaic-textarea class=\"multiline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden}{field.AppendRichTextFormat} maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{field.Label}\">");
+			htmlbuilder.AppendLine($"<mosaic-textarea class=\"multiline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden}{field.AppendRichTextFormat} maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{WebUtility.HtmlEncode(field.Label)}\">");
 			htmlbuilder.AppendLine("</mosaic-textarea>");
 
 			return htmlbuilder.ToString();
