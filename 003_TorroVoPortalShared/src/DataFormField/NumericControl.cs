@@ -20,7 +20,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 
 			// Empty bounds fall back to the full Int32 range. For example, a missing minimum gives
 			// min="-2147483648".
-			htmlbuilder.AppendLine($"<mosaic-number-input class=\"numeric-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} min=\"{field.NumericMinValue ?? int.MinValue}\" max=\"{field.NumericMaxValue ?? int.MaxValue}\" value=\"{field.NumericValue}\" name=\"{field.Name}\" block label=\"{field.Label}\">");
+			htmlbuilder.AppendLine($"<mosaic-number-input class=\"numeric-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} min=\"{field.NumericMinValue ?? int.MinValue}\" max=\"{field.NumericMaxValue ?? int.MaxValue}\" value=\"{field.NumericValue}\" name=\"{field.Name}\" block label=\"{System.Net.WebUtility.HtmlEncode(field.Label)}\">");
 			htmlbuilder.AppendLine("</mosaic-number-input>");
 
 			return htmlbuilder.ToString();
