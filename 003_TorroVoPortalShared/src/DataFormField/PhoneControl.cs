@@ -21,7 +21,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 			var value = string.IsNullOrEmpty(field.StringValue) ? string.Empty : WebUtility.HtmlEncode(field.StringValue);
 			StringBuilder htmlbuilder = new StringBuilder();
 
-			htmlbuilder.AppendLine($"<mosaic-tel-input class=\"singleline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} prepend icon=\"phone\" maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{field.Label}\">");
+			htmlbuilder.AppendLine($"<mosaic-tel-input class=\"singleline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} prepend icon=\"phone\" maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{WebUtility.HtmlEncode(field.Label)}\">");
 			htmlbuilder.AppendLine("</mosaic-tel-input>");
 
 			return htmlbuilder.ToString();
