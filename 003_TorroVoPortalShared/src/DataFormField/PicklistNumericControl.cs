@@ -20,7 +20,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 		{
 			StringBuilder htmlbuilder = new StringBuilder();
 
-			htmlbuilder.AppendLine("<mosaic-select-input class=\"picklist-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " name=\"" + field.Name + "\" block label=\"" + field.Label + "\" placeholder=\"--- Please Select ---\">");
+			htmlbuilder.AppendLine("<mosaic-select-input class=\"picklist-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " name=\"" + field.Name + "\" block label=\"" + WebUtility.HtmlEncode(field.Label) + "\" placeholder=\"--- Please Select ---\">");
 			bool valueFound = false;
 			// An option is selected when the text form of PicklistValue equals its Id. Only one
 			// option is expected to match.
