@@ -17,11 +17,11 @@ namespace TorroVo.Portal.Shared.DataFormField
 		/// <returns>A string of HTML.</returns>
 		public static string GetHtml(PortalDataFormField field, PortalDataFormSetting formSetting)
 		{
-			// Only StringValue is encoded. A missing MaxLength is rendered as maxlength="0".
+			// Only StringValue and Label are encoded. A missing MaxLength is rendered as maxlength="0".
 			var value = string.IsNullOrEmpty(field.StringValue) ? string.Empty : WebUtility.HtmlEncode(field.StringValue);
 			StringBuilder htmlbuilder = new StringBuilder();
 
-			htmlbuilder.AppendLine($"<mosaic-text-input class=\"singleline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{field.Label}\">");
+			htmlbuilder.AppendLine($"<mosaic-text-input class=\"singleline-control\" id=\"{field.Name}\"{field.AppendRequired}{field.AppendReadonly}{field.AppendTooltip}{field.AppendHidden} maxlength=\"{field.MaxLength ?? 0}\" value=\"{value}\" name=\"{field.Name}\" block label=\"{WebUtility.HtmlEncode(field.Label)}\">");
 			htmlbuilder.AppendLine("</mosaic-text-input>");
 
 			return htmlbuilder.ToString();
