@@ -20,7 +20,7 @@ namespace TorroVo.Portal.Shared.DataFormField
 
 			// The time comes from GetTimeValue. The display format uses only the time format, and
 			// AppendTimeFormat adds its attributes after it.
-			htmlbuilder.AppendLine("<mosaic-datetime-picker class=\"time-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " display-format=\"" + formSetting.TimeFormat + "\"" + formSetting.AppendTimeFormat + " time manual prepend icon=\"clock\" value=\"" + field.GetTimeValue + "\" name=\"" + field.Name + "\" block label=\"" + field.Label + "\">");
+			htmlbuilder.AppendLine("<mosaic-datetime-picker class=\"time-control\" id=\"" + field.Name + "\"" + field.AppendRequired + field.AppendReadonly + field.AppendTooltip + field.AppendHidden + " display-format=\"" + formSetting.TimeFormat + "\"" + formSetting.AppendTimeFormat + " time manual prepend icon=\"clock\" value=\"" + field.GetTimeValue + "\" name=\"" + field.Name + "\" block label=\"" + System.Net.WebUtility.HtmlEncode(field.Label) + "\">");
 			htmlbuilder.AppendLine("</mosaic-datetime-picker>");
 
 			return htmlbuilder.ToString();
