@@ -18,7 +18,7 @@ namespace TorroVo.Portal.Shared.FormsEngine.Question
                         sectionQuestion.ShowInstructions, sectionQuestion.Instructions,
                         sectionQuestion.DisplayExpandedInstructions, null));
 
-            var questionText = isSingleQuestion ? sectionQuestion.QuestionText : question.QuestionText;
+            var questionText = WebUtility.HtmlEncode(isSingleQuestion ? sectionQuestion.QuestionText : question.QuestionText);
 
             html.AppendLine("<mosaic-select-input multiple class=\"picklist-control\" label=\"" + questionText + "\" id=\"" + question.Identifier + "\" " + (question.ReadOnly ? " disabled " : "") + " " + question.AppendRequired + question.AppendReadonly + question.AppendHidden + " name=\"" +
                             question.Identifier + "\" block placeholder=\"--- Please Select ---\" cwtype=\"checklist\" " + question.AppendQuestionType + "  defaultValue=\"" + validValues + "\" " + question.AppendQuestionIdentifier + question.AppendRowId + question.AppendBaseIdentifier + ">");
