@@ -101,6 +101,12 @@ namespace ZenreTix.Tests.Portal
             Assert.Contains("label=\"A &amp; B\"", html);
             Assert.Contains("value=\"&quot;&gt;&lt;script&gt;\"", html);
             Assert.DoesNotContain("<script>", html);
+            foreach (var type in new[] { PortalQuestionType.DateQuestion, PortalQuestionType.DecimalQuestion, PortalQuestionType.CheckListQuestion })
+            {
+                var other = Question(type);
+                other.QuestionText = "Tom & Jerry's";
+                Assert.Contains("label=\"Tom &amp; Jerry&#39;s\"", other.GetHtml(Section, Setting));
+            }
         }
 
         [Theory]

@@ -100,6 +100,21 @@ namespace ZenreTix.Tests.Portal
             Assert.DoesNotContain("<script>", html);
         }
 
+        [Fact]
+        public void EveryControlEncodesTheLabel()
+        {
+            foreach (PortalBusinessObjectFieldType type in Enum.GetValues(typeof(PortalBusinessObjectFieldType)))
+            {
+                var field = Field(type);
+                field.Label = "Tom & Jerry's";
+                field.LookupDisplay = PortalFormLookupDisplay.Picklist;
+
+                var html = field.GetHtml(Setting);
+
+                if (html.Length > 0) Assert.Contains("label=\"Tom &amp; Jerry&#39;s\"", html);
+            }
+        }
+
         [Theory]
         [InlineData(2, null, "<option value=\"2\" selected>Two</option>", 2)]
         [InlineData(7, "Retired", "<option value=\"7\" selected>Retired</option>", 3)]
