@@ -46,6 +46,7 @@ namespace ZenreTix.Tests.Sdk
             q.AddThisTableField("LASTNAME");
             q.AddThisTableCondition("age", ConditionOperatorType.GreaterThan, 30);
             q.AddThisTableCondition("status", ConditionOperatorType.In, new[] { 1, 2 });
+            q.AddThisTableCondition("starttime", ConditionOperatorType.GreaterThan, new TimeSpan(9, 30, 0));
             var or = q.Filter.AddFilter(LogicalOperator.Or);
             or.AddCondition("owner_team", "name", ConditionOperatorType.StartsWith, "Ops");
             or.AddCondition("person", "email", ConditionOperatorType.IsNull);
@@ -61,6 +62,7 @@ namespace ZenreTix.Tests.Sdk
             Assert.Equal(new[] { "firstname", "lastname", "teamname" }, back.Fields.Select(x => x.FieldAlias));
             Assert.Equal("team", back.Relationships.Single().RightTableName);
             Assert.Equal(new[] { 1, 2 }, back.Filter.Conditions[1].ConditionValues.Select(x => x.IntValue));
+            Assert.Equal(new TimeSpan(9, 30, 0), back.Filter.Conditions[2].ConditionValue.TimeValue);
             Assert.Equal("Ops", back.Filter.Filters[0].Conditions[0].ConditionValue.StringValue);
             Assert.Equal(SortOrder.Descending, back.Orders.Single().SortOrder);
             Assert.Equal(25, back.RecordsPerPage);
@@ -156,6 +158,8 @@ namespace ZenreTix.Tests.Sdk
             var back = BulkUpdateQuery.Deserialize(q.Serialize());
             Assert.Equal(("PERSON", 18), (back.Filter.Conditions[0].TableAlias, back.Filter.Conditions[0].ConditionValue.IntValue));
             Assert.Equal("t", back.Relationships[0].RightTableAlias);
+            back["Status"] = 3;
+            Assert.Equal(3, back["status"]);
         }
 
         [Fact]
