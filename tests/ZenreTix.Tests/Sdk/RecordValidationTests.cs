@@ -37,6 +37,7 @@ namespace ZenreTix.Tests.Sdk
                 Field("ownerid", BusinessObjectFieldType.Lookup, Owner.ToString()),
                 Field("visitdate", BusinessObjectFieldType.DateTime, "01.02.2024", "31.01.2024", dirty: false),
                 Field("visitdate_time", BusinessObjectFieldType.Time, "14:30", "09:00", linked: "visitdate"),
+                Field("birthdate", BusinessObjectFieldType.DateTime, "03.04.1990"),
                 Field("active", BusinessObjectFieldType.Boolean, "yes", "false"));
 
             Assert.Equal("person", data.BusinessObjectName);
@@ -56,6 +57,7 @@ namespace ZenreTix.Tests.Sdk
             Assert.Equal(new DateTime(2024, 1, 31, 9, 0, 0), data.GetPreviousValue("visitdate"));
             Assert.True(data.HasChanged("visitdate"));
             Assert.Equal(TimeSpan.FromMinutes(870), data["visitdate_time"]);
+            Assert.Equal(new DateTime(1990, 4, 3), data["birthdate"]);
             Assert.Equal(true, data["active"]);
             Assert.Equal(false, data.GetPreviousValue("active"));
         }
