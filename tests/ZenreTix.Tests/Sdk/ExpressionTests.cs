@@ -56,6 +56,7 @@ namespace ZenreTix.Tests.Sdk
         [InlineData("to_numeric(divide(c,b))", 1)]
         [InlineData("format_minutes(sum(1500,5))", "1d 1h 5m")]
         [InlineData("concat(t,\", \",a,\"(b)\")", "x, 1(b)")]
+        [InlineData("concat(t,\"in(b)\")", "xin(b)")]
         [InlineData("is_greater(c,b)", true)]
         [InlineData("is_equal(divide(c,b),1.5)", true)]
         [InlineData("is_equal(missing,missing)", false)]
