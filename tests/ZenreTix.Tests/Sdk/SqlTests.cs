@@ -69,6 +69,9 @@ namespace ZenreTix.Tests.Sdk
                 Identifier("Cost", QuestionType.DecimalQuestion, grid, searchable: true),
                 Identifier("Text", QuestionType.Text, main),
             };
+            var gridRow = Identifier("RowGrid", QuestionType.SecondaryGridQuestion_UnlimitedRows, Guid.NewGuid());
+            gridRow.RowId = 1;
+            identifiers.Add(gridRow);
 
             var requests = new FormsReportingSqlScript().GetCreateDocumentTableScript(Metadata(identifiers), DocumentId, "Rep");
 
