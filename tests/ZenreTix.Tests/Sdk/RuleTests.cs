@@ -126,6 +126,7 @@ namespace ZenreTix.Tests.Sdk
         [InlineData(ConditionOperatorType.Between, BusinessObjectFieldType.Integer, "1", "true")]
         [InlineData(ConditionOperatorType.Not, BusinessObjectFieldType.Date, null, "!(!CW.Util.IsEmpty(CW.DataForm.GetValue('f')) && new Date(CW.DataForm.GetValue('f')).setHours(0,0,0,0))")]
         [InlineData(ConditionOperatorType.CurrentUser, BusinessObjectFieldType.Owner, null, "(CW.DataForm.GetValue('f')==CW.Util.GetUserId())")]
+        [InlineData(ConditionOperatorType.Today, BusinessObjectFieldType.Date, null, "(new Date(new Date(CW.DataForm.GetValue('f')).setHours(0,0,0,0)).setHours(0,0,0,0) == new Date().setHours(0,0,0,0))")]
         public void ConditionsBecomeScriptTestsOrTrueWhenIncomplete(ConditionOperatorType op, BusinessObjectFieldType type, string right, string expected)
         {
             var values = right?.Split('|');
@@ -166,6 +167,7 @@ namespace ZenreTix.Tests.Sdk
         [Theory]
         [InlineData(BusinessRuleActionCode.SetFieldValue, null, "5", "if(!CW.DataForm.OnLoadMode) {CW.DataForm.SetValue('t','5');}")]
         [InlineData(BusinessRuleActionCode.SetFieldValue, "other", null, "if(!CW.DataForm.OnLoadMode) {CW.DataForm.SetValue('t',CW.DataForm.GetValue('other'));}")]
+        [InlineData(BusinessRuleActionCode.SetFieldValue, null, "O'Brien", @"if(!CW.DataForm.OnLoadMode) {CW.DataForm.SetValue('t','O\'Brien');}")]
         [InlineData(BusinessRuleActionCode.SetFieldValue, null, "id1~Ward A", "if(!CW.DataForm.OnLoadMode) {CW.DataForm.GetControl('t').SetLookupValue('id1', 'Ward A');}")]
         [InlineData(BusinessRuleActionCode.SetFieldValue, null, "id1~ward~Ward A", "if(!CW.DataForm.OnLoadMode) {CW.DataForm.GetControl('t').SetMultiLookupValue('id1', 'ward', 'Ward A', null);}")]
         [InlineData(BusinessRuleActionCode.SetFieldValue, null, null, "")]
