@@ -60,6 +60,9 @@ namespace ZenreTix.Tests.Sdk
             Assert.True(card.ShowPercentage);
             Assert.Equal("75.00% of target", card.PercentageText);
             Assert.Equal("singlelinecard", card.Chart.Type);
+
+            var empty = (SingleLineCard)new SingleLineCard().Render(Card("currency"), setting, new List<BusinessData>(), Fields(("chartseries_1", BusinessObjectFieldType.Currency)));
+            Assert.Equal(("", "0.00% of target"), (empty.CardValue, empty.PercentageText));
         }
 
         [Theory]
@@ -143,15 +146,16 @@ namespace ZenreTix.Tests.Sdk
             };
             var rows = new List<BusinessData>
             {
-                Row(("ChartCategory_1", "Jan"), ("ChartCategory_2", "Open"), ("ChartSeries_1", 2)),
-                Row(("ChartCategory_1", "Feb"), ("ChartCategory_2", "Open"), ("ChartSeries_1", 4)),
-                Row(("ChartCategory_1", "Feb"), ("ChartCategory_2", "Closed"), ("ChartSeries_1", 1)),
+                Row(("ChartCategory_1", "Jan"), ("ChartCategory_2", "Open"), ("ChartCondition_2", "1"), ("ChartSeries_1", 2)),
+                Row(("ChartCategory_1", "Feb"), ("ChartCategory_2", "Open"), ("ChartCondition_2", "1"), ("ChartSeries_1", 4)),
+                Row(("ChartCategory_1", "Feb"), ("ChartCategory_2", "Closed"), ("ChartCondition_2", "2"), ("ChartSeries_1", 1)),
             };
 
             var chart = (BarColumnLineAreaChart)new HundredPercentStackedColumnChart().Render(config, setting, rows, Fields());
 
             Assert.Equal(new[] { "Jan", "Feb" }, chart.Xaxis.Categories);
             Assert.Equal(new[] { "Closed", "Open" }, chart.Series.Select(x => x.Name));
+            Assert.Equal(new[] { "2", "1" }, chart.SecondCategoryValues);
             Assert.Equal(new object[] { "0", 1 }, chart.Series[0].Data);
             Assert.Equal(new object[] { 2, 4 }, chart.Series[1].Data);
             Assert.Equal("100%", chart.Chart.StackType);
