@@ -59,6 +59,9 @@ namespace ZenreTix.Tests.Sdk
             Assert.Equal(new[] { "Oui", "No" }, questions[1].Options.Select(x => x.OptionText));
             Assert.Equal(new[] { "5", "" }, questions[1].Options.Select(x => x.OptionIntegerValue));
             Assert.Equal((0.5m).ToString(), questions[1].Options[1].OptionDecimalValue);
+
+            template.Questions.Add(G(14), Question(14, QuestionType.HyperlinkGroupQuestion, "Links"));
+            Assert.Empty(template.GetQuestionMetadata(G(14), true, true).DocumentHyperlinks);
         }
 
         [Theory]
@@ -164,6 +167,10 @@ namespace ZenreTix.Tests.Sdk
             Assert.Equal(new[] { (true, false), (false, true), (true, true) }, copied.CheckListAnswers.Select(x => (x.Checked, x.Save)));
             Assert.Equal(G(5), copied.CheckListAnswers[2].DocumentAnswerId);
             Assert.Equal("Wash, Meal", copied.GetCheckListAnswersCheckedText());
+
+            target.CheckListAnswers.Insert(0, new CheckListAnswer { Checked = true, CheckListAnswerText = "Other" });
+            source.Copy(target);
+            Assert.Equal((false, true), (target.CheckListAnswers[0].Checked, target.CheckListAnswers[0].Save));
         }
 
         [Fact]
