@@ -523,7 +523,7 @@ namespace TorroVo.Sdk.SystemEntities
         internal override bool IsValidForUpdate(string field)
         {
             // protected from client edit
-            List<string> fieldCheck = new List<string>() { "plugintypeid", "productid", "businessobjectid" };
+            List<string> fieldCheck = new List<string>() { "plugintypeid", "originatingproductid", "businessobjectid" };
             if (fieldCheck.Any(x => x.Equals(field, StringComparison.OrdinalIgnoreCase)))
                 return false;
 
