@@ -27,8 +27,8 @@ namespace ZenreTix.Tests.Sdk
             ("GetCurrentDateTime", _ => Monday.AddHours(9).AddMinutes(31)),
             ("ConvertTimeToUtc", a => ((DateTime?)a[0])?.AddHours(-1)));
 
-        private static DateTime? NextRun(ScheduledJob job) =>
-            (DateTime?)typeof(ScheduledJob).GetMethod("GetNextRunDate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(job, new object[] { Clock });
+        private static DateTime? NextRun(ScheduledJob job, IUserSetting clock = null) =>
+            (DateTime?)typeof(ScheduledJob).GetMethod("GetNextRunDate", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(job, new object[] { clock ?? Clock });
 
         private static ScheduledJob Job(SchedulePattern pattern, string days, int? every, string lastRun = "2024-03-11 09:30")
         {
@@ -46,6 +46,10 @@ namespace ZenreTix.Tests.Sdk
 
             Assert.Equal(new DateTime(2024, 3, 13, 8, 30, 0), NextRun(job));
             Assert.Null(job.Inactive);
+
+            // Worked out on Sunday 17 March after that day's run, a fortnightly Monday job skips the week ahead.
+            var sunday = SqlTests.Fake<IUserSetting>.Of(("GetCurrentDate", _ => Monday.AddDays(6)), ("ConvertTimeToUtc", a => ((DateTime?)a[0])?.AddHours(-1)));
+            Assert.Equal(new DateTime(2024, 3, 25, 8, 30, 0), NextRun(Job(SchedulePattern.Weekly, "Monday", 2, "2024-03-17 09:30"), sunday));
         }
 
         [Theory]
