@@ -86,6 +86,16 @@ namespace ZenreTix.Tests.Sdk
             Assert.Equal("1980-05-01", record.GetAsStringValue("dob", setting));
             Assert.Equal("true", record.GetAsStringValue("active", setting));
             Assert.Equal(WardId.ToString(), record.GetAsStringValue("wardid", setting, BusinessObjectFieldType.Lookup));
+
+            // The user's culture, not the thread's, gives the separators.
+            var thread = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.GetCultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("01/05/1980", setting.FormatDate(new DateTime(1980, 5, 1)));
+                Assert.Equal("01/05/1980 09:30:00", setting.FormatDateTime(new DateTime(1980, 5, 1, 9, 30, 0)));
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = thread; }
         }
 
         [Theory]
