@@ -349,6 +349,11 @@ namespace ZenreTix.Tests.Sdk
             Assert.Equal(new[] { a, b, d }, rule.GetResultActionsBeforeAction(1, null, null, ConditionBlockType.Unknown).Select(x => x.Id));
             Assert.Equal(new[] { a, b, d, e }, rule.GetResultActionsBeforeStep(2).Select(x => x.Id));
             Assert.Equal(new[] { a, b, d, e }, rule.GetLocalActions().Select(x => x.Id));
+
+            // A group with only Else actions has no last Then action, so a Then search runs to the step's end.
+            var h = rule.AddGroupCondition(2, null, ConditionBlockType.Unknown, 1).Value;
+            var f = Add(2, h, ConditionBlockType.Else, 0, WorkflowActionCode.CreateRecord);
+            Assert.Equal(new[] { a, b, d, e, f }, rule.GetResultActionsBeforeAction(2, null, h, ConditionBlockType.Then).Select(x => x.Id));
         }
 
         [Theory]
