@@ -291,6 +291,7 @@ namespace ZenreTix.Tests.Sdk
                 queries.Add((DataQuery)args[0]);
                 var admission = new BusinessData("admission", "admissionid") { ["ward"] = "B" };
                 admission.Id = recordId;
+                admission["self"] = new BusinessData("admission", "admissionid") { Id = recordId };
                 return new BusinessDataCollectionResponse { BusinessDataCollection = new List<BusinessData> { admission } };
             });
             var objects = CallerFake<IBusinessObjectManager>.Of((method, args) => new BusinessObject());
@@ -313,6 +314,11 @@ namespace ZenreTix.Tests.Sdk
             Assert.True(report.Executed);
             Assert.Equal(new[] { true, true }, report.GetActions().Select(a => a.Executed));
             Assert.Equal(recordId, report.GetAction(admit.Id).ExecutedRecordId);
+
+            // A field of a created record not yet loaded: the record is loaded first, then the field followed.
+            var fresh = new WorkflowContext(new WorkflowJob(), rule, Platform(new List<string>(), data, metadata));
+            fresh.SetExecutedAction(admit, "admission", recordId);
+            Assert.Equal(recordId, fresh.GetActionResult(admit.Id, "self").Id);
         }
 
         [Fact]
