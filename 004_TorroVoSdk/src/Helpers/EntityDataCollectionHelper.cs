@@ -7,6 +7,7 @@ using LorvoVia.Foundation.Logging;
 using LorvoVia.Foundation.SystemEntities;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace TorroVo.Sdk.Helpers
 {
@@ -143,7 +144,7 @@ namespace TorroVo.Sdk.Helpers
                         {
                             Name = fieldName,
                             AttributeType = AttributeType.Money,
-                            Value = businessData.GetFieldValue<decimal?>(fieldName).ToString(),
+                            Value = Convert.ToString(businessData.GetFieldValue<decimal?>(fieldName), CultureInfo.InvariantCulture),
                             NameValue = businessData.GetFormattedValue(fieldName, userSetting, fieldType)
                         };
 
