@@ -435,6 +435,20 @@ namespace ZenreTix.Tests.Sdk
                 Assert.False(patient["tags"].BooleanValue);
                 Assert.Null(patient["missing"]);
             }
+
+            // A comma-decimal thread culture changes neither the exported decimal text nor the number read back.
+            var thread = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var fee = EntityDataCollectionHelper.ToEntityDataCollection(Tokyo(), new List<BusinessData> { Patient() }, "patient", Types())[0]["fee"];
+                Assert.Equal("12.50", fee.Value);
+                Assert.Equal(12.50m, fee.DecimalValue);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = thread;
+            }
         }
 
         #endregion
