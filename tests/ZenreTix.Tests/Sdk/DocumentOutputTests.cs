@@ -114,6 +114,7 @@ namespace ZenreTix.Tests.Sdk
 
         [Theory]
         [InlineData("<span></span>", "<span></span>", false)]
+        [InlineData("<p>Allergic</p>", "Allergic", true)]
         public void RichTextIsConvertedOrKeptAsWrittenWhenItHoldsNoContent(string html, string expectedText, bool converted)
         {
             using (var document = WriteAndReopen(OneSectionForm(Item("Notes", html, 1, 1, rich: true))))
