@@ -267,7 +267,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 				{
 				PrimaryKeyName = DatabasePrimaryKeyName,
 				Filter = new DataFilter (LogicalOperator.And),
-				Fields = new List<DataField> { new DataField("displayname", "environmenttenantid", "tenantid_cwname") }
+				Fields = { new DataField("displayname", "environmenttenantid", "tenantid_cwname") }
 				};
 			Query.AddThisTableRelationship("environment", "environmentid", "tenantid", JoinOperator.LeftJoin, "environmenttenantid", false);
 
