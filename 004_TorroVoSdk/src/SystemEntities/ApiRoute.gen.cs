@@ -46,7 +46,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not used, so inactive routes are returned whatever value is passed.
+        /// When includeInactive is false, only routes whose inactive column is false are returned.
         /// </summary>
         internal override TorroVo.Sdk.Query.DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -54,6 +54,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName,
             };
+            if (!includeInactive) rtn.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
             return rtn;
         }
 
