@@ -203,7 +203,7 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive is not applied to the query.
+		/// When includeInactive is false, only links whose inactive column is false are returned.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
@@ -211,6 +211,7 @@ namespace TorroVo.Sdk.SystemEntities
 			{
 				PrimaryKeyName = DatabasePrimaryKeyName
 			};
+			if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
 			return dataQuery;
 		}
