@@ -136,7 +136,7 @@ namespace TorroVo.Sdk.SystemEntities
 			return query;
 		}
 		/// <summary>
-		/// Get a query builder without filter condition that can be used to return all records from server. To validate if data exist, please check for ds.Tables[0].Rows.Count&gt;0.
+		/// Get a query builder that can be used to return all records from server; inactive records only when includeInactive is true. To validate if data exist, please check for ds.Tables[0].Rows.Count&gt;0.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
@@ -144,6 +144,7 @@ namespace TorroVo.Sdk.SystemEntities
 			{
 				PrimaryKeyName = DatabasePrimaryKeyName
 			};
+			if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
 			return query;
 		}
