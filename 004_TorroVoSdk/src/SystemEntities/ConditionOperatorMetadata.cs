@@ -229,15 +229,16 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive is not used, so inactive operators are returned together with active
-		/// ones.
+		/// When includeInactive is false, only operators whose inactive column is false are returned.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
-			return new DataQuery(DatabaseTableName, GetFields()) {
+			var query = new DataQuery(DatabaseTableName, GetFields()) {
 				PrimaryKeyName = DatabasePrimaryKeyName,
 				Filter = new DataFilter(TorroVo.Sdk.Enums.LogicalOperator.And)
 			};
+			if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+			return query;
 		}
 		#endregion CachedInstance overrides and methods
 
