@@ -77,7 +77,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// Returns all rows; includeInactive is not applied, so inactive rows come back too.
+        /// Returns all rows; inactive rows only when includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -85,6 +85,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DataRestriction.DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             return query;
         }
 
