@@ -55,12 +55,13 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// Has no filter, so includeInactive is not applied and inactive rows are returned too.
+        /// Returns every row; inactive rows only when includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
             var dataQuery = new DataQuery(DatabaseTableName, DocumentPickListRecord.GetFieldNames());
             dataQuery.PrimaryKeyName = DatabasePrimaryKeyName;
+            if (!includeInactive) dataQuery.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
             return dataQuery;
         }
 
