@@ -208,12 +208,12 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
         /// <summary>
-        /// Selects every row of the table. includeInactive is never read, so the same query comes
-        /// back whether it is true or false.
+        /// Selects every row of the table; inactive rows only when includeInactive is true.
         /// </summary>
         internal override TorroVo.Sdk.Query.DataQuery RetrieveMultipleQuery(bool includeInactive = false)
 		{
 			var dataQuery = new TorroVo.Sdk.Query.DataQuery(DatabaseTableName, DocumentQuestionIdentifierRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName } ;
+			if (!includeInactive) dataQuery.AddThisTableCondition( "inactive", ConditionOperatorType.Equal, false );
 			
 			return dataQuery;
 		}
