@@ -53,7 +53,9 @@ namespace TorroVo.Sdk.SystemEntities
         }
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return (new DataQuery(DatabaseTableName, DocumentSDEMapRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName });
+            DataQuery query = new DataQuery(DatabaseTableName, DocumentSDEMapRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return (query);
         }
         internal override void SetValue(string field, object value)
         {
