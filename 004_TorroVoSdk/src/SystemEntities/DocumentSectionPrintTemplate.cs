@@ -316,13 +316,15 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not applied, so inactive rows are returned too.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, DocumentSectionPrintTemplateRecord.GetFieldNames()) {
+            var query = new DataQuery(DatabaseTableName, DocumentSectionPrintTemplateRecord.GetFieldNames()) {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return query;
         }
 
         /// <summary>
