@@ -67,14 +67,16 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is ignored, so inactive conditions are always returned as well.
+        /// When includeInactive is false, only conditions whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, DuplicateDetectionConditionRecord.GetFieldNames())
+            var query = new DataQuery(DatabaseTableName, DuplicateDetectionConditionRecord.GetFieldNames())
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false, null);
+            return query;
         }
 
         internal override void SetValue(string field, object value)
