@@ -50,12 +50,14 @@ namespace TorroVo.Sdk.SystemEntities {
         }
 
         /// <summary>
-        /// includeInactive is ignored; all routes are returned.
+        /// All routes are returned; inactive ones only when includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive) {
-            return new DataQuery(DatabaseTableName, ExternalWebAPIRouteRecord.GetFieldNames()) {
+            var query = new DataQuery(DatabaseTableName, ExternalWebAPIRouteRecord.GetFieldNames()) {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return query;
         }
 
         /// <summary>
