@@ -42,11 +42,13 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is ignored, so all dependency rows are returned.
+        /// All dependency rows are returned; inactive ones only when includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, FormulaDependencyRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            var queryParameter = new DataQuery(DatabaseTableName, FormulaDependencyRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            if (!includeInactive) queryParameter.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return queryParameter;
         }
 
         internal override void SetValue(string field, object value)
