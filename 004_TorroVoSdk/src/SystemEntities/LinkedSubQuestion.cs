@@ -464,6 +464,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) result.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             return result;
         }
         #endregion
