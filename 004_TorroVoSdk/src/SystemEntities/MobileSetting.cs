@@ -64,14 +64,16 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is ignored, so inactive settings are always returned.
+        /// Inactive settings are returned only when includeInactive is true.
         /// </summary>
         internal override Query.DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new Query.DataQuery(DatabaseTableName, MobileSettingRecord.GetFieldNames())
+            var query = new Query.DataQuery(DatabaseTableName, MobileSettingRecord.GetFieldNames())
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
+            return query;
         }
 
         /// <summary>
