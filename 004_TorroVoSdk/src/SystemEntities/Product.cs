@@ -254,6 +254,7 @@ namespace TorroVo.Sdk.SystemEntities
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
                 DataQuery query = new DataQuery(DatabaseTableName, GetFields()) { PrimaryKeyName = DatabasePrimaryKeyName, Filter = new DataFilter(LogicalOperator.And) };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             return query;
         }
 
