@@ -76,11 +76,13 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive has no effect; every row is returned.
+		/// Every row is returned; inactive rows only when includeInactive is true.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
-			return new DataQuery(DatabaseTableName, ProtectiveMarkingSchemeRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+			var query = new DataQuery(DatabaseTableName, ProtectiveMarkingSchemeRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+			if (!includeInactive) query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Eq, false);
+			return query;
 		}
 
 		/// <summary>
