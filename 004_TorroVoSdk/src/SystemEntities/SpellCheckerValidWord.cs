@@ -47,12 +47,13 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive is not read: every row is returned whatever its inactive flag.
+		/// When includeInactive is false, only rows whose inactive flag is false are returned.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive) {
 			DataQuery queryOne = new DataQuery(DatabaseTableName, SpellCheckerValidWordRecord.GetFieldNames()) {
 				PrimaryKeyName = DatabasePrimaryKeyName
 			};
+			if (!includeInactive) queryOne.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 			return queryOne;
 		}
 
