@@ -96,12 +96,13 @@ namespace TorroVo.Sdk.SystemEntities {
 
 
         /// <summary>
-        /// The includeInactive argument is not applied here; the query has no filter at all.
+        /// When includeInactive is false, only memberships whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive) {
             DataQuery query = new DataQuery(TeamMember.DatabaseTableName, TeamMemberRecord.GetFieldNames()) {
                 PrimaryKeyName = TeamMember.DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Is, false);
  
             return query;
         }
