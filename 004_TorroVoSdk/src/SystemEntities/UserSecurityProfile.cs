@@ -61,14 +61,16 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not used here. The query has no filter and returns every row.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(UserSecurityProfile.DatabaseTableName, UserSecurityProfileRecord.GetFieldNames())
+            var query = new DataQuery(UserSecurityProfile.DatabaseTableName, UserSecurityProfileRecord.GetFieldNames())
             {
                 PrimaryKeyName = UserSecurityProfile.DatabasePrimaryKeyName,
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
+            return query;
         }
 
         internal override void SetValue(string field, object value)
