@@ -115,7 +115,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// No filter is added, so inactive rows are returned even when includeInactive is false.
+        /// Inactive rows are returned only when includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -123,6 +123,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = WebsiteLocalizedString.DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             return query;
         }
 
