@@ -103,8 +103,7 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive is not used here: the query has no filter, so inactive rows come back
-		/// too.
+		/// Inactive rows are left out unless includeInactive is true.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
@@ -112,6 +111,8 @@ namespace TorroVo.Sdk.SystemEntities
 			{
 				PrimaryKeyName = DatabasePrimaryKeyName
 			};
+			if (!includeInactive)
+				dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
 			return dataQuery;
 		}
