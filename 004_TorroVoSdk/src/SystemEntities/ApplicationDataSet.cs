@@ -56,14 +56,17 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not applied here, so inactive rows are always returned.
+        /// Inactive rows are left out unless includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, ApplicationDataSetRecord.GetFieldNames())
+            DataQuery query = new DataQuery(DatabaseTableName, ApplicationDataSetRecord.GetFieldNames())
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return query;
         }
 
         /// <summary>
