@@ -121,12 +121,14 @@ namespace TorroVo.Sdk.SystemEntities {
           return query;
         }
         /// <summary>
-        /// includeInactive has no effect here, so inactive features are always returned.
+        /// Inactive features are left out unless includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery (bool includeInactive) {
           DataQuery query = new DataQuery(DatabaseTableName, this.GetFields());
           query.PrimaryKeyName = DatabasePrimaryKeyName;
           query.Filter = new DataFilter(LogicalOperator.And);
+          if (!includeInactive)
+            query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
           return query;
         }
         /// <summary>
