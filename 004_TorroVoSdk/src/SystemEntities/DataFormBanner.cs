@@ -194,12 +194,14 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not used, so inactive banners are always returned. The cache load in
-        /// RetrieveAll gets the same rows either way.
+        /// Inactive banners are left out unless includeInactive is true. The cache load in
+        /// RetrieveAll passes true, so it gets every banner.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
             DataQuery query = new DataQuery(DatabaseTableName, GetFields()) { PrimaryKeyName = DatabasePrimaryKeyName, Filter = new DataFilter(LogicalOperator.And) };
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
 
             return query;
         }
