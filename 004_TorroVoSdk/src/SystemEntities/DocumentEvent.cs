@@ -77,8 +77,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// No inactive condition is added, so every row is returned whatever includeInactive is.
-        /// DocumentField filters on it instead.
+        /// Unless includeInactive is true, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -86,6 +85,8 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
             return query;
         }
