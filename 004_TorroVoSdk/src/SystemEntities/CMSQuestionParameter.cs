@@ -63,10 +63,13 @@ namespace TorroVo.Sdk.SystemEntities
 
         internal override TorroVo.Sdk.Query.DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-        	return new TorroVo.Sdk.Query.DataQuery(DatabaseTableName, CMSQuestionParameterRecord.GetFieldNames()) 
+        	var query = new TorroVo.Sdk.Query.DataQuery(DatabaseTableName, CMSQuestionParameterRecord.GetFieldNames()) 
 			{ 
 				PrimaryKeyName = DatabasePrimaryKeyName,
             };
+			if (!includeInactive)
+				query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
+			return query;
         }
         internal override void SetValue(string field, object value)
         {
