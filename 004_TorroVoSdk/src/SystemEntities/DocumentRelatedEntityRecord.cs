@@ -224,11 +224,13 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
         /// <summary>
-        /// Returns all rows with no filter. includeInactive is not read.
+        /// Unless includeInactive is true, only rows whose inactive column is false are returned.
         /// </summary>
         internal override TorroVo.Sdk.Query.DataQuery RetrieveMultipleQuery(bool includeInactive = false)
 		{
 			var dataQuery = new TorroVo.Sdk.Query.DataQuery(DatabaseTableName, DocumentRelatedEntityRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName } ;
+			if (!includeInactive)
+				dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 			
 			return dataQuery;
 		}
