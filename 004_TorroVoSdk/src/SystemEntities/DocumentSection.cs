@@ -158,14 +158,17 @@ namespace TorroVo.Sdk.SystemEntities
             return query;
         }
         /// <summary>
-        /// No filter is set, so every row of the table is requested.
+        /// Unless includeInactive is true, only rows whose inactive column is false are requested.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, DocumentSectionRecord.GetFieldNames())
+            var query = new DataQuery(DatabaseTableName, DocumentSectionRecord.GetFieldNames())
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return query;
         }
 
         /// <summary>
