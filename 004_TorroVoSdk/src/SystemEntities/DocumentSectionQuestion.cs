@@ -173,8 +173,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// Returns every question with no filter. includeInactive is not read, so inactive rows are
-        /// neither added nor removed here.
+        /// Unless includeInactive is true, only questions whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -182,6 +181,8 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
             return query;
         }
 
