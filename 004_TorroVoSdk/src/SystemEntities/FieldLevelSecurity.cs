@@ -215,15 +215,18 @@ namespace TorroVo.Sdk.SystemEntities
   }
 
   /// <summary>
-  /// includeInactive is not applied, so inactive rows are always included.
+  /// Inactive rows are left out unless includeInactive is true.
   /// </summary>
   internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
   {
-   return new DataQuery(DatabaseTableName, this.GetFields())
+   DataQuery retrieveQuery = new DataQuery(DatabaseTableName, this.GetFields())
    {
     PrimaryKeyName = DatabasePrimaryKeyName,
     Filter = new DataFilter(TorroVo.Sdk.Enums.LogicalOperator.And)
    };
+   if (!includeInactive)
+    retrieveQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+   return retrieveQuery;
   }
 
   /// <summary>
