@@ -47,11 +47,14 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is ignored, so all groups are returned.
+        /// Inactive groups are left out unless includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, GroupConditionRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            var queryParameter = new DataQuery(DatabaseTableName, GroupConditionRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            if (!includeInactive)
+                queryParameter.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return queryParameter;
         }
 
         internal override void SetValue(string field, object value)
