@@ -172,8 +172,7 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive is not used. The query has no condition and returns every assembly,
-		/// inactive ones included.
+		/// Inactive assemblies are left out unless includeInactive is true.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
@@ -185,6 +184,8 @@ namespace TorroVo.Sdk.SystemEntities
 
 			#endregion
 
+			if (!includeInactive)
+				query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 			return query;
 		}
 
