@@ -235,8 +235,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not read, and no filter is added, so every row is returned, inactive
-        /// ones included.
+        /// Inactive rows are left out unless includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -245,6 +244,8 @@ namespace TorroVo.Sdk.SystemEntities
                                             PrimaryKeyName = DatabasePrimaryKeyName,
                                             Filter = new DataFilter(LogicalOperator.And)
                                         };
+            if (!includeInactive)
+                queryDefinition.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
             return queryDefinition;
         }
