@@ -189,12 +189,14 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not used, so this query applies no inactive filter and returns every
-        /// row.
+        /// Inactive rows are left out unless includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, GetFields()) { PrimaryKeyName = DatabasePrimaryKeyName, Filter = new DataFilter(LogicalOperator.And) };
+            var query = new DataQuery(DatabaseTableName, GetFields()) { PrimaryKeyName = DatabasePrimaryKeyName, Filter = new DataFilter(LogicalOperator.And) };
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return query;
         }
 
         /// <summary>
@@ -258,8 +260,7 @@ namespace TorroVo.Sdk.SystemEntities
         internal override List<MetadataBase> RetrieveAll(IPlatformManager platformManager)
         {
             var results = new List<MetadataBase>();
-            // RetrieveMultipleQuery has no inactive filter, so the cache is loaded with inactive
-            // rows as well.
+            // Passes true, so the cache is loaded with inactive rows as well.
             results.AddRange(platformManager.DbContext.RetrieveMultipleForCache<SplashScreen>(this.RetrieveMultipleQuery(true)));
             return results;
         }
