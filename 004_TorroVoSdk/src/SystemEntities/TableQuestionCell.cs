@@ -74,7 +74,10 @@ namespace TorroVo.Sdk.SystemEntities
 		/// <returns>DataQuery instance</returns>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
-			return new DataQuery(DatabaseTableName, TableQuestionCellRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+			DataQuery Query = new DataQuery(DatabaseTableName, TableQuestionCellRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+			if (!includeInactive)
+				Query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
+			return Query;
 		}
 
 		/// <summary>
