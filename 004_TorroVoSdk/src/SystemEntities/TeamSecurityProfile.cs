@@ -52,7 +52,7 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive is not read, so inactive rows are always returned.
+		/// Inactive rows are left out unless includeInactive is true.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
@@ -61,6 +61,8 @@ namespace TorroVo.Sdk.SystemEntities
 			var q = new DataQuery(DatabaseTableName, TeamSecurityProfileRecord.GetFieldNames()) {
 				PrimaryKeyName = DatabasePrimaryKeyName
 			};
+			if (!includeInactive)
+				q.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
 
 			return q;
 		}
