@@ -248,7 +248,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// No filter is applied, so includeInactive has no effect and all rows come back.
+        /// Inactive websites are left out unless includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -256,6 +256,8 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = Website.DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             return query;
         }
 
