@@ -59,6 +59,8 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive)
+                dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.IsEqualTo, false);
             return dataQuery;
         }
 
