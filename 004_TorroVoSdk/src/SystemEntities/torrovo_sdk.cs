@@ -345,8 +345,11 @@ namespace TorroVo.Sdk.SystemEntities
         /// <param name="includeInactive">無効なデータを含める</param>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            // 固定マスタはビジネスロジック非考慮で全件取得
-            return new DataQuery(DatabaseTableName, DuplicateDetectionRuleRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            // Inactive rules are left out unless includeInactive is true.
+            var qry = new DataQuery(DatabaseTableName, DuplicateDetectionRuleRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            if (!includeInactive)
+                qry.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return qry;
         }
         /// <summary>
         /// 値を設置します。
