@@ -417,14 +417,15 @@ namespace TorroVo.Sdk.TenantConfig.Entities
         }
 
         /// <summary>
-        /// includeInactive is not applied, so inactive tenants are returned together with active
-        /// ones.
+        /// Inactive tenants are left out unless includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
             var query = new DataQuery(DatabaseTableName, GetFields());
             query.PrimaryKeyName = DatabasePrimaryKeyName;
             query.Filter = new DataFilter(LogicalOperator.And);
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
             return query;
         }
 
