@@ -202,7 +202,7 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive is not applied; every row is returned.
+		/// When includeInactive is false, only rows whose inactive column is false are returned.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
@@ -210,6 +210,7 @@ namespace TorroVo.Sdk.SystemEntities
 			{
 				PrimaryKeyName = DatabasePrimaryKeyName
 			};
+			if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
 			return dataQuery;
 		}
