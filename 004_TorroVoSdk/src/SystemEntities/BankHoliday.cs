@@ -61,8 +61,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// Returns every holiday; includeInactive is ignored, so callers filter inactive rows
-        /// themselves.
+        /// Returns the holidays; inactive ones only when includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -70,6 +69,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = BankHoliday.DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             return query;
         }
 
