@@ -236,14 +236,14 @@ namespace TorroVo.Sdk.SystemEntities
         #region Retrieve Multiple Query Method
 
         /// <summary>
-        /// includeInactive is not applied to the filter, so the query returns every row, inactive
-        /// ones included.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override TorroVo.Sdk.Query.DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
             var query = new TorroVo.Sdk.Query.DataQuery(BusinessObjectActivity.DatabaseTableName, this.GetFields());
             query.PrimaryKeyName = DatabasePrimaryKeyName;
             query.Filter = new TorroVo.Sdk.Query.DataFilter(LogicalOperator.And);
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
           
             return query;
         }
