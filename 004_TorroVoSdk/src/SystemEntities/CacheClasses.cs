@@ -40,8 +40,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not read here, so the query returns every row with no condition on
-        /// inactive.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -50,6 +49,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             return dataQuery;
         }
 
@@ -251,7 +251,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not read here, so the query returns inactive filters as well.
+        /// When includeInactive is false, only filters whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -261,6 +261,7 @@ namespace TorroVo.Sdk.SystemEntities
 
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
             return dataQuery;
         }
@@ -421,6 +422,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
             return dataQuery;
         }
