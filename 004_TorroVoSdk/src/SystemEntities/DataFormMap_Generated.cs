@@ -393,6 +393,7 @@ namespace TorroVo.Sdk.SystemEntities
             DataQuery q = new DataQuery(DatabaseTableName, GetFields());
             q.PrimaryKeyName = DatabasePrimaryKeyName;
             q.Filter = new DataFilter(LogicalOperator.And);
+            if (!includeInactive) q.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
 
             return q;
         }
