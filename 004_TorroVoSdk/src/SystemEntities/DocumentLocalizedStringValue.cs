@@ -47,8 +47,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// Loads every row regardless of includeInactive, since this table has no inactive field in
-        /// its column list.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -56,6 +55,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
             return query;
         }
