@@ -63,12 +63,12 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive has no effect here; the query carries no filter, so every row is
-		/// returned.
+		/// When includeInactive is false, only rows whose inactive column is false are returned.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive = false)
 		{
 			var query = new DataQuery(DatabaseTableName, DocumentPrintTemplateRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+			if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 			return query;
 		}
 
