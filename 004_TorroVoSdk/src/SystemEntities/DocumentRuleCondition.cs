@@ -65,10 +65,12 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
-			return new DataQuery(DocumentRuleCondition.DatabaseTableName, DocumentRuleConditionRecord.GetFieldNames())
+			var qry = new DataQuery(DocumentRuleCondition.DatabaseTableName, DocumentRuleConditionRecord.GetFieldNames())
 			{
 				PrimaryKeyName = DocumentRuleCondition.DatabasePrimaryKeyName
 			};
+			if (!includeInactive) qry.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
+			return qry;
 		}
 
 		// set value
@@ -360,14 +362,16 @@ namespace TorroVo.Sdk.SystemEntities
 			return qry;
 		}
 		/// <summary>
-		/// includeInactive is not used here, so this query applies no inactive filter.
+		/// When includeInactive is false, only rows whose inactive column is false are returned.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
-			return new DataQuery(DocumentRuleStep.DatabaseTableName, DocumentRuleStepRecord.GetFieldNames())
+			var qry = new DataQuery(DocumentRuleStep.DatabaseTableName, DocumentRuleStepRecord.GetFieldNames())
 			{
 				PrimaryKeyName = DocumentRuleStep.DatabasePrimaryKeyName
 			};
+			if (!includeInactive) qry.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
+			return qry;
 		}
 
 		// set value
@@ -561,10 +565,12 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
-			return new DataQuery(DocumentScriptFile.DatabaseTableName, DocumentScriptFileRecord.GetFieldNames())
+			var qry = new DataQuery(DocumentScriptFile.DatabaseTableName, DocumentScriptFileRecord.GetFieldNames())
 			{
 				PrimaryKeyName = DocumentScriptFile.DatabasePrimaryKeyName
 			};
+			if (!includeInactive) qry.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
+			return qry;
 		}
 
 		// set value
