@@ -344,14 +344,15 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not applied, so every row of the table is returned whatever is
-        /// passed.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, DocumentSectionPrintSettingRecord.GetFieldNames()) {
+            var query = new DataQuery(DatabaseTableName, DocumentSectionPrintSettingRecord.GetFieldNames()) {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return query;
         }
 
         /// <summary>
