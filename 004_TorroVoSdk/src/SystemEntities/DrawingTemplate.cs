@@ -46,14 +46,16 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// Returns every row with no filter. The includeInactive argument is not applied here.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, DrawingTemplateRecord.GetFieldNames())
+            var query = new DataQuery(DatabaseTableName, DrawingTemplateRecord.GetFieldNames())
                    {
                        PrimaryKeyName = DatabasePrimaryKeyName
                    };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return query;
         }
 
         #endregion
