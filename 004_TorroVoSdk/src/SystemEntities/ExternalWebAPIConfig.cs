@@ -64,12 +64,14 @@ namespace TorroVo.Sdk.SystemEntities {
         }
 
         /// <summary>
-        /// Inactive configurations are returned even when includeInactive is false.
+        /// Inactive configurations are returned only when includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive) {
-            return new DataQuery(DatabaseTableName, ExternalWebAPIConfigRecord.GetFieldNames()) {
+            var query = new DataQuery(DatabaseTableName, ExternalWebAPIConfigRecord.GetFieldNames()) {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return query;
         }
 
         /// <summary>
