@@ -68,11 +68,13 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is ignored, so every formula row is returned whatever the flag says.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, FormulaRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            var queryParameter = new DataQuery(DatabaseTableName, FormulaRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            if (!includeInactive) queryParameter.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return queryParameter;
         }
 
         internal override void SetValue(string field, object value)
