@@ -41,11 +41,13 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is ignored, so all items are returned.
+        /// When includeInactive is false, only items whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            return new DataQuery(DatabaseTableName, HyperlinkGroupQuestionItemRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            var queryParameter = new DataQuery(DatabaseTableName, HyperlinkGroupQuestionItemRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+            if (!includeInactive) queryParameter.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
+            return queryParameter;
         }
 
         internal override void SetValue(string field, object value)
