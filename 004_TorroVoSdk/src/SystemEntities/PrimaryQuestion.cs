@@ -60,11 +60,13 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive has no effect here; all rows are returned.
+		/// When includeInactive is false, only rows whose inactive column is false are returned.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
-			return new DataQuery(DatabaseTableName, PrimaryQuestionRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+			var query = new DataQuery(DatabaseTableName, PrimaryQuestionRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName };
+			if (!includeInactive) query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Eq, false);
+			return query;
 		}
 
 		/// <summary>
