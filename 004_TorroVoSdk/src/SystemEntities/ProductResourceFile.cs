@@ -240,14 +240,14 @@ namespace TorroVo.Sdk.SystemEntities
 		}
 
 		/// <summary>
-		/// includeInactive is not used: the query has no filter, so inactive rows are returned as
-		/// well.
+		/// When includeInactive is false, only rows whose inactive column is false are returned.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
 			DataQuery dataQuery = new DataQuery(DatabaseTableName, this.GetFields());
 			dataQuery.PrimaryKeyName = DatabasePrimaryKeyName;
 			dataQuery.Filter = new DataFilter(LogicalOperator.And);
+			if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 			return dataQuery;
 		}
 
