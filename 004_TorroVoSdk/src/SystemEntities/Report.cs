@@ -101,14 +101,16 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is not applied, so inactive reports are returned as well.
+        /// Inactive reports are returned only when includeInactive is true.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery( bool includeInactive )
         {
-            return new DataQuery( DatabaseTableName, ReportRecord.GetFieldNames() )
+            var query = new DataQuery( DatabaseTableName, ReportRecord.GetFieldNames() )
             {
                 PrimaryKeyName = DatabasePrimaryKeyName,
             };
+            if ( !includeInactive ) query.AddThisTableCondition( "inactive", ConditionOperatorType.Equal, false );
+            return query;
         }
 
         /// <summary>
