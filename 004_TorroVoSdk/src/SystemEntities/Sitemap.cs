@@ -220,14 +220,15 @@ namespace TorroVo.Sdk.SystemEntities
 
 
 		/// <summary>
-		/// includeInactive has no effect here, so inactive sitemaps are always returned.
-		/// RetrieveAll therefore caches them too.
+		/// Inactive sitemaps are returned only when includeInactive is true.
+		/// RetrieveAll passes true, so it caches them too.
 		/// </summary>
 		internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
 		{
 			var _query = new DataQuery(DatabaseTableName, this.GetFields());
 			_query.PrimaryKeyName = DatabasePrimaryKeyName;
 			_query.Filter = new DataFilter(LogicalOperator.And);
+			if (!includeInactive) _query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 			return _query;
 		}
 
