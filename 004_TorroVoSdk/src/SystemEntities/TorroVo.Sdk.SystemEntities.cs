@@ -76,8 +76,7 @@ namespace TorroVo.Sdk.SystemEntities
         }
 
         /// <summary>
-        /// includeInactive is ignored here, so inactive charts are always returned, unlike
-        /// SystemDashboard, which filters them out.
+        /// Inactive charts are returned only when includeInactive is true, as in SystemDashboard.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -85,6 +84,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
             return query;
         }
 
