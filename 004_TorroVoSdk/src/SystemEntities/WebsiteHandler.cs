@@ -60,6 +60,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.IsEqualTo, false);
             return dataQuery;
         }
 
