@@ -87,6 +87,7 @@ namespace TorroVo.Sdk.SystemEntities
             {
                 PrimaryKeyName = DatabasePrimaryKeyName
             };
+            if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.IsEqualTo, false);
             return dataQuery;
         }
 
