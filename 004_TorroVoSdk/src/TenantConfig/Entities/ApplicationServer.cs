@@ -141,6 +141,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
 
 				Filter = new Query.DataFilter(Sdk.Enums.LogicalOperator.And)
 			};
+			if (!includeInactive) query.AddThisTableCondition("inactive", LorvoVia.Foundation.Enums.ConditionOperatorType.Equal, false);
 
 			return query;
 		}
