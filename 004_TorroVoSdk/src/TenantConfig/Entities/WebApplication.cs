@@ -279,8 +279,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
         }
 
         /// <summary>
-        /// includeInactive is not applied; no filter on inactive is added, so every row is
-        /// returned.
+        /// When includeInactive is false, only rows whose inactive column is false are returned.
         /// </summary>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
@@ -289,6 +288,7 @@ namespace TorroVo.Sdk.TenantConfig.Entities
                 PrimaryKeyName = DatabasePrimaryKeyName,
                 Filter = new DataFilter(LogicalOperator.And)
             };
+            if (!includeInactive) dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
 
             return dataQuery;
         }
