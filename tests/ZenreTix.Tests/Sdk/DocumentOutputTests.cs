@@ -114,14 +114,16 @@ namespace ZenreTix.Tests.Sdk
 
         [Theory]
         [InlineData("<span></span>", "<span></span>", false)]
+        [InlineData("<p>Allergic</p>", "Allergic", true)]
         public void RichTextIsConvertedOrKeptAsWrittenWhenItHoldsNoContent(string html, string expectedText, bool converted)
         {
             using (var document = WriteAndReopen(OneSectionForm(Item("Notes", html, 1, 1, rich: true))))
             {
                 var cell = document.MainDocumentPart.Document.Body.Descendants<TableCell>().Last();
                 Assert.Equal("Notes: " + expectedText, cell.InnerText);
-                // Converted HTML arrives as paragraphs of its own inside the cell paragraph.
-                Assert.Equal(converted ? 2 : 1, cell.Descendants().Count(e => e.LocalName == "p"));
+                // Converted HTML joins the cell paragraph after a line break, as a paragraph may not hold paragraphs.
+                Assert.Equal(1, cell.Descendants().Count(e => e.LocalName == "p"));
+                Assert.Equal(converted, cell.Descendants<Break>().Any());
             }
         }
 
@@ -219,7 +221,7 @@ namespace ZenreTix.Tests.Sdk
 
                 var dataValidations = sheet.Descendants<X14.DataValidations>().Single();
                 Assert.Equal(2U, dataValidations.Count.Value);
-                Assert.Equal(new[] { "\"Yes, No\"|C2:C5000", "Lists!$B$1:$B$12|D2:D5000" },
+                Assert.Equal(new[] { "\"Yes,No\"|C2:C5000", "Lists!$B$1:$B$12|D2:D5000" },
                     dataValidations.Elements<X14.DataValidation>().Select(v => v.DataValidationForumla1.InnerText + "|" + v.ReferenceSequence.InnerText));
             }
         }
