@@ -18,7 +18,7 @@ using ZenreTix.WordAddin.Properties;
 namespace ZenreTix.Tests.AddIn
 {
     /// <summary>
-    /// Starting the add-in in the Word stand-in and signing in to the server stand-in (jobs W1-W6).
+    /// Starting the add-in in the Word stand-in and signing in to the server stand-in.
     /// The add-in's settings and session are statics, so these share the "AddIn" collection.
     /// </summary>
     [Collection("AddIn")]

@@ -12,8 +12,8 @@ using ZenreTix.WordAddin.Properties;
 namespace ZenreTix.Tests.AddIn
 {
     /// <summary>
-    /// The ribbon's template buttons and the "ZenreTix" pane they open, against the server stand-in
-    /// (jobs W7, W8). The add-in's session and Globals are statics, so these run in one collection
+    /// The ribbon's template buttons and the "ZenreTix" pane they open, against the server stand-in.
+    /// The add-in's session and Globals are statics, so these run in one collection
     /// with the other tests that host the add-in.
     /// </summary>
     [Collection("AddIn")]

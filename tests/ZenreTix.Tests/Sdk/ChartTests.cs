@@ -45,7 +45,7 @@ namespace ZenreTix.Tests.Sdk
             DefaultBackgroundColor = "#fff", Series = { new SeriesConfiguration { FieldLabel = "Cost", ResultType = QueryGroupResultType.Sum } }
         };
 
-        #region S30 chart option objects and format functions
+        #region chart option objects and format functions
 
         [Fact]
         public void ASingleLineCardShowsItsValueThroughTheConfiguredFormatFunction()
@@ -252,7 +252,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S27 answer map lists
+        #region answer map lists
 
         private static DocumentSDEMapExtendedData Map(string fromDocument, string fromQuestion, SDEExecutionMode mode, string toView = null) => new DocumentSDEMapExtendedData
         {

@@ -13,7 +13,7 @@ namespace ZenreTix.Tests.Sdk
     {
         private static Guid G(int n) => new Guid(n, 0, 0, new byte[] { 0x80, 0, 0, 0, 0, 0, 0, 1 });
 
-        #region S24 template metadata and visibility
+        #region template metadata and visibility
 
         private static QuestionCatalogue Question(int id, QuestionType type, string text, Guid? localizedId = null, Guid? pickList = null) =>
             new QuestionCatalogue { DataId = G(id), QuestionTypeId = (int)type, Question = text, QuestionLocalizedStringId = localizedId, DocumentPickListId = pickList };
@@ -131,7 +131,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S25 answers
+        #region answers
 
         private static DocumentAnswer Answer(Guid? id, int question, int? row = null) =>
             new DocumentAnswer { Id = id, DocumentQuestionIdentifierId = G(question), GridRowId = row };
@@ -255,7 +255,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S26 print and display layout
+        #region print and display layout
 
         [Fact]
         public void TwoColumnSectionUsesColumnLayoutAndSharesTheWidth()

@@ -34,7 +34,7 @@ namespace ZenreTix.Tests.Sdk
         private static GridFormatRule Rule(Guid field, GridFormatRuleOperator op, string value, GridFormatRuleType type = GridFormatRuleType.FormatColumn) =>
             new GridFormatRule { FieldId = field, Operator = op, RuleValue = value, RuleType = type, BackgroundColor = "#ff0", FontColor = "#f00", Bold = true, IconName = "flag" };
 
-        #region S7 Grid format rules
+        #region Grid format rules
 
         [Fact]
         public void FormatRulesStyleTheMatchingCellsAndRows()
@@ -128,7 +128,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S8 Grid and pager rendering
+        #region Grid and pager rendering
 
         [Fact]
         public void GridRendersHeaderSortAndRows()

@@ -107,7 +107,7 @@ namespace ZenreTix.Tests.Sdk
             });
         }
 
-        #region S13 custom workflow activity
+        #region custom workflow activity
 
         [Fact]
         public void WorkflowPluginReadsInputsWritesOutputsAndTracesItsRun()
@@ -161,7 +161,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S14 plug-in contexts
+        #region plug-in contexts
 
         private static IPlatformManager Platform(List<string> calls, IBusinessDataManager data = null, IBusinessMetadataManager metadata = null, DatabaseContext database = null)
         {

@@ -35,7 +35,7 @@ namespace ZenreTix.Tests.Sdk
 
         private static UserSetting User(string culture = "en-GB") => new UserSetting { CultureName = culture, TimeZoneId = "UTC", UserId = Guid.NewGuid() };
 
-        #region S1 DataQuery
+        #region DataQuery
 
         [Fact]
         public void DataQueryBuildsSerializesAndReadsBack()
@@ -139,7 +139,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S2 Bulk queries
+        #region Bulk queries
 
         [Fact]
         public void BulkUpdateQueryCarriesValuesFilterAndSelectQuery()
@@ -178,7 +178,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S3 Relative dates
+        #region Relative dates
 
         private static void At(DateTime utcNow, Action test)
         {
@@ -256,7 +256,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S4 Condition-builder fields and operators
+        #region Condition-builder fields and operators
 
         private static PublishedBusinessObjectField Published(string name, BusinessObjectFieldType type, string reference = null, bool primaryKey = false) =>
             new PublishedBusinessObjectField
@@ -348,7 +348,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S5 Rules to and from DataQuery / saved views
+        #region Rules to and from DataQuery / saved views
 
         private static readonly Guid PersonId = Guid.NewGuid();
         private static readonly BusinessObjectField Name = new BusinessObjectField { DataId = Guid.NewGuid(), Id = Guid.NewGuid(), Name = "name", BusinessObjectFieldType = BusinessObjectFieldType.SingleLineText, IsSearchable = true };

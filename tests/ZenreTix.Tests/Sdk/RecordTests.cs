@@ -53,7 +53,7 @@ namespace ZenreTix.Tests.Sdk
             return result;
         }
 
-        #region S15 typed access, change tracking, formatting
+        #region typed access, change tracking, formatting
 
         [Fact]
         public void RecordValuesAreTypedTrackedAndFormattedForTheUser()
@@ -246,7 +246,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S16 record JSON
+        #region record JSON
 
         [Fact]
         public void RecordJsonIsWrittenAndReadBackWithTypesFromTheFieldMetadata()
@@ -366,7 +366,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S17 export to EntityData, F16 EntityData records
+        #region export to EntityData, EntityData records
 
         [Fact]
         public void RecordsAreExportedAsDisplayReadyEntityData()

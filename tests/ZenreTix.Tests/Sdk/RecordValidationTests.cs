@@ -24,7 +24,7 @@ namespace ZenreTix.Tests.Sdk
             Data = Serializer.Serialize(new TorroVo.Sdk.ServiceRequest.Record { Id = id ?? Guid.Empty, Fields = fields.ToList() })
         }.ToBusinessData();
 
-        #region S18 posted form fields
+        #region posted form fields
 
         [Fact]
         public void SaveRequestTurnsPostedFieldsIntoTypedRecord()
@@ -121,7 +121,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S19 typed entities
+        #region typed entities
 
         [Fact]
         public void PlainRecordBecomesTypedEntitySharingItsFields()
@@ -159,7 +159,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S20 record validation
+        #region record validation
 
         private static string ErrorOf(Action validate) => Assert.Throws<TorroVoException>(validate).Message;
 

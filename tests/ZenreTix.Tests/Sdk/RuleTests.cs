@@ -37,7 +37,7 @@ namespace ZenreTix.Tests.Sdk
             return rule.ToDataFormRule(new Dictionary<Guid, List<BusinessObjectField>> { [FormObjectId] = fields }, parents ?? new Dictionary<Guid, PublishedBusinessObjectRelationship>());
         }
 
-        #region S11 business rules
+        #region business rules
 
         [Fact]
         public void BusinessRuleIsEditedAndWrittenAsFormScript()
@@ -244,7 +244,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S12 workflow rules
+        #region workflow rules
 
         private const string StoredWorkflow =
             "<WorkflowRule RunOrdered=\"true\">"

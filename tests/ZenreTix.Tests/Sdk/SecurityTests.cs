@@ -16,7 +16,7 @@ namespace ZenreTix.Tests.Sdk
         private static readonly Guid UserId = new Guid("a1b2c3d4-0000-4000-8000-000000000001");
         private static readonly Guid TokenId = new Guid("a1b2c3d4-0000-4000-8000-000000000002");
 
-        #region S21 JWT issue and parse
+        #region JWT issue and parse
 
         [Fact]
         public void IssuedTokenParsesBackToTheSameUser()
@@ -47,7 +47,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S22 privileges from a security token
+        #region privileges from a security token
 
         private const string ProfileA = "11111111-0000-4000-8000-000000000001";
         private const string ProfileB = "11111111-0000-4000-8000-000000000002";
@@ -99,7 +99,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S23 password policy
+        #region password policy
 
         private static readonly AuthenticationProvider Provider = new AuthenticationProvider
         {

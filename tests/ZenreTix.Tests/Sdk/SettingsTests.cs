@@ -17,7 +17,7 @@ namespace ZenreTix.Tests.Sdk
 {
     public class SettingsTests
     {
-        #region S31 schedules
+        #region schedules
 
         private static readonly DateTime Monday = new DateTime(2024, 3, 11);
 
@@ -83,7 +83,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S32 typed settings and small lookups
+        #region typed settings and small lookups
 
         /// <summary>Cipher text as Encryptor.Decrypt reads it: Base64 of the IV and the AES-CBC cipher text.</summary>
         private static string Encrypt(string text)
@@ -168,7 +168,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S33 product and package bookkeeping
+        #region product and package bookkeeping
 
         [Fact]
         public void ChangedFieldsAreMergedPerComponentAndSurviveTheListForm()

@@ -54,7 +54,7 @@ namespace ZenreTix.Tests.Sdk
                 ("DocumentIdentifierManager", _ => Fake<IDocumentQuestionIdentifierManager>.Of(("GetByDocument", a => (Guid)a[0] == DocumentId ? identifiers : null))),
                 ("DocumentManager", _ => Fake<IDocumentManager>.Of(("Get", a => document))));
 
-        #region S28 forms reporting and audit partitions
+        #region forms reporting and audit partitions
 
         [Fact]
         public void ReportingTablesAreCreatedPerDocumentAndPerUnlimitedGrid()
@@ -253,7 +253,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S29 staging tables for data import
+        #region staging tables for data import
 
         private static BusinessObjectField Field(string name, BusinessObjectFieldType type, int? maxLength = null, int? precision = null, bool key = false) =>
             new BusinessObjectField { Name = name.ToLowerInvariant(), ProperCaseName = name, FieldType = (int)type, MaxLength = maxLength, Precision = precision, IsPrimaryKey = key };
@@ -342,7 +342,7 @@ namespace ZenreTix.Tests.Sdk
 
         #endregion
 
-        #region S34 request and response helpers
+        #region request and response helpers
 
         [Fact]
         public void TheFirstValueOfAParameterWins()
