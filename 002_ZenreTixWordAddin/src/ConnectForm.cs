@@ -63,7 +63,7 @@ namespace ZenreTix.WordAddin
                 // message box as the form opens.
                 if (showErrorMessageBox)
                 {
-                    System.Windows.Forms.MessageBox.Show((string)x.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                    System.Windows.Forms.MessageBox.Show(x.Message, "", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
                 }
             }
         }
@@ -80,17 +80,17 @@ namespace ZenreTix.WordAddin
             SaveConfig();
             this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
             // Both values are trimmed, so leading or trailing spaces never reach the server.
-            string text = txtUsername.Text.Trim();
-            string text2 = txtPassword.Text.Trim();
+            string username = txtUsername.Text.Trim();
+            string password = txtPassword.Text.Trim();
             string environmentName = Settings.Default.EnvironmentName;
             try
             {
                 var manager = new SecurityManager(Settings.Default.TorroVoUrl);
-                AuthenticateResponse response = manager.Authenticate(text, text2);
+                AuthenticateResponse response = manager.Authenticate(username, password);
                 if (response.HasErrors)
                 {
                     this.Cursor = System.Windows.Forms.Cursors.Default;
-                    System.Windows.Forms.MessageBox.Show(string.Format("Unable to connect to {0}.", (object)environmentName), this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
+                    System.Windows.Forms.MessageBox.Show(string.Format("Unable to connect to {0}.", environmentName), this.Text, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
                     return;
                 }
                 // This is checked before IsAuthenticated, so a response carrying a PinId always
