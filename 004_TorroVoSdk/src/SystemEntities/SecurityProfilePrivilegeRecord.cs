@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
+using System.Data;
 using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Schema;
@@ -8,23 +8,20 @@ using System.Xml.Serialization;
 using LorvoVia.Foundation.Enums;
 using TorroVo.Sdk.Query;
 using TorroVo.Sdk.Enums;
-using TorroVo.Sdk.ServiceRequest;
 
 namespace TorroVo.Sdk.SystemEntities
 {
     /// <summary>
-    /// Cached metadata form of a link between one security profile and one privilege.
+    /// Change-tracking business record for the securityprofileprivilege table. All values live in
+    /// the base field store under their column names.
     /// </summary>
     [Serializable]
     [DataContract]
-    public class SecurityProfilePrivilege : MetadataBase
+    public class SecurityProfilePrivilegeRecord : BusinessData
     {
         public const string DatabaseTableName = "securityprofileprivilege";
         public const string DatabasePrimaryKeyName = "securityprofileprivilegeid";
 
-        /// <summary>
-        /// Columns for cache loads. The audit and import columns are only in GetAllFields.
-        /// </summary>
         private string[] GetFields()
         {
             return new string[] { DatabasePrimaryKeyName, 
@@ -49,16 +46,110 @@ namespace TorroVo.Sdk.SystemEntities
             "securityprofileid",DatabasePrimaryKeyName };
         }
 
-        public SecurityProfilePrivilege() : base("securityprofileprivilege", "securityprofileprivilegeid") { }
+        public SecurityProfilePrivilegeRecord() : base("securityprofileprivilege", "securityprofileprivilegeid") { }
 
-        [DataMember]
-        public Nullable<Guid> SecurityProfileId { get; set; }
+        /// <summary>
+        /// The typed properties are IgnoreDataMember because the data is carried by the base field
+        /// store, not by these accessors.
+        /// </summary>
+        [IgnoreDataMember]
+        public Nullable<Guid> SecurityProfileId 
+        { 
+			get
+			{
+				return GetGuidValue("securityprofileid");
+			}
+			set
+			{
+				this["securityprofileid"] = value;
+			}
+		}
 
-        [DataMember]
-        public Nullable<Guid> PrivilegeId { get; set; }
-        [DataMember]
-        public Nullable<bool> Inactive { get; set; }
+        [IgnoreDataMember]
+        public Nullable<Guid> PrivilegeId 
+        { 
+			get
+			{
+				return GetGuidValue("privilegeid");
+			}
+			set
+			{
+				this["privilegeid"] = value;
+			}
+		}
+        [IgnoreDataMember]
+        public Nullable<Guid> OriginatingProductId 
+        { 
+			get
+			{
+				return GetGuidValue("originatingproductid");
+			}
+			set
+			{
+				this["originatingproductid"] = value;
+			}
+		}
+        [IgnoreDataMember]
+        public Nullable<bool> Inactive 
+        { 
+			get
+			{
+				return this.GetFieldValue<Nullable<bool>>("inactive");
+			}
+			set
+			{
+				this["inactive"] = value;
+			}
+		}
 
+        /// <summary>
+        /// HasChanged reports whether the field was changed since the record was loaded, as the
+        /// base class tracks it.
+        /// </summary>
+        [XmlIgnore]
+        public bool SecurityProfileIdHasChanged
+        {
+            get { return this.HasChanged("securityprofileid"); }
+        }
+        [XmlIgnore]
+        public bool PrivilegeIdHasChanged
+        {
+            get { return this.HasChanged("privilegeid"); }
+        }
+        [XmlIgnore]
+        public bool OriginatingProductIdHasChanged
+        {
+            get { return this.HasChanged("originatingproductid"); }
+        }
+        [XmlIgnore]
+        public bool InactiveHasChanged
+        {
+            get { return this.HasChanged("inactive"); }
+        }
+
+        /// <summary>
+        /// The value the field held before the current change, taken from the base class.
+        /// </summary>
+        [XmlIgnore]
+        public Nullable<Guid> SecurityProfileIdOldValue
+        {
+            get { return this.GetPreviousGuidValue("securityprofileid"); }
+        }
+        [XmlIgnore]
+        public Nullable<Guid> PrivilegeIdOldValue
+        {
+            get { return this.GetPreviousGuidValue("privilegeid"); }
+        }
+        [XmlIgnore]
+        public Nullable<Guid> OriginatingProductIdOldValue
+        {
+            get { return this.GetPreviousGuidValue("originatingproductid"); }
+        }
+        [XmlIgnore]
+        public Nullable<bool> InactiveOldValue
+        {
+            get { return this.GetPreviousFieldValue<Nullable<bool>>("inactive"); }
+        }
         public bool ShouldSerializeSecurityProfileId()
         {
             return SecurityProfileId!= null;
@@ -67,188 +158,178 @@ namespace TorroVo.Sdk.SystemEntities
         {
             return PrivilegeId!= null;
         }
+        public bool ShouldSerializeOriginatingProductId()
+        {
+            return OriginatingProductId!= null;
+        }
         public bool ShouldSerializeInactive()
         {
             return Inactive!= null;
         }
-    /// <summary>
-    /// Sets one property from a query column, matched without regard to case. Null values are
-    /// ignored, so the earlier value stays.
-    /// </summary>
-    internal override void SetValue(string field, object value)
+        /// <summary>
+        /// Display name of the referenced row, filled from the matching _cwname column when
+        /// formatted data is asked for.
+        /// </summary>
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public string PrivilegeIdName
         {
-            if(value == null) return;
-            switch(field.ToLower())
+            get 
+            { 
+                return this.GetReferenceFieldValueName("privilegeid");
+            }
+            set
             {
-                case "securityprofileid":
-                    this.SecurityProfileId = ToGuid(value);
-                    break;
-                case "privilegeid":
-                    this.PrivilegeId = ToGuid(value);
-                    break;
-                case "originatingproductid":
-                    this.OriginatingProductId = ToGuid(value);
-                    break;
-                case "inactive":
-                    // Throws InvalidCastException if the column value is not a bool.
-                    this.Inactive = (bool?)value;
-                    break;
-                // DataId and Id are kept equal. The .Value call throws if the key can't be read as
-                // a Guid.
-                case "securityprofileprivilegeid":
-                    this.DataId = ToGuid(value).Value;
-                    this.Id = this.DataId;
-                    break;
+                this.SetReferenceFieldValueName("privilegeid", value);
+            }
+        }
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public string SecurityProfileIdName
+        {
+            get 
+            { 
+                return this.GetReferenceFieldValueName("securityprofileid");
+            }
+            set
+            {
+                this.SetReferenceFieldValueName("securityprofileid", value);
+            }
+        }
+        [XmlIgnore]
+        [IgnoreDataMember]
+        public string OriginatingProductIdName
+        {
+            get 
+            { 
+                return this.GetReferenceFieldValueName("originatingproductid");
+            }
+            set
+            {
+                this.SetReferenceFieldValueName("originatingproductid", value);
             }
         }
 
-    /// <summary>
-    /// Gives the id held in a reference column, so callers can follow links by field name. Any
-    /// other name returns null.
-    /// </summary>
-    internal override Guid? GetIdValue(string fieldName)
+        [XmlIgnore]
+        public bool PrivilegeIdNameHasChanged
         {
-            switch(fieldName.ToLower())
+            get { return this.HasReferenceFieldValueNameChanged("privilegeid"); }
+        }
+        [XmlIgnore]
+        public bool SecurityProfileIdNameHasChanged
+        {
+            get { return this.HasReferenceFieldValueNameChanged("securityprofileid"); }
+        }
+        [XmlIgnore]
+        public bool OriginatingProductIdNameHasChanged
+        {
+            get { return this.HasReferenceFieldValueNameChanged("originatingproductid"); }
+        }
+        [XmlIgnore]
+        public string PrivilegeIdNameOldValue
+        {
+            get { return this.GetPreviousReferenceFieldValueName("privilegeid"); }
+        }
+        [XmlIgnore]
+        public string SecurityProfileIdNameOldValue
+        {
+            get { return this.GetPreviousReferenceFieldValueName("securityprofileid"); }
+        }
+        [XmlIgnore]
+        public string OriginatingProductIdNameOldValue
+        {
+            get { return this.GetPreviousReferenceFieldValueName("originatingproductid"); }
+        }
+
+        /// <summary>
+        /// Query for one link by key. With formatted data, the audit and import columns are added
+        /// to the base set, along with the display names.
+        /// </summary>
+        public override DataQuery RetriveByIdQuery(Guid id,bool includeFormattedData)
+        {
+            var retrieveQuery = new DataQuery(DatabaseTableName, GetFields());
+            retrieveQuery.PrimaryKeyName = DatabasePrimaryKeyName;
+            retrieveQuery.Filter = new DataFilter(LogicalOperator.And);
+            // Here the creator and modifier joins are always added, because there is no
+            // import-mode switch on this path.
+            if(includeFormattedData)
             {
-                case "securityprofileid":
-                    return SecurityProfileId;
-                case "privilegeid":
-                    return PrivilegeId;
-                case "originatingproductid":
-                    return OriginatingProductId;
+                retrieveQuery.AddThisTableFields(GetAllFields());
+                retrieveQuery.Fields.Add(new DataField("name", "privilegeprivilegeid", "privilegeid_cwname"));
+                retrieveQuery.Fields.Add(new DataField("fullname", "systemusercreatedby", "createdby_cwname"));
+                retrieveQuery.Fields.Add(new DataField("name", "securityprofilesecurityprofileid", "securityprofileid_cwname"));
+                retrieveQuery.Fields.Add(new DataField("fullname", "systemusermodifiedby", "modifiedby_cwname"));
+                retrieveQuery.Fields.Add(new DataField("name", "productoriginatingproductid", "originatingproductid_cwname"));
+                retrieveQuery.AddThisTableRelationship("privilege", "privilegeid", "privilegeid", JoinOperator.LeftJoin, "privilegeprivilegeid");
+                retrieveQuery.AddThisTableRelationship("systemuser", "systemuserid", "createdby", JoinOperator.LeftJoin, "systemusercreatedby");
+                retrieveQuery.AddThisTableRelationship("securityprofile", "securityprofileid", "securityprofileid", JoinOperator.LeftJoin, "securityprofilesecurityprofileid");
+                retrieveQuery.AddThisTableRelationship("systemuser", "systemuserid", "modifiedby", JoinOperator.LeftJoin, "systemusermodifiedby");
+                retrieveQuery.AddThisTableRelationship("product", "productid", "originatingproductid", JoinOperator.LeftJoin, "productoriginatingproductid");
             }
 
-            return null;
-        }
-        public override T ToBusinessData<T>()
-        {
-            SecurityProfilePrivilegeRecord entity = new SecurityProfilePrivilegeRecord();
-            entity["securityprofileid"] = SecurityProfileId;
-            entity["privilegeid"] = PrivilegeId;
-            entity["originatingproductid"] = OriginatingProductId;
-            entity["inactive"] = Inactive;
-            // The key is copied only once it is set, so unsaved links carry no Guid.Empty key.
-            if(this.DataId != Guid.Empty)
-                entity[DatabasePrimaryKeyName] = this.DataId;
-            return entity as T;
-        }
-        internal override DataQuery RetrieveByIdQuery(Guid id)
-        {
-            var dataQuery = new DataQuery(DatabaseTableName,GetFields());
-            dataQuery.PrimaryKeyName = DatabasePrimaryKeyName;
-            dataQuery.Filter = new DataFilter(LogicalOperator.And);
-            dataQuery.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equal, id);
-            return dataQuery;
+            // The key condition is added last and sits under the AND root, so exactly one key is
+            // matched.
+            retrieveQuery.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equal, id);
+            return retrieveQuery;
         }
         /// <summary>
-        /// If inactive rows are excluded, null inactive values fail the equality test too.
+        /// Unfiltered query over all links, inactive ones included, with no order set.
         /// </summary>
-        internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
+        public override DataQuery RetriveMultipleQuery()
         {
-            
-            var dataQuery = new DataQuery(DatabaseTableName,GetFields());
-            dataQuery.PrimaryKeyName = DatabasePrimaryKeyName;
-            dataQuery.Filter = new DataFilter(LogicalOperator.And);
-            if(!includeInactive)
-                dataQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
-            return dataQuery;
+            var retrieveQuery = new DataQuery(DatabaseTableName, GetFields());
+            retrieveQuery.PrimaryKeyName = DatabasePrimaryKeyName;
+            retrieveQuery.Filter = new DataFilter(LogicalOperator.And);
+            return retrieveQuery;
         }
-    /// <summary>
-    /// List query for requests. Unlike the profile version, it has no default order and no search
-    /// filter.
-    /// </summary>
-    internal override DataQuery RetrieveMultipleQuery(RetrieveMultipleRequest request, bool importMode)
+        /// <summary>
+        /// Request list query. Inactive links are always left out here, whatever the request asks
+        /// for.
+        /// </summary>
+        internal override DataQuery RetrieveMultipleQuery(TorroVo.Sdk.ServiceRequest.RetrieveMultipleRequest request)
         {
-            var dataQuery = new DataQuery(DatabaseTableName, GetAllFields());
-            dataQuery.PrimaryKeyName = DatabasePrimaryKeyName;
-            dataQuery.Filter = new DataFilter(LogicalOperator.And);
+            var retrieveQuery = new DataQuery(DatabaseTableName, GetAllFields());
+            retrieveQuery.PrimaryKeyName = DatabasePrimaryKeyName;
+            retrieveQuery.Filter = new DataFilter(LogicalOperator.And);
+            retrieveQuery.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             if (request.IncludeFormattedData == true)
             {
-                dataQuery.Fields.Add(new DataField("name", "privilegeprivilegeid", "privilegeid_cwname"));
-                // Import mode skips the created-by and modified-by names together with their
-                // joins. Each field alias must match its relationship alias.
-                if(!importMode)
-                    dataQuery.Fields.Add(new DataField("fullname", "systemusercreatedby", "createdby_cwname"));
-                dataQuery.Fields.Add(new DataField("name", "securityprofilesecurityprofileid", "securityprofileid_cwname"));
-                if(!importMode)
-                    dataQuery.Fields.Add(new DataField("fullname", "systemusermodifiedby", "modifiedby_cwname"));
-                dataQuery.Fields.Add(new DataField("name", "productoriginatingproductid", "originatingproductid_cwname"));
-                dataQuery.AddThisTableRelationship("privilege", "privilegeid", "privilegeid", JoinOperator.LeftJoin, "privilegeprivilegeid");
-                if(!importMode)
-                    dataQuery.AddThisTableRelationship("systemuser", "systemuserid", "createdby", JoinOperator.LeftJoin, "systemusercreatedby");
-                dataQuery.AddThisTableRelationship("securityprofile", "securityprofileid", "securityprofileid", JoinOperator.LeftJoin, "securityprofilesecurityprofileid");
-                if(!importMode)
-                    dataQuery.AddThisTableRelationship("systemuser", "systemuserid", "modifiedby", JoinOperator.LeftJoin, "systemusermodifiedby");
-                dataQuery.AddThisTableRelationship("product", "productid", "originatingproductid", JoinOperator.LeftJoin, "productoriginatingproductid");
+                retrieveQuery.Fields.Add(new DataField("name", "privilegeprivilegeid", "privilegeid_cwname"));
+                retrieveQuery.Fields.Add(new DataField("fullname", "systemusercreatedby", "createdby_cwname"));
+                retrieveQuery.Fields.Add(new DataField("name", "securityprofilesecurityprofileid", "securityprofileid_cwname"));
+                retrieveQuery.Fields.Add(new DataField("fullname", "systemusermodifiedby", "modifiedby_cwname"));
+                retrieveQuery.Fields.Add(new DataField("name", "productoriginatingproductid", "originatingproductid_cwname"));
+                retrieveQuery.AddThisTableRelationship("privilege", "privilegeid", "privilegeid", JoinOperator.LeftJoin, "privilegeprivilegeid");
+                retrieveQuery.AddThisTableRelationship("systemuser", "systemuserid", "createdby", JoinOperator.LeftJoin, "systemusercreatedby");
+                retrieveQuery.AddThisTableRelationship("securityprofile", "securityprofileid", "securityprofileid", JoinOperator.LeftJoin, "securityprofilesecurityprofileid");
+                retrieveQuery.AddThisTableRelationship("systemuser", "systemuserid", "modifiedby", JoinOperator.LeftJoin, "systemusermodifiedby");
+                retrieveQuery.AddThisTableRelationship("product", "productid", "originatingproductid", JoinOperator.LeftJoin, "productoriginatingproductid");
             }
             if (request.UsePaging)
             {
-                dataQuery.PageNumber = (int)request.PageNumber;
-                dataQuery.RecordsPerPage = (int)request.RecordsPerPage;
+                retrieveQuery.PageNumber = (int)request.PageNumber;
+                retrieveQuery.RecordsPerPage = (int)request.RecordsPerPage;
             }
-            // Caller sort options replace any existing orders.
+            // Caller sort options replace the order list. The key tie-breaker is then always
+            // appended, so paging stays stable.
             if(request.SortOptions != null && request.SortOptions.Count>0)
             {
-                dataQuery.Orders.Clear();
-                dataQuery.Orders.AddRange(request.SortOptions);
+                retrieveQuery.Orders.Clear();
+                retrieveQuery.Orders.AddRange(request.SortOptions);
             }
-            // The primary key is appended after every other order as a tie-breaker, so pages don't
-            // overlap or skip rows.
-            dataQuery.AddThisTableOrder(dataQuery.PrimaryKeyName, SortOrder.Ascending);
+            retrieveQuery.AddThisTableOrder(retrieveQuery.PrimaryKeyName, SortOrder.Ascending);
 
-            return dataQuery;
-        }
-        internal override MetadataBase RetrieveById(Guid id, TorroVo.Sdk.Interface.IPlatformManager platformManager)
-        {
-            return platformManager.DbContext.RetrieveFirstForCache<SecurityProfilePrivilege>(RetrieveByIdQuery(id));
-        }
-        internal override List<MetadataBase> RetrieveAll(TorroVo.Sdk.Interface.IPlatformManager platformManager)
-        {
-            List<MetadataBase> list = new List<MetadataBase>();
-            // Passing true keeps inactive links in the cache.
-            list.AddRange(platformManager.DbContext.RetrieveMultipleForCache<SecurityProfilePrivilege>(RetrieveMultipleQuery(true)));
-            return list;
+            return retrieveQuery;
         }
         /// <summary>
-        /// Lists the privilege and the profile this link refers to, so both can be packaged with
-        /// it. AppendDependency receives the nullable ids as they stand.
+        /// Restores the table and key names when deserialization skips the constructor.
         /// </summary>
-        internal override List<Component> GetDependencies()
-        {
-            List<Component> list = new List<Component>();
-            AppendDependency(list, PrivilegeId, ProductComponentType.Privilege);
-            AppendDependency(list, SecurityProfileId, ProductComponentType.SecurityProfile);
-            return list;
-        }
         [OnDeserializing]
         void OnDeserializing(StreamingContext context)
         {
             this.BusinessObjectName = DatabaseTableName;
             this.PrimaryKeyName = DatabasePrimaryKeyName;
         }
-
-    }
-    /// <summary>
-    /// Column and alias name constants. The _cwname entries match the formatted field aliases used
-    /// in the list queries.
-    /// </summary>
-    public static class SecurityProfilePrivilegeProperties
-    {
-        public static readonly string DatabaseTableName = "securityprofileprivilege";
-        public static readonly string DatabasePrimaryKeyName = "securityprofileprivilegeid";
-        public static readonly string SecurityProfileId = "securityprofileid";
-        public static readonly string PrivilegeId = "privilegeid";
-        public static readonly string OriginatingProductId = "originatingproductid";
-        public static readonly string PrivilegeIdName = "privilegeid_cwname";
-        public static readonly string SecurityProfileIdName = "securityprofileid_cwname";
-        public static readonly string OriginatingProductIdName = "originatingproductid_cwname";
-        /// <summary>
-        /// Maximum text lengths for the legacy id and for the resolved display names.
-        /// </summary>
-        public static readonly int LegacyId_MaxLength = 100;
-        public static readonly int PrivilegeIdName_MaxLength = 200;
-        public static readonly int OriginatingProductIdName_MaxLength = 200;
-        public static readonly int SecurityProfileIdName_MaxLength = 200;
 
     }
 }
