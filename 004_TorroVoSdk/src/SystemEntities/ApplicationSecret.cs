@@ -132,7 +132,7 @@ namespace TorroVo.Sdk.SystemEntities
                 result[DatabasePrimaryKeyName] = this.DataId;
             }
             // Returns null unless T is ApplicationSecretRecord or one of its base types.
-            return (object)result as T;
+            return result as T;
         }
         public string DecryptedSecret
         {

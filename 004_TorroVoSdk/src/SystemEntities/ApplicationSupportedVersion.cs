@@ -111,7 +111,7 @@ namespace TorroVo.Sdk.SystemEntities
                 result[DatabasePrimaryKeyName] = this.DataId;
             }
             // Null unless T is ApplicationSupportedVersionRecord or one of its base types.
-            return (object)result as T;
+            return result as T;
         }
     }
 }

@@ -202,7 +202,7 @@ namespace TorroVo.Sdk.SystemEntities
 					businessData["businessdatasetid"] = DataId;
 				}
 
-			return (object)businessData as T;
+			return businessData as T;
 		}
 		#endregion FillDataProptyMethods
 	}

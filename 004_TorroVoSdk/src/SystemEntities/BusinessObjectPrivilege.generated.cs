@@ -245,7 +245,7 @@ namespace TorroVo.Sdk.SystemEntities
 				record[DatabasePrimaryKeyName] = this.DataId;
 
 			// Returns null when T is not a type that BusinessObjectPrivilegeRecord can be cast to.
-			return (object)record as T;
+			return record as T;
 		}
 
 		#endregion CustomFunctions

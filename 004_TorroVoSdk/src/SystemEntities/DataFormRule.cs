@@ -220,7 +220,7 @@ namespace TorroVo.Sdk.SystemEntities
             }
             // If T is not a type the record converts to, the as cast yields null rather than
             // throwing.
-            return (object)record as T;
+            return record as T;
         }
 
         internal override DataQuery RetrieveByIdQuery(Guid id)

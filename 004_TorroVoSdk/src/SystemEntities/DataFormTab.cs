@@ -314,7 +314,7 @@ namespace TorroVo.Sdk.SystemEntities
             }
 
             // Returns null when T is not compatible with DataFormTabRecord.
-            return (object)data as T;
+            return data as T;
         }
         #endregion
 

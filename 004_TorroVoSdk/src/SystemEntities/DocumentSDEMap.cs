@@ -102,16 +102,16 @@ namespace TorroVo.Sdk.SystemEntities
         public override T ToBusinessData<T>()
         {
             DocumentSDEMapRecord record = new DocumentSDEMapRecord();
-            record["documentfromid"] = (object)DocumentFromId;
-            record["documenttoid"] = (object)DocumentToId;
-            record["isconditional"] = (object)IsConditional;
-            record["plugintypeid"] = (object)PluginTypeId;
-            record["questionfromid"] = (object)QuestionFromId;
-            record["questiontoid"] = (object)QuestionToId;
-            record["sdeexecutionmodeid"] = (object)SDEExecutionModeId;
+            record["documentfromid"] = DocumentFromId;
+            record["documenttoid"] = DocumentToId;
+            record["isconditional"] = IsConditional;
+            record["plugintypeid"] = PluginTypeId;
+            record["questionfromid"] = QuestionFromId;
+            record["questiontoid"] = QuestionToId;
+            record["sdeexecutionmodeid"] = SDEExecutionModeId;
             // The key is written only once DataId is set, so a record for an unsaved map carries
             // no primary key.
-            if (DataId != Guid.Empty) record[DatabasePrimaryKeyName] = (object)DataId;
+            if (DataId != Guid.Empty) record[DatabasePrimaryKeyName] = DataId;
             // If T is not compatible with DocumentSDEMapRecord, the result is null rather than an
             // exception.
             return (record as T);

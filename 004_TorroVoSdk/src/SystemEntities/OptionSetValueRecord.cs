@@ -677,7 +677,7 @@ namespace TorroVo.Sdk.SystemEntities
 
 			#region Criteria conditions
 
-			query.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equal, (object)id);
+			query.AddThisTableCondition(DatabasePrimaryKeyName, ConditionOperatorType.Equal, id);
 
 			#endregion
 			
@@ -803,7 +803,7 @@ namespace TorroVo.Sdk.SystemEntities
 				{
 					// With no parent field name given, ParentId is taken to be the owning option
 					// set.
-					query.AddThisTableCondition("OptionSetId", ConditionOperatorType.Equal, (object)request.ParentId.Value);
+					query.AddThisTableCondition("OptionSetId", ConditionOperatorType.Equal, request.ParentId.Value);
 				}
 			}
 

@@ -204,7 +204,7 @@ namespace TorroVo.Sdk.SystemEntities
 			record["subgroupsjson"] = this.SubGroupsJson; //"Sub Groups Json", "subgroupsjson", DataType.Unknown
 			record["nodesjson"] = this.NodesJson; //"Nodes Json", "nodesjson", DataType.Unknown
 			if (this.DataId != Guid.Empty) record[DatabasePrimaryKeyName] = this.DataId;
-			return (object)record as T;
+			return record as T;
 		}
 
 		#endregion
