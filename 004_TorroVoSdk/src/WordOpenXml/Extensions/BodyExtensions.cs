@@ -136,16 +136,16 @@ namespace TorroVo.Sdk.WordOpenXml.Extensions
 
         public static void AppendMultiRecordsHeader(this Body body, string businessObjectName, int numberOfRecords)
         {
-            var runProps = new Color { Val = "4472C4" };
-            var removeRprops = new FontSize { Val = "24" };
-            var removeRprops2 = new FontSizeComplexScript { Val = "24" };
+            var color = new Color { Val = "4472C4" };
+            var fontSize = new FontSize { Val = "24" };
+            var complexScriptFontSize = new FontSizeComplexScript { Val = "24" };
             var newPara = new Paragraph();
             var paraProps = new ParagraphProperties();
-            var runProps2 = new ParagraphMarkRunProperties();
+            var paragraphMarkRunProperties = new ParagraphMarkRunProperties();
 
-            runProps2.AppendChild(runProps.Clone() as Color);
-            runProps2.AppendChild(removeRprops.Clone() as FontSize);
-            runProps2.AppendChild(removeRprops2.Clone() as FontSizeComplexScript);
+            paragraphMarkRunProperties.AppendChild(color.Clone() as Color);
+            paragraphMarkRunProperties.AppendChild(fontSize.Clone() as FontSize);
+            paragraphMarkRunProperties.AppendChild(complexScriptFontSize.Clone() as FontSizeComplexScript);
 
             var paragraphBorders = new ParagraphBorders();
 
@@ -160,29 +160,29 @@ namespace TorroVo.Sdk.WordOpenXml.Extensions
             paragraphBorders.AppendChild(topBorder);
 
             paraProps.AppendChild(paragraphBorders);
-            paraProps.AppendChild(runProps2);
+            paraProps.AppendChild(paragraphMarkRunProperties);
 
             var newRun = new Run();
             var newRunProps = new RunProperties();
-            newRunProps.AppendChild(runProps.Clone() as Color);
-            newRunProps.AppendChild(removeRprops.Clone() as FontSize);
-            newRunProps.AppendChild(removeRprops2.Clone() as FontSizeComplexScript);
-            var newProps = new Text { Text = "Record Type: " + businessObjectName };
+            newRunProps.AppendChild(color.Clone() as Color);
+            newRunProps.AppendChild(fontSize.Clone() as FontSize);
+            newRunProps.AppendChild(complexScriptFontSize.Clone() as FontSizeComplexScript);
+            var recordTypeText = new Text { Text = "Record Type: " + businessObjectName };
 
             newRun.AppendChild(newRunProps);
-            newRun.AppendChild(newProps);
+            newRun.AppendChild(recordTypeText);
 
-            var newRun2 = new Run();
+            var recordCountRun = new Run();
             var tabChar = new TabChar();
-            var newProps2 = new Text { Text = "Number of Records: " + numberOfRecords.ToString() };
+            var recordCountText = new Text { Text = "Number of Records: " + numberOfRecords.ToString() };
 
-            newRun2.AppendChild(newRunProps.Clone() as RunProperties);
-            newRun2.AppendChild(tabChar);
-            newRun2.AppendChild(newProps2);
+            recordCountRun.AppendChild(newRunProps.Clone() as RunProperties);
+            recordCountRun.AppendChild(tabChar);
+            recordCountRun.AppendChild(recordCountText);
 
             newPara.AppendChild(paraProps);
             newPara.AppendChild(newRun);
-            newPara.AppendChild(newRun2);
+            newPara.AppendChild(recordCountRun);
             body.AppendChild(newPara);
         }
 
