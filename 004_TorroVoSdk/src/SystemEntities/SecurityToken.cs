@@ -591,33 +591,33 @@ namespace TorroVo.Sdk.SystemEntities
                     profilePrivilges = new GuidValueDictionary<BusinessObjectPrivilegeJson>() { { joPrivilg.BusinessObjectId, joPrivilg } };
                     profilePrivilegs.Add(joPrivilg.ProfileId.Value, profilePrivilges);
                 }
-                BusinessObjectPrivilegeJson joPrivilg1;
+                BusinessObjectPrivilegeJson combinedPrivilege;
                 // The combined maps keep one entry per business object holding the highest level
                 // seen for each action across all profiles. For example, profile A with View 1,
                 // Edit 3 and profile B with View 2, Edit 0 merge to View 2, Edit 3.
-                if (idPrivilges.TryGetValue(joPrivilg.BusinessObjectId, out joPrivilg1))
+                if (idPrivilges.TryGetValue(joPrivilg.BusinessObjectId, out combinedPrivilege))
                 {
                     // A null level compares as 0, so a null never replaces a set level, and a set
                     // level above 0 always replaces a null.
-                    if (joPrivilg1.ViewPrivilegeId.GetValueOrDefault() < joPrivilg.ViewPrivilegeId.GetValueOrDefault())
+                    if (combinedPrivilege.ViewPrivilegeId.GetValueOrDefault() < joPrivilg.ViewPrivilegeId.GetValueOrDefault())
                     {
-                        joPrivilg1.ViewPrivilegeId = joPrivilg.ViewPrivilegeId;
+                        combinedPrivilege.ViewPrivilegeId = joPrivilg.ViewPrivilegeId;
                     }
-                    if (joPrivilg1.CreatePrivilegeId.GetValueOrDefault() < joPrivilg.CreatePrivilegeId.GetValueOrDefault())
+                    if (combinedPrivilege.CreatePrivilegeId.GetValueOrDefault() < joPrivilg.CreatePrivilegeId.GetValueOrDefault())
                     {
-                        joPrivilg1.CreatePrivilegeId = joPrivilg.CreatePrivilegeId;
+                        combinedPrivilege.CreatePrivilegeId = joPrivilg.CreatePrivilegeId;
                     }
-                    if (joPrivilg1.EditPrivilegeId.GetValueOrDefault() < joPrivilg.EditPrivilegeId.GetValueOrDefault())
+                    if (combinedPrivilege.EditPrivilegeId.GetValueOrDefault() < joPrivilg.EditPrivilegeId.GetValueOrDefault())
                     {
-                        joPrivilg1.EditPrivilegeId = joPrivilg.EditPrivilegeId;
+                        combinedPrivilege.EditPrivilegeId = joPrivilg.EditPrivilegeId;
                     }
-                    if (joPrivilg1.DeletePrivilegeId.GetValueOrDefault() < joPrivilg.DeletePrivilegeId.GetValueOrDefault())
+                    if (combinedPrivilege.DeletePrivilegeId.GetValueOrDefault() < joPrivilg.DeletePrivilegeId.GetValueOrDefault())
                     {
-                        joPrivilg1.DeletePrivilegeId = joPrivilg.DeletePrivilegeId;
+                        combinedPrivilege.DeletePrivilegeId = joPrivilg.DeletePrivilegeId;
                     }
-                    if (joPrivilg1.SharePrivilegeId.GetValueOrDefault() < joPrivilg.SharePrivilegeId.GetValueOrDefault())
+                    if (combinedPrivilege.SharePrivilegeId.GetValueOrDefault() < joPrivilg.SharePrivilegeId.GetValueOrDefault())
                     {
-                        joPrivilg1.SharePrivilegeId = joPrivilg.SharePrivilegeId;
+                        combinedPrivilege.SharePrivilegeId = joPrivilg.SharePrivilegeId;
                     }
                 }
                 else
@@ -625,7 +625,7 @@ namespace TorroVo.Sdk.SystemEntities
                     // The merged entry is a new object rather than the deserialized one, so
                     // raising its levels never alters the per-profile entry stored above, and
                     // GetBusinessObjectPrivilege keeps returning the profile's own levels.
-                    joPrivilg1 = new BusinessObjectPrivilegeJson
+                    combinedPrivilege = new BusinessObjectPrivilegeJson
                     {
                         BusinessObjectId = joPrivilg.BusinessObjectId,
                         BusinessObjectName = joPrivilg.BusinessObjectName,
@@ -635,11 +635,11 @@ namespace TorroVo.Sdk.SystemEntities
                         DeletePrivilegeId = joPrivilg.DeletePrivilegeId,
                         SharePrivilegeId = joPrivilg.SharePrivilegeId,
                     };
-                    idPrivilges.Add(joPrivilg.BusinessObjectId, joPrivilg1);
+                    idPrivilges.Add(joPrivilg.BusinessObjectId, combinedPrivilege);
                     // Only the first entry for a business object adds a name key. Two different
                     // business object ids sharing one name would make Add fail on the name map, as
                     // would a null name.
-                    namePrivilges.Add(joPrivilg.BusinessObjectName, joPrivilg1);
+                    namePrivilges.Add(joPrivilg.BusinessObjectName, combinedPrivilege);
 
 
                 }

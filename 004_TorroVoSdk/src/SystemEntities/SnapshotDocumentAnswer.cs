@@ -240,9 +240,9 @@ namespace TorroVo.Sdk.SystemEntities {
 					// the result. If the date alone failed to parse, the combined string may still
 					// succeed.
 					if (TimeAnswer.IsNotEmpty()) {
-						DateTime dt2;
-						if (DateTime.TryParse(string.Format("{0} {1}", DateAnswerString, TimeAnswer).Trim(), cu, System.Globalization.DateTimeStyles.None, out dt2)) {
-							retVal.DateAndTimeAnswer = dt2;
+						DateTime dateAndTime;
+						if (DateTime.TryParse(string.Format("{0} {1}", DateAnswerString, TimeAnswer).Trim(), cu, System.Globalization.DateTimeStyles.None, out dateAndTime)) {
+							retVal.DateAndTimeAnswer = dateAndTime;
 						}
 					}
 				}
