@@ -199,8 +199,7 @@ namespace TorroVo.Sdk.SystemEntities
         /// </summary>
         internal override TorroVo.Sdk.Query.DataQuery RetrieveByIdQuery(Guid id)
 		{
-			// The And filter is created here because RetrieveMultipleQuery sets no filter at all,
-			// and AddThisTableCondition needs one to add to.
+			// The key condition goes into the And filter created here.
 			var dataQuery = new TorroVo.Sdk.Query.DataQuery(DatabaseTableName, DocumentQuestionIdentifierRecord.GetFieldNames()) { PrimaryKeyName = DatabasePrimaryKeyName, Filter = new TorroVo.Sdk.Query.DataFilter(TorroVo.Sdk.Enums.LogicalOperator.And) } ;
 			dataQuery.AddThisTableCondition( DatabasePrimaryKeyName, ConditionOperatorType.Equal, id );
 			

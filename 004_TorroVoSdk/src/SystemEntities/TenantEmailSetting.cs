@@ -42,8 +42,8 @@ namespace TorroVo.Sdk.SystemEntities
                     // without caching anything new.
                     if (setting == null) return _SmtpPassword;
 
-                    // Settings flagged IsEncrypted are returned as stored, and only unflagged ones
-                    // go through Decrypt. A null flag counts as false.
+                    // Settings flagged IsEncrypted are decrypted by GetValue, and only unflagged ones
+                    // go through Decrypt here. A null flag counts as false.
                     _SmtpPassword = setting.IsEncrypted.GetValueOrDefault() ? setting.GetValue<string>() : LorvoVia.Foundation.Encryption.Encryptor.Decrypt(setting.GetValue<string>());
                 }
                 return _SmtpPassword;

@@ -16,7 +16,7 @@ namespace LorvoVia.Foundation.Helpers
 		/// <para>The method checks for the file name & path for invalid chars.</para>
 		/// <para>The method checks the file's extension against a whitelist.</para>
 		/// </summary>
-		/// <param name="fileName">The fully qualified path of the file.</param>
+		/// <param name="fileName">The name of the file, without a folder.</param>
 		/// <param name="allowedFileExtensions">A whitelist of the valid extensions for a file.</param>
 		/// <returns>True if the file passed validation, false otherwise.</returns>
 		public static bool IsValidFileName(string fileName, List<string> allowedFileExtensions = null)
