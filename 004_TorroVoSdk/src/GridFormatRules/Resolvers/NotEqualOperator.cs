@@ -14,8 +14,8 @@ namespace TorroVo.Sdk.GridFormatRules.Resolvers
                 return false;
             }
 
-            // The cast types must match the boxed runtime types exactly. Unboxing a value as a
-            // different numeric type throws instead of converting.
+            // Apart from Long, the cast types must match the boxed runtime types exactly. Unboxing
+            // a value as a different numeric type throws instead of converting.
             switch (dataType)
             {
                 case DataType.Text:
