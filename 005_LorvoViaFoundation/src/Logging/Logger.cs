@@ -162,7 +162,7 @@ namespace LorvoVia.Foundation.Logging
         {
             // The global level Off lets everything through, as Verbose does, so Off means "no
             // filtering" here and in every Trace method below.
-            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Off)
+            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Off)
             {
                 _logger.Information(
                     "{@model}",
@@ -203,7 +203,7 @@ namespace LorvoVia.Foundation.Logging
             // unless it is Off; with a null logInfo only the global level decides, because a
             // lifted comparison with null is false.
             if (((logInfo?.TraceLevel != TraceLevel.Off) && (logInfo?.TraceLevel <= TraceLevel.Verbose))
-                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Off))
+                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Off))
             {
                 _logger.Information(
                     "{@model}",
@@ -242,9 +242,9 @@ namespace LorvoVia.Foundation.Logging
             [CallerLineNumber] int sourceLineNumber = 0,
             [CallerFilePath] string filePath = "")
         {
-            // Uses an explicit list of levels rather than an ordering, so Error and Info suppress
-            // warnings and only Verbose, Warning or Off pass.
-            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Off)
+            // Uses an explicit list of levels rather than an ordering, so Error suppresses
+            // warnings and only Verbose, Information, Warning or Off pass.
+            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Off)
             {
                 _logger.Warning(
                     "{@model}",
@@ -257,7 +257,7 @@ namespace LorvoVia.Foundation.Logging
             [CallerLineNumber] int sourceLineNumber = 0,
             [CallerFilePath] string filePath = "")
         {
-            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Off)
+            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Off)
             {
                 _logger.Warning(
                     "{@model}",
@@ -278,7 +278,7 @@ namespace LorvoVia.Foundation.Logging
             [CallerFilePath] string filePath = "")
         {
             if (((logInfo?.TraceLevel != TraceLevel.Off) && (logInfo?.TraceLevel <= TraceLevel.Warning))
-                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Off))
+                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Off))
             {
                 _logger.Warning("{@model}", MessageLogData(message,
                      tenantName: logInfo?.TenantName,
@@ -297,7 +297,7 @@ namespace LorvoVia.Foundation.Logging
             [CallerFilePath] string filePath = "")
         {
             if (((logInfo?.TraceLevel != TraceLevel.Off) && (logInfo?.TraceLevel <= TraceLevel.Warning))
-                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Off))
+                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Off))
             {
                 _logger.Warning(
                     "{@model}",
@@ -317,7 +317,7 @@ namespace LorvoVia.Foundation.Logging
         {
             // Every level in this list lets errors through, so errors are dropped only for a level
             // not named in it.
-            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Error || _defaultLogEventLevel == TraceLevel.Off)
+            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Error || _defaultLogEventLevel == TraceLevel.Off)
             {
                 _logger.Error(
                     "{@model}",
@@ -335,7 +335,7 @@ namespace LorvoVia.Foundation.Logging
             [CallerLineNumber] int sourceLineNumber = 0,
             [CallerFilePath] string filePath = "")
         {
-            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Error || _defaultLogEventLevel == TraceLevel.Off)
+            if (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Error || _defaultLogEventLevel == TraceLevel.Off)
             {
                 _logger.Error(
                     "{@model}",
@@ -363,7 +363,7 @@ namespace LorvoVia.Foundation.Logging
             [CallerFilePath] string filePath = "")
         {
             if (((logInfo?.TraceLevel != TraceLevel.Off) && (logInfo?.TraceLevel <= TraceLevel.Error))
-                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Off))
+                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Error || _defaultLogEventLevel == TraceLevel.Off))
             {
                 _logger.Error(
                     "{@model}",
@@ -384,7 +384,7 @@ namespace LorvoVia.Foundation.Logging
             [CallerFilePath] string filePath = "")
         {
             if (((logInfo?.TraceLevel != TraceLevel.Off) && (logInfo?.TraceLevel <= TraceLevel.Error))
-                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Off))
+                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Error || _defaultLogEventLevel == TraceLevel.Off))
             {
                 _logger.Error(
                     "{@model}",
@@ -416,7 +416,7 @@ namespace LorvoVia.Foundation.Logging
             [CallerFilePath] string filePath = "")
         {
             if (((logInfo?.TraceLevel != TraceLevel.Off) && (logInfo?.TraceLevel <= TraceLevel.Error))
-                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Off))
+                || (_defaultLogEventLevel == TraceLevel.Verbose || _defaultLogEventLevel == TraceLevel.Information || _defaultLogEventLevel == TraceLevel.Warning || _defaultLogEventLevel == TraceLevel.Error || _defaultLogEventLevel == TraceLevel.Off))
             {
                 _logger.Error(
                     "{@model}",

@@ -46,6 +46,46 @@ namespace ZenreTix.Tests.Foundation
             Assert.Contains(lines, l => l.Contains("[ERR]") && l.Contains("inner " + token) && l.Contains("Ann Lee"));
         }
 
+        // Traces every kind of entry, with and without a null logging info, in a domain whose
+        // configuration sets the global level.
+        private static void TraceEveryKind()
+        {
+            Logger.TraceInfo("info plain");
+            Logger.TraceInfo("info context", (ILoggingInfo)null);
+            Logger.TraceWarning("warning plain");
+            Logger.TraceWarning("warning context", (ILoggingInfo)null);
+            Logger.TraceWarning(new InvalidOperationException("warning exception"), (ILoggingInfo)null);
+            Logger.TraceError("error plain");
+            Logger.TraceError("error context", (ILoggingInfo)null);
+            Logger.TraceError(new InvalidOperationException("error exception"), (ILoggingInfo)null);
+            Logger.TraceError(new TorroVoException("UnableToCreate", "error coded", "Tests"), (ILoggingInfo)null);
+        }
+
+        [Theory]
+        [InlineData("Information", "info,warning,error")]
+        [InlineData("Warning", "warning,error")]
+        [InlineData("Error", "error")]
+        public void GlobalLevelWritesEntriesOfThatLevelAndAbove(string level, string expectedKinds)
+        {
+            var folder = NewLogFolder(out var fileName);
+            Directory.CreateDirectory(folder);
+            var setup = AppDomain.CurrentDomain.SetupInformation;
+            var config = Path.Combine(folder, "level.config");
+            File.WriteAllText(config, File.ReadAllText(setup.ConfigurationFile)
+                .Replace("value=\"Verbose\"", $"value=\"{level}\"")
+                .Replace("TorroVoLogs/foundation-tests.txt", Path.Combine(folder, "log.txt")));
+            setup.ConfigurationFile = config;
+            var domain = AppDomain.CreateDomain(fileName, null, setup);
+            try { domain.DoCallBack(TraceEveryKind); }
+            finally { AppDomain.Unload(domain); }
+
+            var text = FileHelper.ReadAllText(Path.Combine(folder, "log.txt"));
+            var kinds = new[] { "info plain", "info context", "warning plain", "warning context", "warning exception",
+                "error plain", "error context", "error exception", "error coded" };
+            Assert.Equal(kinds.Where(k => expectedKinds.Split(',').Contains(k.Split(' ')[0])), kinds.Where(text.Contains));
+            Directory.Delete(folder, true);
+        }
+
         [Fact]
         public void TraceSourceOutputThroughSerilogListenerLandsInTheLog()
         {
