@@ -10,6 +10,7 @@ using LorvoVia.Foundation.Enums;
 using TorroVo.Sdk.ExcelOpenXml.Extensions;
 using TorroVo.Sdk.Word;
 using TorroVo.Sdk.WordOpenXml.Extensions;
+using TorroVo.Sdk.WordOpenXml.Styles;
 using Xunit;
 using Cell = DocumentFormat.OpenXml.Spreadsheet.Cell;
 using Row = DocumentFormat.OpenXml.Spreadsheet.Row;
@@ -103,6 +104,8 @@ namespace ZenreTix.Tests.Sdk
                 var record = Assert.Single(cell.Elements<WordTable>());
                 var cells = Assert.Single(record.Elements<TableRow>()).Elements<TableCell>().ToList();
                 Assert.Equal(new[] { "Name:  Ann Lee", "Notes: Allergic to & nuts" }, cells.Select(c => c.InnerText));
+                // Two columns share the width: 2500 fiftieths of a percent each.
+                Assert.All(cells, c => Assert.Equal("2500", c.TableCellProperties.TableCellWidth.Width.Value));
                 // Each cell paragraph is left aligned; the label run carries the CellLabel colour and
                 // bold, and the converted HTML keeps its own bold run.
                 Assert.All(cells, c => Assert.Equal(JustificationValues.Left, c.Elements<Paragraph>().Single().ParagraphProperties.Justification.Val.Value));
@@ -161,6 +164,18 @@ namespace ZenreTix.Tests.Sdk
                 Assert.Equal("Record Type: patientNumber of Records: 2", paragraphs[0].InnerText);
                 Assert.Equal(BorderValues.Single, paragraphs[0].ParagraphProperties.ParagraphBorders.TopBorder.Val.Value);
                 Assert.Equal(BreakValues.Page, paragraphs[1].Descendants<Break>().Single().Type.Value);
+            }
+        }
+
+        [Fact]
+        public void BorderedTitleKeepsItsStyleInOneValidParagraph()
+        {
+            using (var document = WriteAndReopen((mainPart, body) => body.AppendTitle<H2>("Visits", true)))
+            {
+                Assert.Empty(new OpenXmlValidator(FileFormatVersions.Office2010).Validate(document));
+                var properties = Assert.Single(document.MainDocumentPart.Document.Body.Elements<Paragraph>()).ParagraphProperties;
+                Assert.Equal("Heading2", properties.ParagraphStyleId.Val.Value);
+                Assert.Equal(BorderValues.Dashed, properties.ParagraphBorders.BottomBorder.Val.Value);
             }
         }
 

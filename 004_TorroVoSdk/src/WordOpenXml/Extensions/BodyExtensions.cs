@@ -98,9 +98,9 @@ namespace TorroVo.Sdk.WordOpenXml.Extensions
         public static void AppendTitle<T>(this Body body, string title, bool withBottomBorder) where T : ITextStyle
         {
             var para = new Paragraph();
+            var paraProperties = GetParaghProperties<T>();
             if (withBottomBorder)
             {
-                var paraProperties = new ParagraphProperties();
                 var paragraphBorders = new ParagraphBorders();
 
                 var bottomBorder = new BottomBorder
@@ -112,14 +112,13 @@ namespace TorroVo.Sdk.WordOpenXml.Extensions
                     Space = 1U
                 };
                 paragraphBorders.AppendChild(bottomBorder);
-                paraProperties.AppendChild(paragraphBorders);
-                para.AppendChild(paraProperties);
+                paraProperties.ParagraphBorders = paragraphBorders;
             }
 
             var r = new Run();
             var t = new Text(title);
             r.AppendChild(t);
-            para.AppendChild(GetParaghProperties<T>());
+            para.AppendChild(paraProperties);
             para.AppendChild(r);
             body.AppendChild(para);
         }

@@ -35,9 +35,9 @@ namespace TorroVo.Sdk.WordOpenXml.Extensions
                     {
                         Type = TableWidthUnitValues.Pct
                     };
-                    // Integer division, so with 3 columns each cell is 33 and widths sum to 99,
-                    // not 100.
-                    var width = 100 / maxRowNo;
+                    // Percentage widths are in fiftieths of a percent, so 5000 is the full width.
+                    // Integer division, so with 3 columns each cell is 1666 and widths sum to 4998.
+                    var width = 5000 / maxRowNo;
                     tcw.Width = width.ToString();
                     tcp.TableCellWidth = tcw;
                     tc.TableCellProperties = tcp;
