@@ -3,6 +3,7 @@ using LorvoVia.Foundation.Enums;
 using LorvoVia.Foundation.Extensions;
 using TorroVo.Sdk.SystemEntities;
 using System;
+using System.Linq;
 
 namespace TorroVo.Sdk.Workflow
 {
@@ -73,9 +74,10 @@ namespace TorroVo.Sdk.Workflow
                 {
                     //Use reflection to get Table name from Business Data
                     var tableName = "";
-                    // The type is looked up in the assembly that holds BusinessData, so typed
-                    // records must be declared there.
-                    FieldInfo field = typeof(BusinessData).Assembly.GetType(this.FieldType).GetField("DatabaseTableName");
+                    // The type is looked up in every loaded assembly, so a plugin's own record
+                    // types are found too; a type that none holds gives an empty string.
+                    var fieldType = this.FieldType;
+                    FieldInfo field = AppDomain.CurrentDomain.GetAssemblies().Select(a => a.GetType(fieldType)).FirstOrDefault(t => t != null)?.GetField("DatabaseTableName");
                     if (field != null)
                     {
                         // Static field, so it is read with a null instance.

@@ -146,6 +146,12 @@ namespace ZenreTix.Tests.Sdk
             Assert.Equal("wardid", fields[4].PrimaryKeyName);
         }
 
+        /// <summary>A plug-in's own typed record, declared outside the SDK.</summary>
+        private sealed class WardRecord
+        {
+            public const string DatabaseTableName = "ward";
+        }
+
         [Fact]
         public void FieldDefaultsAreConvertedByFieldTypeAndTypedRecordsNameTheirTable()
         {
@@ -157,6 +163,10 @@ namespace ZenreTix.Tests.Sdk
 
             var typed = new WorkflowPluginFieldInfo { BusinessObjectFieldType = BusinessObjectFieldType.Record, FieldType = typeof(ScheduledJobSettings).FullName };
             Assert.Equal(ScheduledJobSettings.DatabaseTableName, typed.GetTableName());
+            typed.FieldType = typeof(WardRecord).FullName;
+            Assert.Equal("ward", typed.GetTableName());
+            typed.FieldType = "WardRecord";
+            Assert.Equal("", typed.GetTableName());
         }
 
         #endregion
