@@ -17,7 +17,7 @@ namespace TorroVo.Sdk.ServiceResponse
         
         /// <summary>
         /// Flattens the response into header fields for a streamed upload. With no Exception, Error
-        /// is "" rather than null, and ErrorCode and UnauthorisedAccess are not copied.
+        /// is "" rather than null, and ErrorCode is null.
         /// </summary>
         public UploadFileStreamResponse ToUploadFileStreamResponse()
         {
@@ -25,7 +25,9 @@ namespace TorroVo.Sdk.ServiceResponse
             {
                 Id = Id,
                 HasErrors = HasErrors,
-                Error = Exception != null ? Exception.Message : ""
+                Error = Exception != null ? Exception.Message : "",
+                ErrorCode = Exception?.ErrorCode,
+                UnauthorisedAccess = UnauthorisedAccess
             };
         }
     }
