@@ -426,12 +426,13 @@ namespace LorvoVia.Foundation.Helpers {
 		public static DateTime? GetNextCrossedDate(DateTime? start, DateTime? end, DateTime date) {
 			var nextDate = date;
 			// Compares only month and day with start to decide whether the occurrence falls in
-			// start's year or the next. start must have a value here.
+			// start's year or the next. start must have a value here. AddYears moves 29 February
+			// to the 28th in a year that has no leap day.
 			if(start.Value.Month <= nextDate.Month && start.Value.Month == nextDate.Month && start.Value.Day > nextDate.Day ||
 				start.Value.Month > nextDate.Month) {
-				nextDate = new DateTime(start.Value.AddYears(1).Year, nextDate.Month, nextDate.Day);//next 
+				nextDate = nextDate.Date.AddYears(start.Value.AddYears(1).Year - nextDate.Year);//next 
 			} else {
-				nextDate = new DateTime(start.Value.Year, nextDate.Month, nextDate.Day);//current
+				nextDate = nextDate.Date.AddYears(start.Value.Year - nextDate.Year);//current
 			}
 			// Returns null when the next occurrence lies past the end date.
 			if(end != null && end < nextDate) {

@@ -117,6 +117,7 @@ namespace ZenreTix.Tests.Foundation
         [InlineData("2019-01-05", null, "2025-01-05")]
         [InlineData("2019-12-25", null, "2024-12-25")]
         [InlineData("2019-12-25", "2024-06-30", null)]
+        [InlineData("2020-02-29", null, "2025-02-28")]
         public void NextAnniversaryFromAStartDate(string date, string end, string expected)
         {
             DateTime? Parse(string s) => s == null ? (DateTime?)null : D(s);
