@@ -246,10 +246,11 @@ namespace TorroVo.Sdk.SystemEntities
         /// <param name="includeInactive">使用化のデータを含む場合はtrue</param>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            // The includeInactive argument is not used here, so this query returns every row,
-            // inactive ones included, with no filter.
+            // Unless includeInactive is true, only rows whose inactive column is false are returned.
             DataQuery query = new DataQuery(DatabaseTableName, DocumentRuleActionRecord.GetFieldNames());
             query.PrimaryKeyName = DatabasePrimaryKeyName;
+            if (!includeInactive)
+                query.AddThisTableCondition("inactive", ConditionOperatorType.Equal, false);
             return query;
         }
 
