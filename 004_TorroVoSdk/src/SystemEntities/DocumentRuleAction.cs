@@ -246,7 +246,8 @@ namespace TorroVo.Sdk.SystemEntities
         /// <param name="includeInactive">使用化のデータを含む場合はtrue</param>
         internal override DataQuery RetrieveMultipleQuery(bool includeInactive)
         {
-            // Unless includeInactive is true, only rows whose inactive column is false are returned.
+            // Unless includeInactive is true, only rows whose inactive column is false are
+            // returned.
             DataQuery query = new DataQuery(DatabaseTableName, DocumentRuleActionRecord.GetFieldNames());
             query.PrimaryKeyName = DatabasePrimaryKeyName;
             if (!includeInactive)

@@ -398,11 +398,11 @@ namespace ZenreTix.Tests.Sdk
             Assert.Null(withStream.Data);
             Assert.True(failed.HasErrors);
             Assert.Equal("404", failed.Exception.ErrorCode);
+            Assert.Null(failed.Data);
 
             var denied = new UploadFileResponse { UnauthorisedAccess = true }.ToUploadFileStreamResponse().ToUploadFileResponse();
             Assert.True(denied.UnauthorisedAccess);
             Assert.Equal("UnauthorisedAccess", denied.ErrorCode);
-            Assert.Null(failed.Data);
         }
 
         [Fact]
